@@ -1,0 +1,630 @@
+using MassTransit;
+using Quartz;
+using FenlaLin.Component.Contracts;
+using FenlaLin.Component.Jobs;
+using FenlaLin.Component.Services;
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.JobManagement;
+using FenlaLin.Domain.Entities.StateManagement;
+using FenlaLin.Domain.Models;
+using Newtonsoft.Json;
+using System.Net.Http.Json;
+using FenlaLin.Domain.Entities.Base;
+using AutoMapper;
+using FenlaLin.Domain.Models.Tree;
+using Microsoft.Extensions.Logging;
+using FenlaLin.Component.Extensions;
+using FenlaLin.Common.Extensions;
+using FenlaLin.Component.StateMachines.StateMachineActivities;
+using FenlaLin.Component.Consumers;
+using FenlaLin.Domain.Enums;
+
+namespace FenlaLin.Component.StateMachines;
+
+public class CustomStateMachine : StateMachineBase<CustomState>
+{
+    private readonly IMapper _mapper;
+    private readonly ILogger<CustomStateMachine> _logger;
+    private readonly ICriticalPathFinder _criticalPath;
+    private IScheduler _scheduler;
+    private DateTime _now;
+
+    public Event<IInitializeEvent> LiveEvent { get; set; }
+    public Event<IInitializeLiveInstance> LiveInstanceInitialize { get; set; }
+    public Event<IOperationStateChange> OperationStateChange { get; set; }
+    public Event<IActivityInquiry> ActivityInquiry { get; set; }
+    public Event<IScheduleTriggered> ScheduleTriggered { get; set; }
+    public Event<IActivitySchedule> ActivityRescheduled { get; set; }
+
+    public CustomStateMachine(IMapper mapper, ILogger<CustomStateMachine> logger, ICriticalPathFinder criticalPath, DateTime now)
+    {
+        _mapper = mapper;
+        _logger = logger;
+        _criticalPath = criticalPath;
+        _now = now;
+
+        InstanceState(f => f.CurrentState);
+
+        Event(() => ScheduleTriggered, x => x.CorrelateById(a => a.Message.CorrelationId));
+        Event(() => ActivityInquiry, x => x.CorrelateById(a => a.Message.CorrelationId));
+        Event(() => ActivityRescheduled, x => x.CorrelateById(a => a.Message.CorrelationId));
+
+        Initially(
+             When(LiveEvent).Activity(f => f.OfType<InitializeEventActivity>()).Then(ctx =>
+             {
+                 _logger.LogInformation("LiveEvent Fired");
+             }),
+             When(ActivityInquiry).ThenAsync(OnActivityInquiry),
+             When(ScheduleTriggered).ThenAsync(OnScheduleTriggered)
+        );
+    }
+
+    /// <summary>
+    /// Schedules the activity and then walks its subtree depth-first. Each child ends up scheduled
+    /// twice: once inside the recursive call and again afterwards.
+    /// </summary>
+    private async Task ActivityReschedule(SagaNode activity, Dictionary<Guid, SagaNode> activityState, bool scheduleChildren = true)
+    {
+        await ScheduleJob(activity);
+
+        // `&` evaluates both operands. Both are bools, so the result is the same as with `&&`.
+        if (activity.HasChildren & scheduleChildren)
+        {
+            foreach (var childid in activity.Children)
+            {
+                var child = activityState[childid];
+                await ActivityReschedule(child, activityState, scheduleChildren);
+                await ScheduleJob(child);
+            }
+        }
+    }
+
+    public async Task OnActivityInquiry(BehaviorContext<CustomState, IActivityInquiry> ctx)
+    {
+        CustomState state = ctx.Saga;
+        IActivityInquiry msg = ctx.Message;
+        var result = GetActivities(state.JobStates, msg.ActivityId);
+        await ctx.RespondAsync(result);
+    }
+
+    private ActivityInquiryResponse GetActivities(Dictionary<Guid, SagaNode> activities, Guid? activityId)
+    {
+        ActivityInquiryResponse response = new ActivityInquiryResponse();
+        response.IsSuccessfullyCompleted = response.Activities.Count > 0;
+        return response;
+    }
+
+
+    /// <summary>
+    /// A timer firing counts the trigger, works out whether this activity is active from the state
+    /// of its dependencies, escalates its state, and then does the same for each direct child.
+    /// </summary>
+    public Task OnScheduleTriggered(BehaviorContext<CustomState, IScheduleTriggered> ctx)
+    {
+        CustomState saga = ctx.Saga;
+        IScheduleTriggered msg = ctx.Message;
+
+        // The indexer throws KeyNotFoundException if the message names an activity that is not in
+        // JobStates, and the same holds for every dependency and child id.
+        var activity = saga.JobStates[msg.ActivityId];
+        var now = DateTime.UtcNow;
+
+        activity.ScheduleTriggerCount++;
+        bool pending;
+
+        // The activity counts as pending if any dependency is not Complete, so a single unfinished
+        // dependency keeps it inactive. Activities without dependencies keep their existing
+        // IsActive value.
+        if (activity.HasDependencies)
+        {
+            pending = false;
+            activity.Dependencies.ForEach(dep =>
+            {
+                var dactivity = saga.JobStates[dep];
+                if (dactivity.StateCode != StateCode.Complete)
+                {
+                    pending = true;
+                }
+            });
+
+            if (pending)
+            {
+                activity.IsActive = false;
+            }
+            else
+            {
+                activity.IsActive = true;
+            }
+        }
+        UpdateActivityState(activity, now);
+
+        if (activity.HasChildren)
+        {
+            foreach (var childid in activity.Children)
+            {
+                var child = saga.JobStates[childid];
+                UpdateActivityState(child, now);
+                // A child becomes active only once its parent reports Complete.
+                // UpdateActivityState never sets Complete, so this depends on the parent's state
+                // having been set elsewhere.
+                child.IsActive = activity.StateCode == StateCode.Complete;
+            }
+        }
+
+        return Task.CompletedTask;
+    }
+
+    /// <summary>
+    /// Saga-level transition: the state code is mapped to a phase, and the saga only moves when
+    /// that phase differs from the current state. Repeated messages for the same phase therefore do
+    /// nothing.
+    /// </summary>
+    public Task OnOperationStateChange(BehaviorContext<CustomState, IOperationStateChange> ctx)
+    {
+        var code = (StateCode)ctx.Message.CurrentState;
+        var phase = ctx.Message.CurrentState.GetPhase();
+
+        if (ctx.Saga.CurrentState != (int)phase)
+        {
+            ctx.TransitionToState(StateByPhase[phase]);
+            // FinalState finalizes the saga instance, while Completed only marks it inactive and
+            // leaves it in place.
+            if (code == StateCode.FinalState)
+            {
+                ctx.SetCompleted();
+            }
+            else if (code == StateCode.Completed)
+            {
+                ctx.Saga.IsActive = false;
+            }
+        }
+        return Task.CompletedTask;
+    }
+
+    /// <summary>
+    /// This only moves the node between LateStart and Critical. It never sets EarlyStart or
+    /// NextInline, so a timer firing can only escalate a node.
+    /// </summary>
+    private static void UpdateActivityState(SagaNode activity, DateTime now)
+    {
+        if (activity.HasFloat)
+        {
+            // LateStart is still in the future, so the float has not been used up yet. Once it is
+            // reached or passed, the node becomes Critical.
+            if (activity.LateStart > now)
+            {
+                activity.StateCode = StateCode.LateStart;
+            }
+            else
+            {
+                activity.StateCode = StateCode.Critical;
+            }
+        }
+        else
+        {
+            activity.StateCode = StateCode.Critical;
+        }
+    }
+
+    public static void SaveLineItem()
+    {
+    }
+
+    public async Task<List<RoutingSlipDetailCommonDto>?> GetRoutingSlipData(BehaviorContext<CustomState, IInitializeLiveInstance> ctx, Guid id, bool forFuture = false)
+    {
+        var client = ctx.GetService<IHttpClientFactory>().CreateClient("statem");
+        var eventId = id;
+        return await client.GetFromJsonAsync<List<RoutingSlipDetailCommonDto>>($"RoutingSlipDetail?$filter=Deleted ne true and EventId eq {eventId} or ParentEventId eq {eventId}&$expand=Itinerary($expand=ItineraryActivities($expand=Activity))");
+    }
+
+    /// <summary>
+    /// Publishes one Add record per saga node, carrying its current state code as an int. If the
+    /// publish endpoint cannot be resolved, this throws before anything is sent.
+    /// </summary>
+    private async Task AddJob(BehaviorContext<CustomState, IInitializeLiveInstance> ctx)
+    {
+        CustomState state = ctx.Saga;
+        var states = state.JobStates;
+
+        string jobtype = typeof(JobCommon).AssemblyQualifiedNameWithNoVersion();
+        var publish = ctx.GetService<IPublishEndpoint>() ?? throw new NullReferenceException("Failed to resolve service IPublishEndpoint");
+        foreach (var item in states)
+        {
+            JobCommon job = new JobCommon
+            {
+                Id = item.Value.Id
+                ,
+                ActivityId = item.Value.TemplateId,
+                EntityConsentKey = state.EntityConsentKey,
+                TrackingNumber = state.TrackingNumber,
+                CurrentState = (int)item.Value.StateCode
+            };
+            JsonStore jsonStore = new JsonStore()
+            {
+                EntityData = ApiExtensions.Serialize(job, ReferenceLoopHandling.Ignore, true),
+                MappingType = MappingType.None,
+                OperationType = DBOperationType.Add,
+                EntityType = jobtype
+            };
+            await publish.Publish<IJsonStore>(jsonStore, ctx =>
+            {
+                ctx.SetRoutingKey(30200.ToString());
+            });
+
+        }
+    }
+
+    private async Task ScheduleActivities(Dictionary<Guid, SagaNode> jobs)
+    {
+        foreach (var item in jobs)
+        {
+            await ScheduleJob(item.Value);
+        }
+    }
+
+    /// <summary>
+    /// Builds a saga node from a generic tree Node. The initial state comes from comparing
+    /// EarlyStart, LateStart and Float against the _now captured at construction.
+    /// </summary>
+    private SagaNode SetActivityPropertiesForNode(Guid correlationId, Node child)
+    {
+        var activity = child.Entity as MainBaseEntity<Guid>;
+        SagaNode sagaNode = new SagaNode()
+        {
+            Id = NewId.NextSequentialGuid(),
+            AutoRun = (activity as ActivityCommonDto)?.AutoRun ?? false,
+            TemplateId = activity.Id,
+            CorrelationId = correlationId,
+            Name = activity.Name,
+            Title = activity.Title,
+            IsActive = false,
+            IsUserControlledScheduling = child.IsUserControlledScheduling
+        };
+        var node = sagaNode;
+        foreach (var childChild in child.Children)
+        {
+            node.Children.Add(childChild.Id);
+        }
+        node.Dependencies.AddRange(child.Dependencies);
+        // Roots, meaning nodes without dependencies, become active as soon as EarlyStart has
+        // passed. Nodes with dependencies always start inactive, and show NextInline while there
+        // is still float or before EarlyStart.
+        if (child.Dependencies.Count == 0)
+        {
+            if (child.EarlyStart < _now)
+            {
+                if (child.Float > TimeSpan.Zero)
+                {
+                    // If LateStart has also passed, the float is used up, so the node is Critical
+                    // rather than LateStart.
+                    if (child.LateStart < _now)
+                    {
+                        node.IsActive = true;
+                        node.StateCode = StateCode.Critical;
+                    }
+                    else
+                    {
+                        node.IsActive = true;
+                        node.StateCode = StateCode.LateStart;
+                    }
+                }
+                else
+                {
+                    node.IsActive = true;
+                    node.StateCode = StateCode.Critical;
+                }
+            }
+            else
+            {
+                node.IsActive = false;
+                node.StateCode = StateCode.EarlyStart;
+            }
+        }
+        else
+        {
+            if (child.EarlyStart < _now)
+            {
+                if (child.Float > TimeSpan.Zero)
+                {
+                    if (child.LateStart < _now)
+                    {
+                        node.IsActive = false;
+                        node.StateCode = StateCode.Critical;
+                    }
+                    else
+                    {
+                        node.IsActive = false;
+                        node.StateCode = StateCode.NextInline;
+                    }
+                }
+                else
+                {
+                    node.IsActive = false;
+                    node.StateCode = StateCode.Critical;
+                }
+            }
+            else
+            {
+                node.IsActive = false;
+                node.StateCode = StateCode.NextInline;
+            }
+        }
+
+        node.SetCriticalPath(child);
+
+        // One diary assignment is added per shift, each with the same window. Zero or a negative
+        // count adds none.
+        for (int i = 0; i < child.NumberOfShifts; i++)
+        {
+            var diaryAssignment = new EmployerDiaryAssignment
+            {
+                ActivityId = node.TemplateId,
+                ActivityStartTime = node.EarlyStart,
+                ActivityEndTime = node.EarlyFinish,
+                DurationTime = node.Duration
+            };
+            node.DiaryAssignments.Add(diaryAssignment);
+        }
+
+        return node;
+    }
+
+    /// <summary>
+    /// This mirrors SetActivityPropertiesForNode for TreeModel input. Dependencies are taken from
+    /// the dictionary keys, and assignments are counted per person instead of per shift.
+    /// </summary>
+    private SagaNode SetActivityProperties(Guid correlationId, TreeModel child)
+    {
+        var node = new SagaNode()
+        {
+            Id = NewId.NextSequentialGuid(),
+            AutoRun = child.Activity.AutoRun.GetValueOrDefault(),
+            TemplateId = child.Id,
+            CorrelationId = correlationId,
+            Name = child.Activity.Name,
+            Title = child.Activity.Title,
+            IsActive = false,
+            IsUserControlledScheduling = child.IsUserControlledScheduling
+        };
+
+        foreach (var childChild in child.Children)
+        {
+            node.Children.Add(childChild.Id);
+        }
+        foreach (var childChild in child.Dependencies)
+        {
+            node.Dependencies.Add(childChild.Key);
+        }
+        if (child.Dependencies.Count == 0)
+        {
+            if (child.EarlyStart < _now)
+            {
+                if (child.Float > TimeSpan.Zero)
+                {
+                    if (child.LateStart < _now)
+                    {
+                        node.IsActive = true;
+                        node.StateCode = StateCode.Critical;
+                    }
+                    else
+                    {
+                        node.IsActive = true;
+                        node.StateCode = StateCode.LateStart;
+                    }
+                }
+                else
+                {
+                    node.IsActive = true;
+                    node.StateCode = StateCode.Critical;
+                }
+            }
+            else
+            {
+                node.IsActive = false;
+                node.StateCode = StateCode.EarlyStart;
+            }
+        }
+        else
+        {
+            if (child.EarlyStart < _now)
+            {
+                if (child.Float > TimeSpan.Zero)
+                {
+                    if (child.LateStart < _now)
+                    {
+                        node.IsActive = false;
+                        node.StateCode = StateCode.Critical;
+                    }
+                    else
+                    {
+                        node.IsActive = false;
+                        node.StateCode = StateCode.NextInline;
+                    }
+                }
+                else
+                {
+                    node.IsActive = false;
+                    node.StateCode = StateCode.Critical;
+                }
+            }
+            else
+            {
+                node.IsActive = false;
+                node.StateCode = StateCode.NextInline;
+            }
+        }
+
+        node.SetCriticalPath(child);
+
+        for (int i = 0; i < child.NumberOfPerson; i++)
+        {
+            var diaryAssignment = new EmployerDiaryAssignment
+            {
+                ActivityId = node.TemplateId,
+                ActivityStartTime = node.EarlyStart,
+                ActivityEndTime = node.EarlyFinish,
+                DurationTime = node.Duration
+            };
+            node.DiaryAssignments.Add(diaryAssignment);
+        }
+
+        return node;
+    }
+
+    /// <summary>
+    /// Nodes get fresh sequential Ids, so the ContainsKey check on Id never matches a node built in
+    /// this call. Each tree node is always added, keyed by its new Id.
+    /// </summary>
+    private async Task SetChildActivitiesForNode(BehaviorContext<CustomState> ctx, Node tree)
+    {
+        CustomState state = ctx.Saga;
+        foreach (var child in tree.Children)
+        {
+            var node = SetActivityPropertiesForNode(state.CorrelationId, child);
+            if (!state.JobStates.ContainsKey(node.Id))
+            {
+                state.JobStates[node.Id] = node;
+            }
+            await SetChildActivitiesForNode(ctx, child);
+        }
+    }
+
+    /// <summary>
+    /// The check uses TemplateId but the store uses Activity.Id. If a template already exists, that
+    /// subtree node is skipped but its children are still visited.
+    /// </summary>
+    private async Task SetChildActivities(BehaviorContext<CustomState> ctx, TreeModel tree)
+    {
+        CustomState state = ctx.Saga;
+        foreach (var child in tree.Children)
+        {
+            var node = SetActivityProperties(state.CorrelationId, child);
+            if (!state.JobStates.ContainsKey(node.TemplateId))
+            {
+                state.JobStates[child.Activity.Id] = node;
+            }
+            await SetChildActivities(ctx, child);
+        }
+    }
+
+    /// <summary>
+    /// Deletes any existing job under this TemplateId, then re-registers it with up to three
+    /// triggers: an optional early reminder, EarlyStart, and LateStart when there is float. Because
+    /// the job key is built from TemplateId, two nodes with the same TemplateId share one job and
+    /// the later call replaces the earlier one.
+    /// </summary>
+    private async Task ScheduleJob(SagaNode activity)
+    {
+        List<ITrigger> triggers = new List<ITrigger>(3);
+
+        JobKey jobkey = new JobKey(activity.TemplateId.ToString(), "Activities");
+        var jobExists = await _scheduler.CheckExists(jobkey);
+        var job = JobBuilder.Create<ActivityJob>()
+            .WithIdentity(jobkey)
+            .Build();
+        await _scheduler.AddJob(job, true, true);
+
+        ITrigger trigger;
+        // The reminder trigger is added only while its fire time is still ahead of _now. For
+        // example, with EarlyStart at 10:00, a 15-minute remainder and _now at 09:30, it fires at
+        // 09:45. If _now were 09:50, no reminder would be scheduled.
+        if (activity.QuartzEarlyTimeRemainder != null && ((activity.StateCode == StateCode.EarlyStart && activity.EarlyStart - activity.QuartzEarlyTimeRemainder > _now)
+            || (activity.StateCode == StateCode.LateStart && _now < (activity.LateStart - activity.QuartzEarlyTimeRemainder))))
+        {
+            // The start time is always EarlyStart minus the remainder, even when the condition
+            // passed through the LateStart branch.
+            trigger = TriggerBuilder.Create()
+                .StartAt(activity.EarlyStart - (TimeSpan)activity.QuartzEarlyTimeRemainder)
+                .WithIdentity($"{activity.TemplateId}_Remainder_{nameof(StateCode.EarlyStart)}", "Activities_Trigger")
+                .UsingJobData("ActivityData", ApiExtensions.Serialize(activity, ReferenceLoopHandling.Ignore, true))
+                .Build();
+            triggers.Add(trigger);
+        }
+
+        trigger = TriggerBuilder.Create()
+            .StartAt(activity.EarlyStart)
+            .WithIdentity($"{activity.TemplateId}_{nameof(StateCode.EarlyStart)}", "Activities_Trigger")
+            .UsingJobData("ActivityData", ApiExtensions.Serialize(activity, ReferenceLoopHandling.Ignore, true))
+            .Build();
+        triggers.Add(trigger);
+
+        // A LateStart trigger is only needed when there is a gap between early and late start.
+        // With zero or negative float the activity is already critical at EarlyStart.
+        if (activity.Float > TimeSpan.Zero)
+        {
+            trigger = TriggerBuilder.Create()
+               .StartAt(activity.LateStart)
+               .WithIdentity($"{activity.TemplateId}_{nameof(StateCode.LateStart)}", "Activities_Trigger")
+               .UsingJobData("ActivityData", ApiExtensions.Serialize(activity, ReferenceLoopHandling.Ignore, true))
+               .Build();
+            triggers.Add(trigger);
+        }
+
+        // jobExists was read before AddJob, so it reflects whether an earlier schedule existed.
+        // Deleting that job also drops its old triggers before the new set is attached with
+        // replace.
+        if (jobExists)
+        {
+            await _scheduler.DeleteJob(jobkey);
+        }
+
+        activity.ScheduledCount++;
+        await _scheduler.ScheduleJob(job, triggers, replace: true);
+    }
+
+    /// <summary>
+    /// Ensures that every variable has a node in JobStates, publishes the variables whose
+    /// IsRequisite equals the filter, and records the count for pre, post or normal activities. A
+    /// null filter matches only variables whose IsRequisite is null.
+    /// </summary>
+    private async static Task<bool> ExecuteActivities(BehaviorContext<CustomState> ctx, bool? isrequisite, IMapper mapper, IStateTransition msg)
+    {
+        CustomState state = ctx.Saga;
+
+        List<ActivityVariableCommonModel> Vars = new List<ActivityVariableCommonModel>();
+        foreach (var item in state.Variables)
+        {
+            if (!state.JobStates.ContainsKey(item.Id))
+            {
+                state.JobStates.Add(item.Id, new SagaNode() { IsRequisite = item.IsRequisite });
+            }
+            var variable = mapper.Map<ActivityVariableCommonModel>(item);
+            variable.SendStatusToSM = true;
+            if (variable.IsRequisite == isrequisite)
+            {
+                Vars.Add(variable);
+            }
+        }
+        if (isrequisite == true)
+        {
+            state.PreActivitiesCount = Vars.Count;
+        }
+        else if (isrequisite == false)
+        {
+            state.PostActivitiesCount = Vars.Count;
+        }
+        else
+        {
+            state.NormalActivitiesCount = Vars.Count;
+        }
+
+        await ctx.Publish<CommonActivityModel>(new
+        {
+            StateId = msg.StateId,
+            StatusId = msg.StatusId,
+            CommStatusId = msg.CommStatusId,
+            CorrelationId = state.CorrelationId,
+            EntityData = state.EntityData,
+            EntityType = state.EntityType,
+            Variables = Vars
+        });
+
+        // Returns false when nothing matched. The message is still published, with an empty list.
+        return Vars.Count() > 0;
+    }
+
+    private void LogLiveEventFired(BehaviorContext<CustomState, IInitializeEvent> ctx)
+    {
+        _logger.LogInformation("LiveEvent Fired");
+    }
+}

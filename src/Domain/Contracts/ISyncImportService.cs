@@ -1,0 +1,8 @@
+namespace FenlaLin.Domain.Contracts;
+/// <summary>
+/// Starts an import that honours cancellation.
+/// </summary>
+public interface ISyncImportService
+{
+    Task InitiateImport(CancellationToken cancellationToken);
+}

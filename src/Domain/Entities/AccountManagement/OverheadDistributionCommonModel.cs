@@ -1,0 +1,8 @@
+namespace FenlaLin.Domain.Entities.AccountManagement;
+
+/// <summary>
+/// Base fields only, for input binding.
+/// </summary>
+public class OverheadDistributionCommonModel : OverheadDistributionCommonBase
+{
+}

@@ -1,0 +1,10 @@
+namespace FenlaLin.Domain.Entities.Ai
+{
+    /// <summary>
+    /// Short transfer form, identical to the base fields.
+    /// </summary>
+    public class AiPromptShortDto : AiPromptBase
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenlaLin.Domain.Entities.CategoryManagement
+{
+    /// <summary>
+    /// Input form with the base fields only and no Category link.
+    /// </summary>
+    public class ServiceHourModel : ServiceHourBase
+    {
+    }
+}

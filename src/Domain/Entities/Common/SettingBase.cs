@@ -1,0 +1,7 @@
+using FenlaLin.Domain.Attributes;
+
+namespace FenlaLin.Domain.Entities.Common;
+
+public class SettingBase
+{
+}

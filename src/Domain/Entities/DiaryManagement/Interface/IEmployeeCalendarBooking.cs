@@ -1,0 +1,80 @@
+using System;
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Models.ModelCollection;
+
+namespace FenlaLin.Domain.Entities.DiaryManagement.Interface;
+
+/// <summary>
+/// Contract for one calendar booking of an employee. It links to a service hour and a user and
+/// carries flags for full-day, blocked, leave, emergency-call and holiday bookings.
+/// </summary>
+public interface IEmployeeCalendarBooking :
+          IMainSubCategoryBaseEntityBase<Guid>,
+          INavigationAccessPath,                                      /* Navigation Access Restriction                   */
+          ITransactionAffiliation,                                    /* Transaction Relationships                       */
+          IProposerAffiliation,                                       /* is audit of the transaction                     */
+          IDataSynchronization,
+          IApprobationBase,
+          IScheduleDimension,
+          ITransactionStatus,
+          IStateFul,
+          IUserBase,
+          IEmployeeBase
+{
+    long? SubcategoryTypeId {get; set;}
+
+    Guid?  ServiceHourId { get; set; }
+
+    Guid?  EmployeeId    { get; set; }
+
+    Guid?  UserId        { get; set; }
+
+    string Message       { get; set; }
+
+    int?   MessageLingoKey {get; set;}
+
+    bool?  IsDelivered     { get; set; }
+
+    bool?  IsMessageRead   { get; set; }
+
+    bool?  IsShiftSlot    { get; set; }
+
+// Time Management
+
+    DateTimeOffset? TimeFloat                { get; set; }
+
+    bool?            IsFullDayBooking         { get; set; }
+
+    bool?            IsTimeSlotBlocked        { get; set; }
+
+    bool?            IsLeave                  { get; set; }
+
+    bool?            IsOnEmergencyCall        { get; set; }
+
+    bool?            IsLocationTracking       { get; set; }
+
+    bool?            IsHoliday                { get; set; }
+
+//Session Management
+
+    int MaxAttendees { get; set; }
+
+    int MinAttendees { get; set; }
+
+    //Resource Schedule
+    bool? IsMultitask { get; set; }
+
+    bool? IsRemoteTask { get; set; }
+
+    //Generic Navigation 
+    string Icon { get; set; }
+
+    InfographicType Infographic { get; set; }
+
+    // Privacy Policy
+    Guid?  PrivacyPolicyId { get; set; }
+
+}

@@ -1,0 +1,7 @@
+namespace FenlaLin.Domain.Entities.DiaryManagement;
+/// <summary>
+/// Represents the base properties for a user calendar booking.
+/// </summary>
+public class UserCalendarBookingCommonShortDto : UserCalendarBookingCommonBase
+{
+}

@@ -1,0 +1,33 @@
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Models.ModelCollection;
+using FenlaLin.Utils.Constants;
+
+namespace FenlaLin.Domain.Entities.EducationManagement.Interface
+{
+    /// <summary>
+    /// Contract for a specialisation; its members mirror those of the qualification contract.
+    /// </summary>
+    public interface ISpecialisation : IMainSubCategoryBaseEntityBase, INavigationAccessPath, ITime
+    {
+        public Nullable<long> SubcategoryTypeId { get; set; }
+        public Nullable<Guid> InstitutionId { get; set; } // FK
+
+        public Nullable<Guid> UserId { get; set; } // Qualification recipient Id
+
+        public Nullable<bool> IsUploaded { get; set; }
+        public Nullable<bool> IsVerified { get; set; }
+        /// <summary>
+        /// Non-nullable Guid, so it holds Guid.Empty until a verifier is set; read IsVerified
+        /// first.
+        /// </summary>
+        public Guid VerifiedByEmployeeId { get; set; } // FK To Validating Entitiy
+
+        public string? Icon { get; set; }   
+        public InfographicType Infographic { get; set; }
+
+        public Nullable<Guid> PrivacyPolicyId { get; set; } // FK                 
+    }
+}

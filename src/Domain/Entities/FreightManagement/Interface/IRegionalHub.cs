@@ -1,0 +1,81 @@
+using System;
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Entities.Basic;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Models.ModelCollection;
+using FenlaLin.Domain.Enums;
+namespace FenlaLin.Domain.Entities.FreightManagement.Interface
+{
+    /// <summary>
+    /// Contract for a regional hub record, with the same members as INationalHub; a change to one
+    /// usually needs the same change in the other.
+    /// </summary>
+    public interface IRegionalHub : IMainSubCategoryBaseEntityBase, IMainSubCategoryBaseEntityBase<Guid>, IMainBaseEntity<Guid>, IBaseEntity<Guid>, IKey<Guid>, INavigationAccessPath, IObjectAffiliation, ITransactionAffiliation, IProposerAffiliation, IBaseTracker, IKey, ICorrelation, ITrack, IVersion, IStateFul, IFlexDataRoute, ITransitRoute, IMassTransitRoute, ITransactionStatus, IApprobationBase, IDataSynchronization, IUserBase, IEmployeeBase
+    {
+
+        long? SubcategoryTypeId { get; set; } // SubcategoryTypeId (long, nullable) 
+
+        decimal? Weight { get; set; } // Weight (decimal(12,4), nullable) 
+
+        /// <summary>
+        /// Non-nullable, so 0 cannot be told apart from an unset volume.
+        /// </summary>
+        decimal Volume { get; set; } // Volume (decimal(18,4))
+
+        DateTime? ShipmentDate { get; set; } // ShipmentDate (datetime, nullable) 
+
+        DateTime? ExpectedDeliveryDate { get; set; } // ExpectedDeliveryDate (datetime, nullable) 
+
+        /// <summary>
+        /// Defaults to 0 when unset.
+        /// </summary>
+        int NumberOfParcel { get; set; } // NumberOfParcel (int)
+
+        Guid? FreightRouteId { get; set; } // FreightRouteId (uniqueidentifier, nullable) 
+
+        Guid? TransportId { get; set; } // TransportId (uniqueidentifier, nullable) 
+
+        Guid? CourierConsentId { get; set; } // CourierConsentId (uniqueidentifier, nullable) 
+
+        Guid? CourierId { get; set; } // CourierId (uniqueidentifier, nullable) 
+
+        /// <summary>
+        /// Nullable, independent flags; there is no regional flag, so regional scope is not
+        /// recorded among them.
+        /// </summary>
+        bool? IsLocal { get; set; } // IsLocal (bit, nullable) 
+
+        bool? IsNational { get; set; } // IsNational (bit, nullable) 
+
+        bool? IsInternational { get; set; } // IsInternational (bit, nullable) 
+
+        bool? IsInbound { get; set; } // IsInbound (bit, nullable) 
+
+        bool? IsOutbound { get; set; } // IsOutbound (bit, nullable) 
+
+        bool? IsBothWays { get; set; } // IsBothWays (bit, nullable) 
+
+        Guid? DispatcherConsentId { get; set; } // DispatcherConsentId (uniqueidentifier, nullable) 
+
+        Guid? DispatcherId { get; set; } // DispatcherId (uniqueidentifier, nullable) 
+
+        /// <summary>
+        /// Non-nullable address links; unset values read as Guid.Empty.
+        /// </summary>
+        Guid PickupAddressId { get; set; } // PickupAddressId (uniqueidentifier)
+
+        Guid? ReceiverConsentId { get; set; } // ReceiverConsentId (uniqueidentifier, nullable) 
+
+        Guid? ReceiverId { get; set; } // ReceiverId (uniqueidentifier, nullable) 
+
+        Guid DeliveryAddressId { get; set; } // DeliveryAddressId (uniqueidentifier)
+
+        string ImagePath { get; set; } // ImagePath (nvarchar(2048), nullable) 
+
+        string Icon { get; set; } // Icon (nvarchar(-1), nullable) 
+        InfographicType Infographic { get; set; }
+
+        Guid? PrivacyPolicyId { get; set; } // PrivacyPolicyId (uniqueidentifier, nullable) 
+    }
+}

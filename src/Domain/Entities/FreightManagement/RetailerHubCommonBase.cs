@@ -1,0 +1,131 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Entities.FreightManagement.Interface;
+using FenlaLin.Domain.Entities.TransportManagement;
+using FenlaLin.Domain.Entities.UserManagement.Interface;
+using FenlaLin.Domain.Enums;
+
+namespace FenlaLin.Domain.Entities.FreightManagement;
+
+/// <summary>
+/// Shared column set for retailer hub records, kept property for property with the regional hub
+/// base.
+/// </summary>
+public abstract class RetailerHubCommonBase: MainSubCategoryBaseEntity, IRetailerHub
+{
+    /// <summary>
+    /// Fixed key for this record type; it must stay distinct from the regional hub's 40301.
+    /// </summary>
+    public override int EntityKey => 40300;
+    public long? SubcategoryTypeId { get ; set ; }
+    /// <summary>
+    /// Assigned by the database on insert; any value set beforehand is replaced.
+    /// </summary>
+    [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+    public int RetailerHubNo { get ; set ; }
+    public decimal? Weight { get ; set ; }
+    /// <summary>
+    /// Not nullable, so an unset Volume reads as 0.
+    /// </summary>
+    public decimal Volume { get ; set ; }
+    [DataType("timestamptz")]
+    public DateTime? ShipmentDate { get ; set ; }
+    [DataType("timestamptz")]
+    public DateTime? ExpectedDeliveryDate { get ; set ; }
+    public int NumberOfParcel { get ; set ; }
+    public Guid? FreightRouteId { get ; set ; }
+    public Guid? TransportId { get ; set ; }
+    public Guid? CourierConsentId { get ; set ; }
+    public Guid? CourierId { get ; set ; }
+    public bool? IsLocal { get ; set ; }
+    public bool? IsNational { get ; set ; }
+    public bool? IsInternational { get ; set ; }
+    public bool? IsInbound { get ; set ; }
+    public bool? IsOutbound { get ; set ; }
+    public bool? IsBothWays { get ; set ; }
+    public Guid? DispatcherConsentId { get ; set ; }
+    public Guid? DispatcherId { get ; set ; }
+    /// <summary>
+    /// Pickup and delivery address keys are required; an empty Guid still counts as a value.
+    /// </summary>
+    public Guid PickupAddressId { get ; set ; }
+    public Guid? ReceiverConsentId { get ; set ; }
+    public Guid? ReceiverId { get ; set ; }
+    public Guid DeliveryAddressId { get ; set ; }
+    public string? ImagePath { get ; set ; }
+    public string? Icon { get ; set ; }
+    public InfographicType Infographic { get ; set ; }
+    public Guid? PrivacyPolicyId { get ; set ; }
+    public Guid? ProposerConsentId { get ; set ; }
+    public Guid? ProposerId { get ; set ; }
+    public long? ProposerKey { get ; set ; }
+    public Guid? TransactionConsentId { get ; set ; }
+    public Guid? TransactionId { get ; set ; }
+    public long? TransactionKey { get ; set ; }
+    public Guid? ObjectConsentId { get ; set ; }
+    public Guid? ObjectId { get ; set ; }
+    public long? ObjectAffiliationKey { get ; set ; }
+    /// <summary>
+    /// Stored as jsonb and must hold valid JSON.
+    /// </summary>
+    [Column(TypeName = "jsonb")]
+    public string? Route { get ; set ; }
+    public NpgsqlTypes.NpgsqlPoint? StartLocation { get ; set ; }
+    public NpgsqlTypes.NpgsqlPoint? CurrentLocation { get ; set ; }
+    public NpgsqlTypes.NpgsqlPoint? EndLocation { get ; set ; }
+    /// <summary>
+    /// A line segment between two points, not a number.
+    /// </summary>
+    public NpgsqlTypes.NpgsqlLSeg? Distance { get ; set ; }
+    public Guid? GeoLocationId { get ; set ; }
+    [Column(TypeName = "jsonb")]
+    public Dictionary<string, object>? ExtendedData { get ; set ; }
+    public string? ExchangeName { get ; set ; }
+    public string? RoutingKey { get ; set ; }
+    public string? Headers { get ; set ; }
+    public string? MessageType { get ; set ; }
+    public int? Priority { get ; set ; }
+    public string? ReplyToQueue { get ; set ; }
+    public bool? IsPersisted { get ; set ; }
+    [DataType("timestamptz")]
+    public DateTime? ExpirationTime { get ; set ; }
+    public int? AccountingKey { get ; set ; }
+    public Guid? ParentCorrelationId { get ; set ; }
+    public Guid? CorrelationId { get ; set ; }
+    public Guid? TrackingNumber { get ; set ; }
+    public Guid? ActionId { get ; set ; }
+    public Guid? EventId { get ; set ; }
+    public Guid? ActivityId { get ; set ; }
+    public Guid? ContractId { get ; set ; }
+    /// <summary>
+    /// Plain int state; 0 when never set.
+    /// </summary>
+    public int CurrentState { get ; set; }
+    public Guid? CurrentStatusId { get ; set ; }
+    public Guid? CurrentCommStatusId { get ; set ; }
+    public Certification Certification { get ; set ; }
+    public bool? IsRequisite { get ; set ; }
+    public bool? IsApproved { get ; set ; }
+    [DataType("timestamptz")]
+    public DateTime? ApprovedOn { get ; set ; }
+    public Guid? ApprovedByEmployeeId { get ; set ; }
+    public Guid? ApprovedByEmployerId { get ; set ; }
+    /// <summary>
+    /// Version and SyncId are generated by the database on write.
+    /// </summary>
+    [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+    public int Version { get ; set ; }
+    [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+    public int SyncId { get ; set ; }
+    public bool IsBroadcast { get ; set ; }
+    public DateTime Timestamp { get ; set ; }
+    public bool IsDownload { get ; set ; }
+    public bool IsDeltaServe { get ; set ; }
+    public Guid? CreatedByUserId { get ; set ; }
+    public Guid? ModifiedByUserId { get ; set ; }
+    public Guid? CreatedByEmployeeId { get ; set ; }
+    public Guid? CreatedByEmployerId { get ; set ; }
+    public Guid? ModifiedByEmployeeId { get ; set ; }
+    public Guid? ModifiedByEmployerId { get ; set ; }
+}

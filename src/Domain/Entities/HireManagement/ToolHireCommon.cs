@@ -1,0 +1,6 @@
+namespace FenlaLin.Domain.Entities.HireManagement
+{
+    public partial class ToolHireCommon
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace FenlaLin.Domain.Entities.JobManagement;
+/// <summary>
+/// Base fields only, no navigation views.
+/// </summary>
+public class AcquiredApparatusCommonShortDto : AcquiredApparatusCommonBase
+{
+}
+// AcquiredApparatusCommonShortDto

@@ -1,0 +1,9 @@
+namespace FenlaLin.Domain.Entities.LeadManagement
+{
+    /// <summary>
+    /// Same fields as the base.
+    /// </summary>
+    public class LeadRankCommonModel : LeadRankCommonBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenlaLin.Domain.Entities.LeadManagement
+{
+    /// <summary>
+    /// Holds only the base fields.
+    /// </summary>
+    public class LeadTemplateCommonShortDto : LeadTemplateCommonBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenlaLin.Domain.Entities.PersonageManagement
+{
+    /// <summary>
+    /// Model shape: base scalars only, with no links.
+    /// </summary>
+    public class BanquetTableCommonModel : BanquetTableCommonBase
+    {
+    }
+}

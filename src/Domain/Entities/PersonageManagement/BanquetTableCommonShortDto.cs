@@ -1,0 +1,9 @@
+namespace FenlaLin.Domain.Entities.PersonageManagement
+{
+    /// <summary>
+    /// Summary shape: base scalars only, with no links.
+    /// </summary>
+    public class BanquetTableCommonShortDto : BanquetTableCommonBase
+    {
+    }
+}

@@ -1,0 +1,29 @@
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Models.ModelCollection;
+
+namespace FenlaLin.Domain.Entities.PriceManagement.Interface
+{
+    /// <summary>
+    /// Contract for a price record tied to time. It has no spatial shape and no administrative
+    /// text. Each foreign id is nullable, so a record may exist before its catalogue, currency or
+    /// price is linked.
+    /// </summary>
+    public interface IPriceByTime : IScaleProfile, IMainSubCategoryBaseEntityBase, IMainSubCategoryBaseEntityBase<Guid>,
+        IMainBaseEntity<Guid>, IBaseEntity<Guid>, IKey<Guid>, INavigationAccessPath, IObjectAffiliation,
+        ITransactionAffiliation, IProposerAffiliation, IFlexDataRoute, ITransitRoute, ICorrelation, ITrack,
+        IMassTransitRoute, ITransactionStatus, IStateFul, IPrimaryDecisionBox, IApprobationBase,
+        IDataSynchronization, IVersion, IEmployeeBase
+    {
+        long? SubcategoryTypeId { get; set; }
+        Guid? CatalogueId { get; set; }
+        Guid? MerchandiseId { get; set; }
+        Guid? CurrencyId { get; set; }
+        Guid? PriceId { get; set; }
+        string Icon { get; set; }
+        InfographicType Infographic { get; set; }
+        public Guid? PrivacyPolicyId { get; set; }
+    }
+}

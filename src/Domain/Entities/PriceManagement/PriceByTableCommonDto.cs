@@ -1,0 +1,54 @@
+using FenlaLin.Domain.Entities.AccountManagement;
+using FenlaLin.Domain.Entities.CatalogueManagement;
+using FenlaLin.Domain.Entities.CategoryManagement;
+using FenlaLin.Domain.Entities.EmployeeManagement;
+using FenlaLin.Domain.Entities.SaleManagement;
+using FenlaLin.Domain.Entities.StateManagement;
+using FenlaLin.Domain.Entities.UserManagement;
+using FenlaLin.Domain.Enums;
+
+namespace FenlaLin.Domain.Entities.PriceManagement
+{
+    /// <summary>
+    /// The full view replaces every navigation with a nullable short DTO, so reading it never pulls
+    /// in whole related entities or cycles back into this record.
+    /// </summary>
+    public class PriceByTableCommonDto : PriceByTableCommonBase
+    {
+        public SubCategoryCoreShortDto? SubcategoryType { get; set; }
+        public SubCategoryCoreShortDto? SubCategory { get; set; }
+        public CatalogueCoreShortDto? Catalogue { get; set; }
+        public MerchandiseCommonShortDto? Merchandise { get; set; }
+        public CurrencyCommonShortDto? Currency { get; set; }
+        /// <summary>
+        /// ScaleBase uses a core short DTO in place of the entity's IUnitConversionProfile, so the
+        /// two types differ here.
+        /// </summary>
+        public ScaleBaseCoreShortDto? ScaleBase { get; set; }
+        public PriceCommonShortDto? Price { get; set; }
+
+        public PrivacyPolicyCommonShortDto? PrivacyPolicy { get; set; }
+
+        public ConsentCommonShortDto? ProposerConsent { get; set; }
+        public ConsentCommonShortDto? TransactionConsent { get; set; }
+        public ConsentCommonShortDto? ObjectConsent { get; set; }
+
+        public ActionCommonShortDto? Action { get; set; }
+        public EventCommonShortDto? Event { get; set; }
+        public ActivityCommonShortDto? Activity { get; set; }
+        public ContractCommonShortDto? Contract { get; set; }
+
+        public StatusCommonShortDto? CurrentStatus { get; set; }
+        public CommStatusCommonShortDto? CurrentCommStatus { get; set; }
+
+        /// <summary>
+        /// These staff views are null whenever the matching key is unset or was not loaded.
+        /// </summary>
+        public EmployeeCommonShortDto? ApprovedByEmployee { get; set; }
+        public EmployerCommonShortDto? ApprovedByEmployer { get; set; }
+        public EmployeeCommonShortDto? CreatedByEmployee { get; set; }
+        public EmployerCommonShortDto? CreatedByEmployer { get; set; }
+        public EmployeeCommonShortDto? ModifiedByEmployee { get; set; }
+        public EmployerCommonShortDto? ModifiedByEmployer { get; set; }
+    }
+}

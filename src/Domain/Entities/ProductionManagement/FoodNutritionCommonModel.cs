@@ -1,0 +1,8 @@
+#nullable enable
+namespace FenlaLin.Domain.Entities.ProductionManagement;
+/// <summary>
+/// Base fields only, with no navigation data.
+/// </summary>
+public class FoodNutritionCommonModel : FoodNutritionCommonBase
+{
+}

@@ -1,0 +1,122 @@
+namespace FenlaLin.Domain.Entities.ProjectManagement;
+
+/// <summary>
+/// Persisted subproject entity: each navigation below is tied by name to a foreign key column
+/// declared on SubProjectCommonBase, so renaming a key property there breaks the mapping here.
+/// </summary>
+public class SubProjectCommon : SubProjectCommonBase, IMainSubCategoryBaseEntity
+{
+    #region Ignore
+    [ForeignKey("SubcategoryTypeId")]
+    public SubCategoryCore? SubcategoryType { get; set; }
+
+    [ForeignKey("SubcategoryId")]
+    public SubCategoryCore? SubCategory { get; set; }
+
+    [ForeignKey("CurrencyId")]
+    public ICurrency? Currency { get; set; }
+
+    /// <summary>
+    /// The key is MerchandisesId, plural, while the navigation is Merchandise; the attribute string
+    /// must match the property name exactly.
+    /// </summary>
+    [ForeignKey("MerchandisesId")]
+    public IMerchandise? Merchandise { get; set; }
+
+    [ForeignKey("CatalogueId")]
+    public ICatalogue? Catalogue { get; set; }
+
+    [ForeignKey("SubWizardConsentId")]
+    public IConsent? SubWizardConsent { get; set; }
+
+    [ForeignKey("ChoiceLabelId")]
+    public IChoice? ChoiceLabel { get; set; }
+
+    [ForeignKey("ScaleBaseId")]
+    public IUnitConversionProfile? ScaleBase { get; set; }
+
+    [ForeignKey("ChildCatalogueId")]
+    public ICatalogue? ChildCatalogue { get; set; }
+
+    [ForeignKey("ServiceHourId")]
+    public IServiceHour? ServiceHour { get; set; }
+
+    /// <summary>
+    /// The key column is spelled WorkingShhiftId; the string must keep that spelling or the
+    /// relationship no longer binds to the existing column.
+    /// </summary>
+    [ForeignKey("WorkingShhiftId")]
+    public IWorkingShift? WorkingShift { get; set; }
+
+    [ForeignKey("ClientConsentId")]
+    public IConsent? ClientConsent { get; set; }
+
+    [ForeignKey("ContractorConsentId")]
+    public IConsent? ContractorConsent { get; set; }
+
+    /// <summary>
+    /// LinkIn and LinkOut both point at linking keys through long ids, unlike the Guid keys used
+    /// elsewhere.
+    /// </summary>
+    [ForeignKey("LinkInId")]
+    public ILinkingKey? LinkIn { get; set; }
+
+    [ForeignKey("LinkOutId")]
+    public ILinkingKey? LinkOut { get; set; }
+
+    [ForeignKey("PrivacyPolicyId")]
+    public IPrivacyPolicy? PrivacyPolicy { get; set; }
+
+    [ForeignKey("ProposerConsentId")]
+    public IConsent? ProposerConsent { get; set; }
+
+    [ForeignKey("TransactionConsentId")]
+    public IConsent? TransactionConsent { get; set; }
+
+    [ForeignKey("ObjectConsentId")]
+    public IConsent? ObjectConsent { get; set; }
+
+    [ForeignKey("ActionId")]
+    public IAction? Action { get; set; }
+
+    [ForeignKey("EventId")]
+    public IEvent? Event { get; set; }
+
+    [ForeignKey("ActivityId")]
+    public IActivity? Activity { get; set; }
+
+    [ForeignKey("ContractId")]
+    public IContract? Contract { get; set; }
+
+    [ForeignKey("CurrentStatusId")]
+    public IStatus? CurrentStatus { get; set; }
+
+    [ForeignKey("CurrentCommStatusId")]
+    public ICommStatus? CurrentCommStatus { get; set; }
+
+    [ForeignKey("ApprovedByEmployeeId")]
+    public IEmployee? ApprovedByEmployee { get; set; }
+
+    [ForeignKey("ApprovedByEmployerId")]
+    public IEmployer? ApprovedByEmployer { get; set; }
+
+    [ForeignKey("CreatedByUserId")]
+    public IUser? CreatedByUser { get; set; }
+
+    [ForeignKey("ModifiedByUserId")]
+    public IUser? ModifiedByUser { get; set; }
+
+    [ForeignKey("CreatedByEmployeeId")]
+    public IEmployee? CreatedByEmployee { get; set; }
+
+    [ForeignKey("CreatedByEmployerId")]
+    public IEmployer? CreatedByEmployer { get; set; }
+
+    [ForeignKey("ModifiedByEmployeeId")]
+    public IEmployee? ModifiedByEmployee { get; set; }
+
+    [ForeignKey("ModifiedByEmployerId")]
+    public IEmployer? ModifiedByEmployer { get; set; }
+
+    #endregion
+}

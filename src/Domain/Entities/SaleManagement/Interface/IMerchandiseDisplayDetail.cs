@@ -1,0 +1,23 @@
+using System;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Models.ModelCollection;
+using FenlaLin.Domain.Entities.TransactionManagement;
+using FenlaLin.Domain.Entities.InternationalizationManagement;
+using FenlaLin.Domain.Entities.DataGovernance;
+
+namespace FenlaLin.Domain.Entities.SaleManagement.Interface
+{
+    /// <summary>
+    /// One merchandise entry on a display with its unit count; a zero count is allowed by the type.
+    /// </summary>
+    public interface IMerchandiseDisplayDetail : IMainSubCategoryBaseEntityBase, IEmployeeBase
+    {
+        long? SubcategoryTypeId { get; set; }
+        Guid? MerchandiseId { get; set; }
+        int UnitQuantity { get; set; }
+        Guid? PrivacyPolicyId { get; set; }
+    }
+}

@@ -1,0 +1,43 @@
+using Newtonsoft.Json;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using FenlaLin.Domain.Exceptions;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Entities.CategoryManagement;
+using FenlaLin.Domain.Entities.Countries;
+using FenlaLin.Domain.Entities.DeliveryManagement;
+using FenlaLin.Domain.Entities.DeviceManagement;
+using FenlaLin.Domain.Entities.DeviceManagement.Base;
+using FenlaLin.Domain.Entities.InventoryManagement;
+using FenlaLin.Domain.Entities.JobOfferManagement;
+using FenlaLin.Domain.Entities.OrderManagement;
+using FenlaLin.Domain.Entities.SaleManagement.Interface;
+using FenlaLin.Domain.Entities.StateManagement.Interface;
+using FenlaLin.Domain.Entities.StockManagement.Interface;
+using FenlaLin.Domain.Entities.StockManagement.Statuses;
+using FenlaLin.Domain.Entities.UserManagement.Interface;
+using FenlaLin.Domain.Entities.UserManagement.People;
+using FenlaLin.Domain.Entities.CategoryManagement.Interface;
+using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
+using FenlaLin.Domain.Entities.PaymentManagement.BankAccounts;
+using FenlaLin.Domain.Entities.PromotionManagement;
+using FenlaLin.Domain.Entities.SaleManagement;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Entities.StateManagement;
+using FenlaLin.Domain.Models.ModelCollection;
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Base.Attributes;
+using FenlaLin.Domain.Entities.StockManagement;
+
+namespace FenlaLin.Domain.Entities.SaleManagement
+{
+    /// <summary>
+    /// Model form of a display. It holds only the inherited scalar fields, including the
+    /// database-generated Version and SyncId, which are ignored on insert.
+    /// </summary>
+    public class MerchandiseDisplayCommonModel :
+        MerchandiseDisplayCommonBase
+    {
+    }
+}

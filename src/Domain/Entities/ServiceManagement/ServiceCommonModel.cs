@@ -1,0 +1,8 @@
+namespace FenlaLin.Domain.Entities.ServiceManagement;
+
+/// <summary>
+/// Same fields as ServiceCommonBase, with no navigations.
+/// </summary>
+public class ServiceCommonModel : ServiceCommonBase
+{
+}

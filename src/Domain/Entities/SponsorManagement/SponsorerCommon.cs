@@ -1,0 +1,300 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using NpgsqlTypes;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Entities.CategoryManagement;
+using FenlaLin.Domain.Entities.CategoryManagement.Interface;
+using FenlaLin.Domain.Entities.EmployeeManagement;
+using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
+using FenlaLin.Domain.Entities.SponsorManagement.Interface;
+using FenlaLin.Domain.Entities.StateManagement;
+using FenlaLin.Domain.Entities.StateManagement.Interface;
+using FenlaLin.Domain.Entities.UserManagement;
+using FenlaLin.Domain.Entities.UserManagement.Interface;
+using FenlaLin.Domain.Enums;
+
+namespace FenlaLin.Domain.Entities.SponsorManagement;
+
+/// <summary>
+/// Shared columns for sponsorer records; entity, DTOs and model all derive from it so a field added
+/// here reaches every shape at once.
+/// </summary>
+public abstract class SponsorerCommonBase : MainSubCategoryBaseEntity, ISponsorer {
+   /// <summary>
+   /// Fixed type key for this entity; it must stay distinct from the other entity keys, such as
+   /// 90601 for sponsorships.
+   /// </summary>
+   public override int EntityKey { get { return 90600; } }
+   /// <summary>
+   /// A nullable foreign key, so the consent link is optional at the database level.
+   /// </summary>
+   public Guid? SponsorerConsentId { get; set; }
+   public long? SubcategoryTypeId { get; set; }
+   /// <summary>
+   /// The database assigns this number on insert, so a value set in code is ignored when the row is
+   /// added.
+   /// </summary>
+   [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+   public int SponsorerNo { get; set; }
+   public int MaxAttendees { get; set; }
+   public int MinAttendees { get; set; }
+   public string Icon { get; set; }
+   public InfographicType Infographic { get; set; }
+   public Guid? BucketDetailConsentId { get; set; }
+   public Guid? BucketDetailAccessKeyId { get; set; }
+   /// <summary>
+   /// PostgreSQL geometric types mapped by Npgsql; null means no area has been drawn.
+   /// </summary>
+   public NpgsqlPolygon?  ArialPlan2D { get; set; }
+   public decimal? GeoLocalRadius { get; set; }
+   public NpgsqlPoint?  CenterPoint { get; set; }
+   public NpgsqlLSeg?  MaxDistance { get; set; }
+   /// <summary>
+   /// Stored as PostgreSQL jsonb, so the string must hold valid JSON or the insert fails.
+   /// </summary>
+   [Column(TypeName = "jsonb")]
+   public string AdministrativeData { get; set; }
+   public Guid? PrivacyPolicyId { get; set; }
+   public Guid? ProposerConsentId { get; set; }
+   public Guid? ProposerId { get; set; }
+   public long? ProposerKey { get; set; }
+   public Guid? TransactionConsentId { get; set; }
+   public Guid? TransactionId { get; set; }
+   public long? TransactionKey { get; set; }
+   public Guid? ObjectConsentId { get; set; }
+   public Guid? ObjectId { get; set; }
+   public long? ObjectAffiliationKey { get; set; }
+   /// <summary>
+   /// Serialized to jsonb; values come back as JSON elements rather than their original CLR types.
+   /// </summary>
+   [Column(TypeName = "jsonb")]
+   public Dictionary<string, object>? ExtendedData { get; set; }
+   /// <summary>
+   /// Message routing fields for a broker-style exchange, routing key and reply queue, kept on the
+   /// row with the record.
+   /// </summary>
+   public string ExchangeName { get; set; }
+   public string RoutingKey { get; set; }
+   public string Headers { get; set; }
+   public string MessageType { get; set; }
+   public int? Priority { get; set; }
+   public string ReplyToQueue { get; set; }
+   public bool? IsPersisted { get; set; }
+   /// <summary>
+   /// Annotation hint for a timestamptz column; Npgsql expects DateTime values of kind Utc for
+   /// timestamptz.
+   /// </summary>
+   [DataType("timestamptz")]
+   public DateTime? ExpirationTime { get; set; }
+   public int? AccountingKey { get; set; }
+   public Guid? ParentCorrelationId { get; set; }
+   public Guid? CorrelationId { get; set; }
+   public Guid? TrackingNumber { get; set; }
+   public Guid? ActionId { get; set; }
+   public Guid? EventId { get; set; }
+   public Guid? ActivityId { get; set; }
+   public Guid? ContractId { get; set; }
+   /// <summary>
+   /// Non-nullable workflow state, so a row that never sets it holds 0.
+   /// </summary>
+   public int CurrentState { get; set; }
+   public Guid? CurrentStatusId { get; set; }
+   public Guid? CurrentCommStatusId { get; set; }
+   public bool? IsAccount { get; set; }
+   public bool? IsGoods { get; set; }
+   public bool? IsService { get; set; }
+   public bool? IsProduct { get; set; }
+   public Certification Certification { get; set; }
+   public bool? IsRequisite { get; set; }
+   public bool? IsApproved { get; set; }
+   [DataType("timestamptz")]
+   public DateTime? ApprovedOn { get; set; }
+   public Guid? ApprovedByEmployeeId { get; set; }
+   public Guid? ApprovedByEmployerId { get; set; }
+   /// <summary>
+   /// Generated by the database like SponsorerNo, so changing it in code has no effect on insert.
+   /// </summary>
+   [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+   public int Version { get; set; }
+   [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+   public int SyncId { get; set; }
+   public bool IsBroadcast { get; set; }
+   /// <summary>
+   /// Non-nullable, so an unset value is DateTime.MinValue instead of null.
+   /// </summary>
+   public DateTime Timestamp { get; set; }
+   public bool IsDownload { get; set; }
+   public bool IsDeltaServe { get; set; }
+   public Guid? CreatedByUserId { get; set; }
+   public Guid? ModifiedByUserId { get; set; }
+   public Guid? CreatedByEmployeeId { get; set; }
+   public Guid? CreatedByEmployerId { get; set; }
+   public Guid? ModifiedByEmployeeId { get; set; }
+   public Guid? ModifiedByEmployerId { get; set; }
+
+   /// <summary>
+   /// Protected so only the derived shapes can be created.
+   /// </summary>
+   protected SponsorerCommonBase() {
+   }
+}
+
+/// <summary>
+/// Database entity: each nullable foreign key above gets a navigation through a ForeignKey
+/// attribute.
+/// </summary>
+public class SponsorerCommon : SponsorerCommonBase, IMainSubCategoryBaseEntity<SubCategoryCore, Guid> {
+   /// <summary>
+   /// SponsorerConsent navigation
+   /// </summary>
+   [ForeignKey(nameof(SponsorerConsentId))]
+   public IConsent SponsorerConsent { get; set; } = null!;
+   /// <summary>
+   /// SubcategoryType navigation
+   /// </summary>
+   [ForeignKey(nameof(SubcategoryTypeId))]
+   public SubCategoryCore SubcategoryType { get; set; } = null!;
+   /// <summary>
+   /// SubCategory navigation
+   /// </summary>
+   [ForeignKey(nameof(SubcategoryId))]
+   public SubCategoryCore SubCategory { get; set; } = null!;
+   /// <summary>
+   /// BucketDetailConsent navigation
+   /// </summary>
+   [ForeignKey(nameof(BucketDetailConsentId))]
+   public IConsent BucketDetailConsent { get; set; } = null!;
+   /// <summary>
+   /// PrivacyPolicy navigation
+   /// </summary>
+   [ForeignKey(nameof(PrivacyPolicyId))]
+   public IPrivacyPolicy PrivacyPolicy { get; set; } = null!;
+   /// <summary>
+   /// ProposerConsent navigation
+   /// </summary>
+   [ForeignKey(nameof(ProposerConsentId))]
+   public IConsent ProposerConsent { get; set; } = null!;
+   /// <summary>
+   /// TransactionConsent navigation
+   /// </summary>
+   [ForeignKey(nameof(TransactionConsentId))]
+   public IConsent TransactionConsent { get; set; } = null!;
+   /// <summary>
+   /// ObjectConsent navigation
+   /// </summary>
+   [ForeignKey(nameof(ObjectConsentId))]
+   public IConsent ObjectConsent { get; set; } = null!;
+   /// <summary>
+   /// Action navigation
+   /// </summary>
+   [ForeignKey(nameof(ActionId))]
+   public IAction Action { get; set; } = null!;
+   /// <summary>
+   /// Event navigation
+   /// </summary>
+   [ForeignKey(nameof(EventId))]
+   public IEvent Event { get; set; } = null!;
+   /// <summary>
+   /// Activity navigation
+   /// </summary>
+   [ForeignKey(nameof(ActivityId))]
+   public IActivity Activity { get; set; } = null!;
+   /// <summary>
+   /// Contract navigation
+   /// </summary>
+   [ForeignKey(nameof(ContractId))]
+   public IContract Contract { get; set; } = null!;
+   /// <summary>
+   /// CurrentStatus navigation
+   /// </summary>
+   [ForeignKey(nameof(CurrentStatusId))]
+   public IStatus CurrentStatus { get; set; } = null!;
+   /// <summary>
+   /// CurrentCommStatus navigation
+   /// </summary>
+   [ForeignKey(nameof(CurrentCommStatusId))]
+   public ICommStatus CurrentCommStatus { get; set; } = null!;
+   /// <summary>
+   /// ApprovedByEmployee navigation
+   /// </summary>
+   [ForeignKey(nameof(ApprovedByEmployeeId))]
+   public IEmployee ApprovedByEmployee { get; set; } = null!;
+   /// <summary>
+   /// ApprovedByEmployer navigation
+   /// </summary>
+   [ForeignKey(nameof(ApprovedByEmployerId))]
+   public IEmployer ApprovedByEmployer { get; set; } = null!;
+   /// <summary>
+   /// CreatedByUser navigation
+   /// </summary>
+   [ForeignKey(nameof(CreatedByUserId))]
+   public IUser CreatedByUser { get; set; } = null!;
+   /// <summary>
+   /// ModifiedByUser navigation
+   /// </summary>
+   [ForeignKey(nameof(ModifiedByUserId))]
+   public IUser ModifiedByUser { get; set; } = null!;
+   /// <summary>
+   /// CreatedByEmployee navigation
+   /// </summary>
+   [ForeignKey(nameof(CreatedByEmployeeId))]
+   public IEmployee CreatedByEmployee { get; set; } = null!;
+   /// <summary>
+   /// CreatedByEmployer navigation
+   /// </summary>
+   [ForeignKey(nameof(CreatedByEmployerId))]
+   public IEmployer CreatedByEmployer { get; set; } = null!;
+   /// <summary>
+   /// ModifiedByEmployee navigation
+   /// </summary>
+   [ForeignKey(nameof(ModifiedByEmployeeId))]
+   public IEmployee ModifiedByEmployee { get; set; } = null!;
+   /// <summary>
+   /// ModifiedByEmployer navigation
+   /// </summary>
+   [ForeignKey(nameof(ModifiedByEmployerId))]
+   public IEmployer ModifiedByEmployer { get; set; } = null!;
+}
+
+/// <summary>
+/// Transfer shape of a sponsorer: navigations become short DTOs with the same names as the
+/// entity's, so name-based mapping lines them up.
+/// </summary>
+public class SponsorerCommonDto : SponsorerCommonBase {
+   public ConsentCommonShortDto SponsorerConsent { get; set; }
+   public SubCategoryCoreShortDto SubcategoryType { get; set; }
+   public SubCategoryCoreShortDto SubCategory { get; set; }
+   public ConsentCommonShortDto BucketDetailConsent { get; set; }
+   public PrivacyPolicyCommonShortDto PrivacyPolicy { get; set; }
+   public ConsentCommonShortDto ProposerConsent { get; set; }
+   public ConsentCommonShortDto TransactionConsent { get; set; }
+   public ConsentCommonShortDto ObjectConsent { get; set; }
+   public ActionCommonShortDto Action { get; set; }
+   public EventCommonShortDto Event { get; set; }
+   public ActivityCommonShortDto Activity { get; set; }
+   public ContractCommonShortDto Contract { get; set; }
+   public StatusCommonShortDto CurrentStatus { get; set; }
+   public CommStatusCommonShortDto CurrentCommStatus { get; set; }
+   public EmployeeCommonShortDto ApprovedByEmployee { get; set; }
+   public EmployerCommonShortDto ApprovedByEmployer { get; set; }
+   public UserCommonShortDto CreatedByUser { get; set; }
+   public UserCommonShortDto ModifiedByUser { get; set; }
+   public EmployeeCommonShortDto CreatedByEmployee { get; set; }
+   public EmployerCommonShortDto CreatedByEmployer { get; set; }
+   public EmployeeCommonShortDto ModifiedByEmployee { get; set; }
+   public EmployerCommonShortDto ModifiedByEmployer { get; set; }
+}
+
+/// <summary>
+/// Holds only the base scalar fields, with no nested objects.
+/// </summary>
+public class SponsorerCommonShortDto : SponsorerCommonBase {
+}
+
+/// <summary>
+/// Same scalar fields, as a separate type for binding input.
+/// </summary>
+public class SponsorerCommonModel : SponsorerCommonBase {
+}

@@ -1,0 +1,175 @@
+namespace FenlaLin.Domain.Entities.SportsManagement
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel.DataAnnotations.Schema;
+    using System.ComponentModel.DataAnnotations;
+    using FenlaLin.Domain.Entities.SportsManagement.Interface;
+    using FenlaLin.Domain.Entities.JobManagement;
+    using FenlaLin.Domain.Entities.UserManagement;
+    using FenlaLin.Domain.Entities.CategoryManagement;
+    using FenlaLin.Domain.Enums;
+    using FenlaLin.Domain.Hubs.Routing;
+    using FenlaLin.Domain.Entities.LocationSetup;
+    using FenlaLin.Domain.Interfaces;
+    using FenlaLin.Domain.Entities.Base;
+
+    /// <summary>
+    /// Shared shape for team players, inherited by the other player types. It differs from the team
+    /// base in two ways: it has no identity number, and its audit ids cover only employee and
+    /// employer.
+    /// </summary>
+    public abstract class GameTeamPlayerCommonBase :
+        MainSubCategoryBaseEntity,
+        IGameTeamPlayer
+    {
+        /// <summary>
+        /// Type key distinct from the team's 20228.
+        /// </summary>
+        public override int EntityKey => 20232;
+        public long? SubcategoryTypeId { get; set; }
+
+        /// <summary>
+        /// MinAttendees and MaxAttendees are not cross-checked here. Both default to 0.
+        /// </summary>
+        public int MaxAttendees { get; set; }
+
+        public int MinAttendees { get; set; }
+
+        public string Icon { get; set; }
+
+        public InfographicType Infographic { get; set; }
+
+        /// <summary>
+        /// Consent ids pair with the party ids and keys that follow them.
+        /// </summary>
+        public Guid? PrivacyPolicyId { get; set; } = default;
+
+        public Guid? ProposerConsentId { get; set; }
+
+        public Guid? ProposerId { get; set; }
+
+        public long? ProposerKey { get; set; }
+
+        public Guid? TransactionConsentId { get; set; }
+
+        public Guid? TransactionId { get; set; }
+
+        public long? TransactionKey { get; set; }
+
+        public Guid? ObjectConsentId { get; set; }
+
+        public Guid? ObjectId { get; set; }
+
+        public long? ObjectAffiliationKey { get; set; }
+
+        /// <summary>
+        /// Offset-bearing times are kept separately from StartUtc and EndUtc. Nothing here keeps
+        /// them in sync.
+        /// </summary>
+        [DataType("timestamptz")]
+        public DateTimeOffset? StartDateTime { get; set; } = default;
+        [DataType("timestamptz")]
+        public DateTimeOffset? EndDateTime { get; set; } = default;
+        public string TimeZoneId { get; set; }
+        public bool IsAllDayEvent { get; set; }
+        public DateTimeOffset? StartUtc { get; set; }
+        public DateTimeOffset? EndUtc { get; set; }
+
+        /// <summary>
+        /// Stored as a PostgreSQL jsonb column. Object values lose their static types once
+        /// serialized.
+        /// </summary>
+        [Column(TypeName = "jsonb")]
+        public Dictionary<string, object> ExtendedData { get; set; } = default;
+
+        /// <summary>
+        /// Messaging routing fields. None is validated here.
+        /// </summary>
+        public string ExchangeName { get; set; }
+        public string RoutingKey { get; set; }
+        public string Headers { get; set; }
+        public string MessageType { get; set; }
+        public int? Priority { get; set; }
+        public string ReplyToQueue { get; set; }
+        public bool? IsPersisted { get; set; }
+
+        /// <summary>
+        /// A DateTime rather than an offset, so its Kind governs how it is read.
+        /// </summary>
+        [DataType("timestamptz")]
+        public DateTime? ExpirationTime { get; set; }
+
+        public int? AccountingKey { get; set; }
+
+        public Guid? ParentCorrelationId { get; set; }
+
+        public Guid? CorrelationId { get; set; }
+
+        public Guid? TrackingNumber { get; set; }
+
+        public Guid? ActionId { get; set; }
+
+        public Guid? EventId { get; set; }
+
+        public Guid? ActivityId { get; set; }
+
+        public Guid? ContractId { get; set; }
+
+        /// <summary>
+        /// A raw int state whose meaning is defined outside this class.
+        /// </summary>
+        public int CurrentState { get; set; }
+
+        public Guid? CurrentStatusId { get; set; }
+
+        public Guid? CurrentCommStatusId { get; set; }
+
+        public Certification Certification { get; set; }
+
+        public bool? IsRequisite { get; set; }
+
+        public bool? IsApproved { get; set; }
+
+        /// <summary>
+        /// ApprovedOn and IsApproved are set independently.
+        /// </summary>
+        [DataType("timestamptz")]
+        public DateTime? ApprovedOn { get; set; }
+
+        public Guid? ApprovedByEmployeeId { get; set; }
+
+        public Guid? ApprovedByEmployerId { get; set; }
+
+        /// <summary>
+        /// Version and SyncId are generated by the database on insert.
+        /// </summary>
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        public int Version { get; set; }
+
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        public int SyncId { get; set; }
+
+        public bool IsBroadcast { get; set; }
+
+        /// <summary>
+        /// Defaults to DateTime.MinValue when not assigned.
+        /// </summary>
+        public System.DateTime Timestamp { get; set; }
+
+        public bool IsDownload { get; set; }
+
+        public bool IsDeltaServe { get; set; }
+
+        /// <summary>
+        /// The audit fields here record only employee and employer ids, with no user ids.
+        /// </summary>
+        public Guid? CreatedByEmployeeId { get; set; }
+
+        public Guid? CreatedByEmployerId { get; set; }
+
+        public Guid? ModifiedByEmployeeId { get; set; }
+
+        public Guid? ModifiedByEmployerId { get; set; }
+    }
+}

@@ -1,0 +1,94 @@
+using NetTopologySuite.Geometries;
+using NpgsqlTypes;
+using FenlaLin.Domain.Attributes;
+using FenlaLin.Domain.Constants;
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Entities.Foundation;
+using FenlaLin.Domain.Entities.Identity;
+using FenlaLin.Domain.Entities.IntegratedActivityManagement.Interface;
+using FenlaLin.Domain.Entities.Language;
+using FenlaLin.Domain.Entities.LocationManagement;
+using FenlaLin.Domain.Entities.Note;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Models.ModelCollection;
+using Melvolin.Utility.AttributeCollection;
+using Melvolin.Utility.Extensions.Attributes;
+using unRecord = FenlaLin.Domain.Entities.SportsManagement.GameRule;
+
+
+namespace FenlaLin.Domain.Entities.SportsManagement.Interface;
+
+/// <summary>
+/// Rule tied to a sport and a game. The approval contract is closed over GameRule.
+/// </summary>
+public interface IGameRule :
+    IMainSubCategoryBaseEntityBase
+    , IObjectAffiliation
+    , ITransactionAffiliation
+    , IEmployeeBase
+    , IFlexDataRoute
+    , ITransitRoute
+    , IProposerAffiliation
+    , ICorrelation
+    , ITrack
+    , IMassTransitRoute
+    , ITransactionStatus<byte>
+    , IStateFul<byte>
+    , IPrimaryDecisionBox
+    , IApprobationBase<Guid, unRecord, Guid?>
+    , IDataSynchronization<Guid, Guid?>
+    , IVersion<byte[]>
+    , IUserBase
+{
+    /// <summary>
+    /// Subcategory lookup keyed by long.
+    /// </summary>
+    [EntityColumn(propertyType: EntityPropertyType.Lookup)]
+    [ParamType(ParameterType.ObjectColumn, typeof(Subcategory))]
+    long? SubcategoryTypeId { get; set; }
+
+    /// <summary>
+    /// These attributes name the privacy policy type as the target although the property is
+    /// SportId; they govern how this column is resolved.
+    /// </summary>
+    [EntityColumn(propertyType: EntityPropertyType.ForeignKey)]
+    [ParamType(ParameterType.ObjectColumn, null, operandType: ParameterOperand.Relative | ParameterOperand.Inverse, typeof(ConsentCollection.PrivacyPolicy))]
+    Guid? SportId { get; set; }
+
+    /// <summary>
+    /// Unattributed link to the game.
+    /// </summary>
+    Guid? GameId { get; set; }
+
+    /// <summary>
+    /// Column length 255.
+    /// </summary>
+    [EntityColumn(propertyType: EntityPropertyType.Property, length: 255)]
+    [ParamType(ParameterType.ObjectColumn)]
+    string? Message { get; set; }
+
+    /// <summary>
+    /// Translation key for Message; null means there is none.
+    /// </summary>
+    [EntityColumn(propertyType: EntityPropertyType.Property)]
+    [ParamType(ParameterType.ObjectColumn)]
+    int? MessageLingoKey { get; set; }
+
+    /// <summary>
+    /// Icon with no length limit here.
+    /// </summary>
+    [EntityColumn(propertyType: EntityPropertyType.Property)]
+    [ParamType(ParameterType.ObjectColumn)]
+    string? Icon { get; set; }
+
+    InfographicType Infographic { get; set; }
+
+    /// <summary>
+    /// The ID of the privacy policy associated with the entity. Nullable foreign key property.
+    /// </summary>
+    [EntityColumn(propertyType: EntityPropertyType.ForeignKey)]
+    [ParamType(ParameterType.ObjectColumn, null, operandType: ParameterOperand.Relative | ParameterOperand.Inverse, typeof(ConsentCollection.PrivacyPolicy))]
+    Guid? PrivacyPolicyId { get; set; }
+}

@@ -1,0 +1,81 @@
+using NetTopologySuite.Geometries;
+using NpgsqlTypes;
+using FenlaLin.Domain.Attributes;
+using FenlaLin.Domain.Constants;
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Entities.Foundation;
+using FenlaLin.Domain.Entities.Identity;
+using FenlaLin.Domain.Entities.IntegratedActivityManagement.Interface;
+using FenlaLin.Domain.Entities.Language;
+using FenlaLin.Domain.Entities.LocationManagement;
+using FenlaLin.Domain.Entities.Note;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Models.ModelCollection;
+using Melvolin.Utility.AttributeCollection;
+using Melvolin.Utility.Extensions.Attributes;
+using unRecord = FenlaLin.Domain.Entities.SportsManagement.GameTeam;
+
+
+namespace FenlaLin.Domain.Entities.SportsManagement.Interface;
+
+/// <summary>
+/// Team-player contract. The unRecord alias points at GameTeam, so the approval contract is closed
+/// over GameTeam, not a team-player type. Unlike its siblings it does not take IUserBase.
+/// </summary>
+public interface IGameTeamPlayer :
+    IMainSubCategoryBaseEntityBase
+    , IObjectAffiliation
+    , ITransactionAffiliation
+    , IEmployeeBase
+    , ITime
+    , IProposerAffiliation
+    , IFlexDataRoute
+    , ITransitRoute
+    , ICorrelation
+    , ITrack
+    , IMassTransitRoute
+    , ITransactionStatus<byte>
+    , IStateFul<byte>
+    , IApprobationBase<Guid, unRecord, Guid?>
+    , IDataSynchronization<Guid, Guid?>
+    , IVersion<byte[]>
+{
+    /// <summary>
+    /// Subcategory lookup keyed by long.
+    /// </summary>
+    [EntityColumn(propertyType: EntityPropertyType.Lookup)]
+    [ParamType(ParameterType.ObjectColumn, typeof(Subcategory))]
+    long? SubcategoryTypeId { get; set; }
+    /// <summary>
+    /// Length 255 is declared on int columns; the limits are stored as plain ints that default to
+    /// zero.
+    /// </summary>
+    [EntityColumn(propertyType: EntityPropertyType.Property, length: 255)]
+    [ParamType(ParameterType.ObjectColumn)]
+    int MaxAttendees { get; set; }
+
+    [EntityColumn(propertyType: EntityPropertyType.Property, length: 255)]
+    [ParamType(ParameterType.ObjectColumn)]
+    int MinAttendees { get; set; }
+
+    /// <summary>
+    /// Icon with no length limit here.
+    /// </summary>
+    [EntityColumn(propertyType: EntityPropertyType.Property)]
+    [ParamType(ParameterType.ObjectColumn)]
+    string? Icon { get; set; }
+
+    /// <summary>
+    /// Not attributed, so it is not offered as a parameter.
+    /// </summary>
+    InfographicType Infographic { get; set; }
+
+    /// <summary>
+    /// The ID of the privacy policy associated with the entity. Nullable foreign key property.
+    /// </summary>
+    [EntityColumn(propertyType: EntityPropertyType.ForeignKey)]
+    [ParamType(ParameterType.ObjectColumn, null, operandType: ParameterOperand.Relative | ParameterOperand.Inverse, typeof(ConsentCollection.PrivacyPolicy))]
+    Guid? PrivacyPolicyId { get; set; }
+}

@@ -1,0 +1,10 @@
+namespace FenlaLin.Domain.Entities.StateManagement
+{
+    /// <summary>
+    /// Adds nothing to the base: scalar fields only, used when nesting an activity inside another
+    /// DTO.
+    /// </summary>
+    public class ActivityCommonShortDto : ActivityCommonBase
+    {
+    }
+}

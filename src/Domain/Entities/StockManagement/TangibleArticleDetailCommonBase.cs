@@ -1,0 +1,155 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Entities.StockManagement.Interface;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Entities.CategoryManagement;
+using FenlaLin.Domain.Entities.StateManagement;
+using FenlaLin.Domain.Entities.EmployeeManagement;
+using FenlaLin.Domain.Entities.UserManagement;
+using FenlaLin.Domain.Entities.LocationManagement;
+
+using FenlaLin.Domain.Entities.TransportManagement.Interface;
+using FenlaLin.Domain.Entities.SensorManagement;
+ namespace FenlaLin.Domain.Entities.StockManagement
+{
+    // Abstract base class for Common schema models/DTOs
+    public abstract class TangibleArticleDetailCommonBase 
+        : MainSubCategoryBaseEntity,
+        ITangibleArticleDetail
+    {
+        /// <summary>
+        /// Fixed key that identifies this entity type. Entry uses 20802, so each type needs its own
+        /// value and reusing one would mix them up.
+        /// </summary>
+        public override int EntityKey { get => 20801; }
+        public long? SubcategoryTypeId { get; set; }
+
+        //IMainBaseEntity<Guid>,
+        public string? DetailCode { get; set; }
+        /// <summary>
+        /// Maps the date to a timezone-aware column. Write DateTime values as UTC so they are
+        /// stored the same way every time.
+        /// </summary>
+        [DataType("timestamptz")]
+        public DateTime? DateFrom { get; set; }
+        [DataType("timestamptz")]
+        public DateTime? DateTo { get; set; }
+        public string? Icon { get; set; }
+        /// <summary>
+        /// A non-nullable enum, so a new instance starts at the enum's default member rather than
+        /// at "unset".
+        /// </summary>
+        public InfographicType Infographic { get; set; }
+
+        public Guid? PrivacyPolicyId { get; set; }
+
+        //IProposerAffiliation,
+        public Guid? ProposerConsentId { get; set; }
+        /// <summary>
+        /// The affiliation keeps a Guid Id and a separate numeric key. They are set independently
+        /// and nothing here keeps them in step.
+        /// </summary>
+        public Guid? ProposerId { get; set; }
+        public long? ProposerKey { get; set; }
+
+        //ITransactionAffiliation,
+        public Guid? TransactionConsentId { get; set; }
+        public Guid? TransactionId { get; set; }
+        public long? TransactionKey { get; set; }
+
+        //IObjectAffiliation,
+        public Guid? ObjectConsentId { get; set; }
+        public Guid? ObjectId { get; set; }
+        public long? ObjectAffiliationKey { get; set; }
+
+        //IFlexData
+        [Column(TypeName = "jsonb")]
+        public Dictionary<string, object>? ExtendedData { get; set; }
+
+        //ITransitRoute,
+        //IMassTransitRoute,
+        public string? ExchangeName { get; set; }
+        /// <summary>
+        /// Message routing fields stay nullable, so a record with no route leaves them empty and
+        /// none is required to save it.
+        /// </summary>
+        public string? RoutingKey { get; set; }
+        public string? Headers { get; set; }
+        public string? MessageType { get; set; }
+        /// <summary>
+        /// Nullable, so "no priority" can be told apart from priority 0.
+        /// </summary>
+        public int? Priority { get; set; }
+        public string? ReplyToQueue { get; set; }
+        public bool? IsPersisted { get; set; }
+        [DataType("timestamptz")]
+        public DateTime? ExpirationTime { get; set; }
+
+        public int? AccountingKey { get; set; }
+        public Guid? ParentCorrelationId { get; set; }
+        //ICorrelation,
+        public Guid? CorrelationId { get; set; }
+        
+        //ITrack,
+        public Guid? TrackingNumber { get; set; }
+
+        public Guid? ActionId { get; set; }
+        public Guid? EventId { get; set; }
+        public Guid? ActivityId { get; set; }
+
+        public Guid? ContractId { get; set; }
+        /// <summary>
+        /// Unlike CurrentStatusId this is a plain int and always has a value, 0 when never set.
+        /// </summary>
+        public int CurrentState { get; set; }
+        public Guid? CurrentStatusId { get; set; }
+        public Guid? CurrentCommStatusId { get; set; }
+
+        //IApprobationBase,
+        public Certification Certification { get; set; }
+        /// <summary>
+        /// Nullable approval flags have three states. Null means not decided and is not the same as
+        /// false.
+        /// </summary>
+        public bool? IsRequisite { get; set; }
+        public bool? IsApproved { get; set; }
+        [DataType("timestamptz")]
+        public DateTime? ApprovedOn { get; set; }
+        public Guid? ApprovedByEmployeeId { get; set; }
+        public Guid? ApprovedByEmployerId { get; set; }
+
+        /// <summary>
+        /// Marked as generated by the database, so EF Core does not write a value set in code on
+        /// insert.
+        /// </summary>
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        public int Version { get; set; }
+        //IDataSynchronization,
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        public int SyncId { get; set; }
+        /// <summary>
+        /// Sync flags are plain bools and default to false. Timestamp is not marked timestamptz
+        /// like the other dates.
+        /// </summary>
+        public bool IsBroadcast { get; set; }
+        public DateTime Timestamp { get; set; }
+        public bool IsDownload { get; set; }
+        public bool IsDeltaServe { get; set; }
+
+        /// <summary>
+        /// User and employee/employer audit Ids are separate columns and can be filled
+        /// independently of each other.
+        /// </summary>
+        public Guid? CreatedByUserId { get; set; }
+        public Guid? ModifiedByUserId { get; set; }
+
+        public Guid? CreatedByEmployeeId { get; set; }
+        public Guid? CreatedByEmployerId { get; set; }
+        public Guid? ModifiedByEmployeeId { get; set; }
+        public Guid? ModifiedByEmployerId { get; set; }
+        
+        
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenlaLin.Domain.Entities.StockManagement
+{
+    /// <summary>
+    /// Base fields only, with no nested references.
+    /// </summary>
+    public class TangibleArticleDetailCommonShortDto : TangibleArticleDetailCommonBase
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace FenlaLin.Domain.Entities.SupplyChainManagement;
+
+#region ListDto
+/// <summary>
+/// List variant with the same scalar fields as the short DTO and no navigations.
+/// </summary>
+public class DistributorCommonModel : DistributorCommonBase
+{
+}
+#endregion

@@ -1,0 +1,9 @@
+#nullable disable
+namespace FenlaLin.Domain.Entities.TransportManagement
+{
+	/// <summary>
+	/// CAPACITY DETAILS SHORT DTO: COMMON
+	/// </summary>
+	public class CapacityCommonShortDto : CapacityCommonBase
+	{ }
+}

@@ -1,0 +1,9 @@
+namespace FenlaLin.Domain.Entities.TravelManagement
+{
+    /// <summary>
+    /// Carries only the base columns, with no related records.
+    /// </summary>
+    public class PassengerTransportDetailCommonShortDto : PassengerTransportDetailCommonBase
+    {
+    }
+}

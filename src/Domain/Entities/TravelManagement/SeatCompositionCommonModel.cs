@@ -1,0 +1,9 @@
+namespace FenlaLin.Domain.Entities.TravelManagement
+{
+    /// <summary>
+    /// Model form with only the shared base columns.
+    /// </summary>
+    public class SeatCompositionCommonModel : SeatCompositionCommonBase
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Interfaces;
+
+namespace FenlaLin.Domain.Entities.UiManagement.Interface;
+
+/// <summary>
+/// UI calendar unit for a day of the year. It has only a number, an icon and an infographic.
+/// </summary>
+public interface IDayOfYear : IMainSubCategoryBaseEntityBase, IMainBaseEntity<Guid>, IUserBase
+{
+    long? SubcategoryTypeId { get; set; }
+    int DayNumber { get; set; }
+    string? Icon { get; set; }
+    InfographicType Infographic { get; set; }
+}

@@ -1,0 +1,289 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Entities.CategoryManagement;
+using FenlaLin.Domain.Entities.CategoryManagement.Interface;
+using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
+using FenlaLin.Domain.Entities.UiManagement.Interface;
+using FenlaLin.Domain.Entities.StateManagement.Interface;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Models.ModelCollection;
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Enums;
+
+namespace FenlaLin.Domain.Entities.UiManagement
+{
+    /// <summary>
+    /// Shared columns for the dial entity and its transfer shapes. Only scalar keys live here, so
+    /// the entity and each DTO can add navigations of their own types.
+    /// </summary>
+    public abstract class UserDialCommonBase : MainSubCategoryBaseEntity,
+        IUserDial, INavigationAccessPath, IObjectAffiliation, ITransactionAffiliation, IProposerAffiliation, IFlexDataRoute,
+        ITransitRoute, ICorrelation, ITrack, IMassTransitRoute, ISupplyChainBaseEntity, ITransactionStatus, IApprobationBase
+    {
+        /// <summary>
+        /// Fixed key that identifies this entity type. It must stay unique across entity types, and
+        /// changing it breaks anything stored or routed under the old value.
+        /// </summary>
+        public override int EntityKey => 20500;
+
+        public long? SubcategoryTypeId { get; set; }
+
+        public bool? IsPointOfSale { get; set; }
+
+        public bool? IsPointOfPurchase { get; set; }
+
+
+        public string? Icon { get; set; }
+
+
+        public InfographicType Infographic { get; set; }
+
+
+        /// <summary>
+        /// Stored as a PostgreSQL jsonb column. The string must hold valid JSON, or the insert
+        /// fails at the database.
+        /// </summary>
+        [Column(TypeName = "jsonb")]
+        public string? UserDialUi { get; set; }
+
+
+        /// <summary>
+        /// Count of slices on the dial. It is non-nullable, so an unset value is saved as 0.
+        /// </summary>
+        public int NoOfSlice { get; set; }
+
+        public Guid? ProposerConsentId { get; set; }
+        public Guid? ProposerId { get; set; }
+        public long? ProposerKey { get; set; }
+
+
+        public Guid? TransactionConsentId { get; set; }
+        public Guid? TransactionId { get; set; }
+        public long? TransactionKey { get; set; }
+
+        public Guid? ObjectConsentId { get; set; }
+        public Guid? ObjectId { get; set; }
+        public long? ObjectAffiliationKey { get; set; }
+
+
+        /// <summary>
+        /// Serialized to jsonb. Values are typed as object, so after a round trip they come back as
+        /// whatever the JSON provider produces, not their original CLR types.
+        /// </summary>
+        [Column(TypeName = "jsonb")]
+        public Dictionary<string, object> ExtendedData { get; set; }
+
+
+        public string? ExchangeName { get; set; }
+
+
+        public string? RoutingKey { get; set; }
+
+
+        public string? Headers { get; set; }
+
+
+        public string? MessageType { get; set; }
+
+
+        public int? Priority { get; set; }
+
+
+        public string? ReplyToQueue { get; set; }
+
+
+        public bool? IsPersisted { get; set; }
+
+
+        /// <summary>
+        /// Nullable. A null value carries no expiry.
+        /// </summary>
+        [DataType("timestamptz")]
+        public DateTime? ExpirationTime { get; set; }
+
+
+        public int? AccountingKey { get; set; }
+
+
+        public Guid? ParentCorrelationId { get; set; }
+
+
+        public Guid? CorrelationId { get; set; }
+
+
+        public Guid? TrackingNumber { get; set; }
+
+
+        public Guid? ActionId { get; set; }
+
+
+        public Guid? EventId { get; set; }
+
+
+        public Guid? ActivityId { get; set; }
+
+
+        public Guid? ContractId { get; set; }
+
+        public bool? IsProducer { get; set; }
+        public bool? IsDistributor { get; set; }
+        public bool? IsRetailer { get; set; }
+        public bool? IsCustomer { get; set; }
+        public bool? IsSystemSupply { get; set; }
+        public bool? IsSystem { get; set; }
+        public bool? IsTrader { get; set; }
+        public bool? IsSponsor { get; set; }
+        public bool? IsPublicBody { get; set; }
+
+
+        public int CurrentState { get; set; }
+
+
+        public Guid? CurrentStatusId { get; set; }
+
+
+        public Guid? CurrentCommStatusId { get; set; }
+
+
+        public Certification Certification { get; set; }
+
+
+        public bool? IsRequisite { get; set; }
+
+
+        public bool? IsApproved { get; set; }
+
+
+        [DataType("timestamptz")]
+        public DateTime? ApprovedOn { get; set; }
+
+
+        public Guid? ApprovedByEmployeeId { get; set; }
+
+
+        public Guid? ApprovedByEmployerId { get; set; }
+
+
+        /// <summary>
+        /// Generated by the database on insert. Values set in code are not written on insert.
+        /// </summary>
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        public int Version { get; set; }
+
+
+        /// <summary>
+        /// Database-generated on insert, the same as Version.
+        /// </summary>
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        public int SyncId { get; set; }
+
+
+        public bool IsBroadcast { get; set; }
+
+
+        /// <summary>
+        /// Non-nullable. It defaults to DateTime.MinValue when never set.
+        /// </summary>
+        public DateTime Timestamp { get; set; }
+
+
+        public bool IsDownload { get; set; }
+
+
+        public bool IsDeltaServe { get; set; }
+
+
+        public Guid? CreatedByEmployeeId { get; set; }
+
+
+        public Guid? CreatedByEmployerId { get; set; }
+
+
+        public Guid? ModifiedByEmployeeId { get; set; }
+
+
+        public Guid? ModifiedByEmployerId { get; set; }
+    }
+
+    /// <summary>
+    /// Persisted entity. Each navigation below is tied to its scalar key in the base class by
+    /// ForeignKey, so renaming a key property means renaming the nameof target too.
+    /// </summary>
+    public class UserDialCommon : UserDialCommonBase, IMainSubCategoryBaseEntity<SubCategoryCore, Guid>
+    {
+        [ForeignKey(nameof(SubcategoryTypeId))]
+        public SubCategoryCore? SubcategoryType { get; set; }
+
+
+        /// <summary>
+        /// SubcategoryId is declared on MainSubCategoryBaseEntity, not in this file.
+        /// </summary>
+        [ForeignKey(nameof(SubcategoryId))]
+        public SubCategoryCore? SubCategory { get; set; }
+
+
+        /// <summary>
+        /// Navigations typed as interfaces only map if the model configuration resolves them to
+        /// concrete entity types.
+        /// </summary>
+        [ForeignKey(nameof(ProposerConsentId))]
+        public IConsent? ProposerConsent { get; set; }
+
+
+        [ForeignKey(nameof(TransactionConsentId))]
+        public IConsent? TransactionConsent { get; set; }
+
+
+        [ForeignKey(nameof(ObjectConsentId))]
+        public IConsent? ObjectConsent { get; set; }
+
+
+        [ForeignKey(nameof(ActionId))]
+        public IAction? Action { get; set; }
+
+
+        [ForeignKey(nameof(EventId))]
+        public IEvent? Event { get; set; }
+
+
+        [ForeignKey(nameof(ActivityId))]
+        public IActivity? Activity { get; set; }
+
+
+        [ForeignKey(nameof(ContractId))]
+        public IContract? Contract { get; set; }
+
+
+        [ForeignKey(nameof(CurrentStatusId))]
+        public IStatus? CurrentStatus { get; set; }
+
+
+        [ForeignKey(nameof(CurrentCommStatusId))]
+        public ICommStatus? CurrentCommStatus { get; set; }
+
+
+        [ForeignKey(nameof(ApprovedByEmployeeId))]
+        public IEmployee? ApprovedByEmployee { get; set; }
+
+
+        [ForeignKey(nameof(ApprovedByEmployerId))]
+        public IEmployer? ApprovedByEmployer { get; set; }
+
+
+        [ForeignKey(nameof(CreatedByEmployeeId))]
+        public IEmployee? CreatedByEmployee { get; set; }
+
+
+        [ForeignKey(nameof(CreatedByEmployerId))]
+        public IEmployer? CreatedByEmployer { get; set; }
+
+
+        [ForeignKey(nameof(ModifiedByEmployeeId))]
+        public IEmployee? ModifiedByEmployee { get; set; }
+
+
+        [ForeignKey(nameof(ModifiedByEmployerId))]
+        public IEmployer? ModifiedByEmployer { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenlaLin.Domain.Entities.UiManagement
+{
+    /// <summary>
+    /// Plain model with the same scalar columns as the base.
+    /// </summary>
+    public class WeekOfYearCommonModel : WeekOfYearCommonBase
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Text.Json.Serialization;
+using FenlaLin.Domain.Attributes;
+using FenlaLin.Domain.Entities.ApiRequest;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Extensions;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Models.ModelCollection;
+using FenlaLin.Domain.Models.Requests;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Contracts;
+
+namespace FenlaLin.Domain.Entities.UserManagement
+{
+    /// <summary>
+    /// Short transfer object with only the base scalar fields and no nested records.
+    /// </summary>
+    [Display(Name = nameof(EmployeeRoleCommonShortDto), Description = nameof(EmployeeRoleCommonShortDto) + " Description")]
+    public class EmployeeRoleCommonShortDto : EmployeeRoleCommonBase
+    {   
+    }
+
+}

@@ -1,0 +1,111 @@
+using FenlaLin.Domain.Entities.StateManagement;
+using FenlaLin.Domain.Entities.StateManagement.Interface;
+using AutoMapper;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using System.Text.Json.Serialization;
+using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Domain.Models.ModelCollection;
+using FenlaLin.Domain.Models.Requests;
+using FenlaLin.Domain.Entities.ApiRequest;
+using FenlaLin.Domain.Attributes;
+using System.Collections.Concurrent;
+using FenlaLin.Domain.Entities.CategoryManagement;
+using FenlaLin.Domain.Entities.UserManagement.Interface;
+using FenlaLin.Domain.Extensions;
+using System.Dynamic;
+using FenlaLin.Domain.Entities.CategoryManagement.Interface;
+using FenlaLin.Domain.Entities.EmployeeManagement;
+using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Contracts;
+
+namespace FenlaLin.Domain.Entities.UserManagement
+{
+    /// <summary>
+    /// Detailed transfer object for a trusted device; related records come as short transfer
+    /// objects.
+    /// </summary>
+    [CrudController(Route = "userManagement-employeeTrustedDevice"), ListPageTitle("EmployeeTrustedDevices"), PageTitle("EmployeeTrustedDevice"), BasePath("UserManagement-EmployeeTrustedDevice")]
+    [Display(Name = nameof(EmployeeTrustedDeviceCommonDto), Description = nameof(EmployeeTrustedDeviceCommonDto) + " Description")]
+    public class EmployeeTrustedDeviceCommonDto : EmployeeTrustedDeviceCommonBase
+    {
+
+        #region موارد انتخابی
+        /// <summary>
+        /// Names match the entity's navigations so mapping pairs them by name.
+        /// </summary>
+        public virtual SubCategoryCoreShortDto SubcategoryType { get; set; }
+        #endregion
+        #region نوع کارکرد دستگاه
+        public virtual SubCategoryCoreShortDto? SubCategory { get; set; }
+        #endregion
+        #region کارجو
+        /// <summary>
+        /// Only the owning employee is nested; the device record has no employer link.
+        /// </summary>
+        public virtual EmployeeCommonShortDto Employee { get; set; }
+        #endregion
+        #region ملاحظات حقوقمندانه
+        public virtual PrivacyPolicyCommonShortDto PrivacyPolicy { get; set; }
+
+        public virtual ConsentCommonShortDto ProposerConsent { get; set; }
+
+        public virtual ConsentCommonShortDto TransactionConsent { get; set; }
+
+        public virtual ConsentCommonShortDto ObjectConsent { get; set; }
+
+        #endregion
+        #region MassTransit
+
+        /// <summary>
+        /// Action and Contract may be null, as on the entity.
+        /// </summary>
+        public virtual ActionCommonShortDto? Action { get; set; }
+
+        public virtual EventCommonShortDto Event { get; set; }
+
+        public virtual ActivityCommonShortDto Activity { get; set; }
+
+        public virtual ContractCommonShortDto? Contract { get; set; }
+        #endregion
+        #region StateManagement
+        /// <summary>
+        /// اشاره به عنصر جاری سند که در ماشین حالت وجود دارد
+        /// </summary>
+        public virtual StatusCommonShortDto? CurrentStatus { get; set; }
+
+        /// <summary>
+        /// اشاره به آخرین عنصر وضعیت ارتباطی سند
+        /// </summary>
+        public virtual CommStatusCommonShortDto? CurrentCommStatus { get; set; }
+        #endregion
+        #region Approve
+        /// <summary>
+        /// تأیید شده توسط کاربر
+        /// </summary>
+        public virtual EmployeeCommonShortDto ApprovedByEmployee { get; set; }
+        /// <summary>
+        /// تأیید شده توسط کارجو
+        /// </summary>
+        public virtual EmployerCommonShortDto ApprovedByEmployer { get; set; }
+        #endregion
+
+        #region Shared Info
+        /// <summary>
+        /// Audit details are null when the matching key is unset.
+        /// </summary>
+        public virtual EmployeeCommonShortDto? CreatedByEmployee { get; set; }
+
+        public virtual EmployerCommonShortDto? CreatedByEmployer { get; set; }
+
+        public virtual EmployeeCommonShortDto? ModifiedByEmployee { get; set; }
+
+        public virtual EmployerCommonShortDto? ModifiedByEmployer { get; set; }
+
+        #endregion
+    }
+
+}

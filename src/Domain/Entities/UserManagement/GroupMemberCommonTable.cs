@@ -1,0 +1,325 @@
+namespace FenlaLin.Domain.Entities.UserManagement;
+
+/// <summary>
+/// Shared column set for group members; the entity, its DTO and its model all derive from this so
+/// the three shapes always carry the same scalar fields and stay in step when one is added.
+/// </summary>
+public abstract class GroupMemberCommonBase : MainSubCategoryBaseEntity, IGroupMember
+{
+    /// <summary>
+    /// Fixed per type rather than stored, so every group member row reports the same key; changing
+    /// the enum value changes what all existing rows report.
+    /// </summary>
+    public override int EntityKey => (int)EntityKeysEnum.GroupMemberCommon;
+    public Guid? GroupId { get; set; }
+    public Guid? UserId { get; set; }
+    public Guid? ContactId { get; set; }
+    /// <summary>
+    /// Nullable long, unlike the Guid ids around it, because it must match the key type of the
+    /// subcategory-type row it points to through the navigation in the derived entity.
+    /// </summary>
+    public long? SubcategoryTypeId { get; set; }
+    public Guid? EmployeeId { get; set; }
+    /// <summary>
+    /// No bounds are enforced here; nothing stops MinAttendees from exceeding MaxAttendees, and
+    /// both default to zero when unset.
+    /// </summary>
+    public int MaxAttendees { get; set; }
+    public int MinAttendees { get; set; }
+    public string? ImagePath { get; set; }
+    public string? Icon { get; set; }
+    public InfographicType Infographic { get; set; }
+
+    #region IPrivacyPolicyAffiliation
+
+    public Guid? PrivacyPolicyId { get; set; }
+
+    #endregion IPrivacyPolicyAffiliation
+
+    #region IConsentAffiliation
+
+    public Guid? ProposerConsentId { get; set; }
+
+    #endregion IConsentAffiliation
+
+    #region IProposerAffiliation
+
+    public Guid? ProposerId { get; set; }
+    public long? ProposerKey { get; set; }
+
+    #endregion IProposerAffiliation
+
+    #region ITransactionAffiliation
+
+    public Guid? TransactionConsentId { get; set; }
+    public Guid? TransactionId { get; set; }
+    public long? TransactionKey { get; set; }
+
+    #endregion ITransactionAffiliation
+
+    #region IObjectAffiliation
+
+    public Guid? ObjectConsentId { get; set; }
+    public Guid? ObjectId { get; set; }
+    public long? ObjectAffiliationKey { get; set; }
+
+    #endregion IObjectAffiliation
+
+    #region ITime
+
+    /// <summary>
+    /// Mapped to a time-zone-aware column so the stored offset is kept; StartUtc and EndUtc are
+    /// separate values and are not derived from these by anything in this type.
+    /// </summary>
+    [DataType("timestamptz")]
+    public DateTimeOffset? StartDateTime { get; set; }
+
+    [DataType("timestamptz")]
+    public DateTimeOffset? EndDateTime { get; set; }
+    public string? TimeZoneId { get; set; }
+    public bool IsAllDayEvent { get; set; }
+    public DateTimeOffset? StartUtc { get; set; }
+    public DateTimeOffset? EndUtc { get; set; }
+
+    #endregion ITime
+
+    #region IFlexDataRoute
+
+    /// <summary>
+    /// Stored as a single JSON document column, so keys inside it cannot carry foreign keys or be
+    /// indexed as ordinary columns.
+    /// </summary>
+    [Column(TypeName = "jsonb")]
+    public Dictionary<string, object?>? ExtendedData { get; set; }
+
+    #endregion IFlexDataRoute
+
+    #region ITransitRoute
+
+    public string? ExchangeName { get; set; }
+    public string? RoutingKey { get; set; }
+    public string? Headers { get; set; }
+
+    #endregion ITransitRoute
+
+    #region IMassTransitRoute
+
+    public string? MessageType { get; set; }
+    public int? Priority { get; set; }
+    public string? ReplyToQueue { get; set; }
+    public bool? IsPersisted { get; set; }
+    /// <summary>
+    /// Typed as DateTime, not DateTimeOffset, so its Kind decides how the time-zone-aware column
+    /// interprets it.
+    /// </summary>
+    [DataType("timestamptz")]
+    public DateTime? ExpirationTime { get; set; }
+    public int? AccountingKey { get; set; }
+
+    #endregion IMassTransitRoute
+
+    #region ICorrelation
+
+    public Guid? ParentCorrelationId { get; set; }
+    public Guid? CorrelationId { get; set; }
+
+    #endregion ICorrelation
+
+    #region ITrack
+
+    public Guid? TrackingNumber { get; set; }
+
+    #endregion ITrack
+
+    #region IStateFul 
+
+    public Guid? ActionId { get; set; }
+    public Guid? EventId { get; set; }
+    public Guid? ActivityId { get; set; }
+    public Guid? ContractId { get; set; }
+    public int CurrentState { get; set; }
+    public Guid? CurrentStatusId { get; set; }
+    public Guid? CurrentCommStatusId { get; set; }
+
+    #endregion IStateFul
+
+    #region IApprobationBase
+
+    public Certification Certification { get; set; }
+    public bool? IsRequisite { get; set; }
+    public bool? IsApproved { get; set; }
+    [DataType("timestamptz")]
+    public DateTime? ApprovedOn { get; set; }
+    public Guid? ApprovedByEmployeeId { get; set; }
+    public Guid? ApprovedByEmployerId { get; set; }
+
+    #endregion IApprobationBase
+
+    #region IVersion
+
+    /// <summary>
+    /// Generated by the database on insert; any value set in code before saving is not what ends up
+    /// stored.
+    /// </summary>
+    [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+    public int Version { get; set; }
+
+    #endregion IVersion
+
+    #region IDataSynchronization
+
+    /// <summary>
+    /// Also database-generated; a new instance holds zero here until it has been saved and
+    /// reloaded.
+    /// </summary>
+    [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+    public int SyncId { get; set; }
+    public bool IsBroadcast { get; set; }
+    /// <summary>
+    /// Non-nullable, so an unset value is DateTime.MinValue rather than null.
+    /// </summary>
+    public DateTime Timestamp { get; set; }
+    public bool IsDownload { get; set; }
+    public bool IsDeltaServe { get; set; }
+
+    #endregion IDataSynchronization
+
+    #region IUser
+
+    public Guid? CreatedByUserId { get; set; }
+    public Guid? ModifiedByUserId { get; set; }
+
+    #endregion IUser
+
+    #region IEmployee
+
+    // Cretade By Employee
+    public Guid? CreatedByEmployeeId { get; set; }
+    public Guid? CreatedByEmployerId { get; set; }
+    // Modified By Employee
+    public Guid? ModifiedByEmployeeId { get; set; }
+    public Guid? ModifiedByEmployerId { get; set; }
+
+    #endregion IEmployee
+}
+
+/// <summary>
+/// Database entity; each navigation below is tied by ForeignKey to an id declared in the base, so
+/// renaming either side breaks the mapping.
+/// </summary>
+public class GroupMemberCommon : GroupMemberCommonBase, IMainSubCategoryBaseEntity<SubCategoryCore, Guid>
+{
+    #region IMainSubCategoryBaseEntity <SubCategoryCore>
+
+    [ForeignKey(nameof(SubcategoryTypeId))]
+    public SubCategoryCore? SubcategoryType { get; set; }
+    /// <summary>
+    /// SubcategoryId comes from the inherited base entity, not from this file.
+    /// </summary>
+    [ForeignKey(nameof(SubcategoryId))]
+    public SubCategoryCore? SubCategory { get; set; }
+
+    #endregion IMainSubCategoryBaseEntity <SubCategoryCore>
+
+    #region IGroupMember
+
+    /// <summary>
+    /// Points at the same EmployeeId as the other members; only the id lives in the base so DTOs
+    /// can reuse it.
+    /// </summary>
+    [ForeignKey(nameof(EmployeeId))]
+    public IEmployee? Employee { get; set; }
+
+    #endregion IGroupMember
+
+    #region IPrivacyPolicyAffiliation
+
+    [ForeignKey(nameof(PrivacyPolicyId))]
+    public IPrivacyPolicy? PrivacyPolicy { get; set; }
+
+    #endregion IPrivacyPolicyAffiliation
+
+    #region IConsentAffiliation
+
+    [ForeignKey(nameof(ProposerConsentId))]
+    public IConsent? ProposerConsent { get; set; }
+
+    #endregion IConsentAffiliation
+
+    #region ITransactionAffiliation
+
+    /// <summary>
+    /// Three consent navigations share one target type, so each needs its own ForeignKey to keep
+    /// the relationships from being merged.
+    /// </summary>
+    [ForeignKey(nameof(TransactionConsentId))]
+    public IConsent? TransactionConsent { get; set; }
+
+    #endregion ITransactionAffiliation
+
+    #region IObjectAffiliation
+
+    [ForeignKey(nameof(ObjectConsentId))]
+    public IConsent? ObjectConsent { get; set; }
+
+    #endregion IObjectAffiliation
+
+    #region IStateFul
+
+    [ForeignKey(nameof(ActionId))]
+    public IAction? Action { get; set; }
+
+    [ForeignKey(nameof(EventId))]
+    public IEvent? Event { get; set; }
+
+    [ForeignKey(nameof(ActivityId))]
+    public IActivity? Activity { get; set; }
+
+    [ForeignKey(nameof(ContractId))]
+    public IContract? Contract { get; set; }
+
+    [ForeignKey(nameof(CurrentStatusId))]
+    public IStatus? CurrentStatus { get; set; }
+
+    [ForeignKey(nameof(CurrentCommStatusId))]
+    public ICommStatus? CurrentCommStatus { get; set; }
+    #endregion IStateFul
+
+    #region IApprobationBase
+
+    /// <summary>
+    /// Approver employee and employer are separate optional links; either, both or neither may be
+    /// set independently of IsApproved.
+    /// </summary>
+    [ForeignKey(nameof(ApprovedByEmployeeId))]
+    public IEmployee? ApprovedByEmployee { get; set; }
+
+    [ForeignKey(nameof(ApprovedByEmployerId))]
+    public IEmployer? ApprovedByEmployer { get; set; }
+
+    #endregion IApprobationBase
+
+    #region IUser
+
+    [ForeignKey(nameof(CreatedByUserId))]
+    public IUser? CreatedByUser { get; set; }
+    [ForeignKey(nameof(ModifiedByUserId))]
+    public IUser? ModifiedByUser { get; set; }
+
+    #endregion IUser
+
+    #region IEmployee
+
+    // Cretade By Employee
+    [ForeignKey(nameof(CreatedByEmployeeId))]
+    public IEmployee? CreatedByEmployee { get; set; }
+    [ForeignKey(nameof(CreatedByEmployerId))]
+    public IEmployer? CreatedByEmployer { get; set; }
+    // Modified By Employee
+    [ForeignKey(nameof(ModifiedByEmployeeId))]
+    public IEmployee? ModifiedByEmployee { get; set; }
+    [ForeignKey(nameof(ModifiedByEmployerId))]
+    public IEmployer? ModifiedByEmployer { get; set; }
+
+    #endregion IEmployee
+}

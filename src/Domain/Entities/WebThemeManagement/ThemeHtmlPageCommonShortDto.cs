@@ -1,0 +1,11 @@
+namespace FenlaLin.Domain.Entities.WebThemeManagement
+{
+    /// <summary>
+    /// Short form: carries the base fields only, with no linked summaries.
+    /// </summary>
+    public class ThemeHtmlPageCommonShortDto
+		: ThemeHtmlPageCommonBase
+    {
+    }
+
+}

@@ -1,0 +1,9 @@
+namespace FenlaLin.Domain.Entities.WebsiteManagement
+{
+    /// <summary>
+    /// Model form exposes only the base scalars.
+    /// </summary>
+    public class WebsiteCommonModel : WebsiteCommonBase
+    {
+    }
+}

@@ -1,0 +1,58 @@
+namespace FenlaLin.Domain.Entities.WebsiteManagement;
+
+using FenlaLin.Domain.Entities.BucketManager;
+using FenlaLin.Domain.Entities.CategoryManagement;
+using FenlaLin.Domain.Entities.CatalogueManagement;
+using FenlaLin.Domain.Entities.EmployeeManagement;
+using FenlaLin.Domain.Entities.StateManagement;
+using FenlaLin.Domain.Entities.UserManagement;
+
+/// <summary>
+/// Full transfer object: references become short summaries with the same names as on the stored
+/// entity.
+/// </summary>
+public class WebsiteNavigationBarCommonDto : WebsiteNavigationBarCommonBase
+{
+    public SubCategoryCoreShortDto? SubcategoryType { get; set; }
+
+    public SubCategoryCoreShortDto? SubCategory { get; set; }
+
+    public MakeCoreShortDto? Make { get; set; }
+
+    public LinkingKeyCommonShortDto? NavigationBar { get; set; }
+
+    public LinkingKeyCommonShortDto? NavigationBarLinking { get; set; }
+
+    public PrivacyPolicyCommonShortDto? PrivacyPolicy { get; set; }
+
+    public ConsentCommonShortDto? ProposerConsent { get; set; }
+
+    public ConsentCommonShortDto? TransactionConsent { get; set; }
+
+    public ConsentCommonShortDto?  ObjectConsent { get; set; }
+
+    public ActionCommonShortDto? Action { get; set; }
+
+    public EventCommonShortDto? Event { get; set; }
+
+    public ActivityCommonShortDto? Activity { get; set; }
+
+    public ContractCommonShortDto? Contract { get; set; }
+
+    public StatusCommonShortDto? CurrentStatus { get; set; }
+
+    public CommStatusCommonShortDto? CurrentCommStatus { get; set; }
+
+    public EmployeeCommonShortDto? ApprovedByEmployee { get; set; }
+
+    public EmployerCommonShortDto? ApprovedByEmployer { get; set; }
+
+    public EmployeeCommonShortDto? CreatedByEmployee { get; set; }
+
+    public EmployerCommonShortDto? CreatedByEmployer { get; set; }
+
+    public EmployeeCommonShortDto? ModifiedByEmployee { get; set; }
+
+    public EmployerCommonShortDto? ModifiedByEmployer { get; set; }
+
+}

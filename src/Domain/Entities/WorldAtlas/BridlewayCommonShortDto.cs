@@ -1,0 +1,6 @@
+namespace FenlaLin.Domain.Entities.WorldAtlas
+{
+    public partial class BridlewayCommonShortDto : BridlewayCommonBase
+    {
+    }
+}

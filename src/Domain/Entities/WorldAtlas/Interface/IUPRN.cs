@@ -1,0 +1,28 @@
+using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Enums;
+
+namespace FenlaLin.Domain.Entities.WorldAtlas.Interface;
+
+public partial interface IUPRN : IMainSubCategoryBaseEntityBase<Guid>
+{
+    #region Property
+    public long? SubcategoryTypeId { get; set; }
+    /// <summary>
+    /// Held as a nullable int, so any reference number above int max cannot be stored without
+    /// widening the type.
+    /// </summary>
+    public int? UPRN { get; set; }
+    /// <summary>
+    /// ISOA3 is text and ISON3 is numeric, so the two country codes use different column types.
+    /// </summary>
+    public string? ISOA3 { get; set; }
+    public int? ISON3 { get; set; }
+    public string? Postcode { get; set; }
+    public string? ImagePath { get; set; }
+    public string? Icon { get; set; }
+    public InfographicType Infographic { get; set; }
+    public Guid? PrivacyPolicyId { get; set; }
+    #endregion
+    #region Relational
+    #endregion
+}

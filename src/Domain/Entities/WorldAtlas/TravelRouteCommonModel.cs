@@ -1,0 +1,8 @@
+namespace FenlaLin.Domain.Entities.WorldAtlas;
+
+/// <summary>
+/// Plain model with base fields only.
+/// </summary>
+public class TravelRouteCommonModel : TravelRouteCommonBase
+{
+}

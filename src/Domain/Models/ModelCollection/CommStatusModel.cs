@@ -1,0 +1,12 @@
+using FenlaLin.Domain.Interfaces;
+using FenlaLin.Interface;
+
+namespace FenlaLin.Domain.Models.ModelCollection;
+
+/// <summary>
+/// Reference to the current communication status; it may be null.
+/// </summary>
+public class CommStatusModel : RegionalModelBase
+{
+    public Guid? CurrentCommStatusId { get; set; }
+}
