@@ -1,7 +1,6 @@
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using FenlaLin.Domain.Entities.BucketManager;
-using FenlaLin.Domain.Entities.Odoo;
 
 namespace FenlaLin.Domain;
 public class ConsentKeys

@@ -86,7 +86,7 @@ public class AppGuardClaimsController : BaseController
         {
             if (ModelState.IsValid)
             {
-                await _guardService.UpdateClaimAysnc(appGuard, partialUpdate: true);
+                await _guardService.UpdateClaimAysnc(appGuard, sync: true);
                 return Ok();
             }
             else

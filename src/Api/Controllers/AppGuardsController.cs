@@ -68,7 +68,7 @@ public class AppGuardsController : BaseController
         {
             if (ModelState.IsValid)
             {
-                await _guardService.UpdateAysnc(appGuard, partialUpdate: true);
+                await _guardService.UpdateAysnc(appGuard, sync: true);
                 return Ok();
             }
             else

@@ -28,27 +28,25 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.JobManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Extensions;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.Core;
 using FenlaLin.Domain.Models.Google;
 using FenlaLin.Domain.Models.Tree;
-using FenlaLin.Domain.Models.WorkflowIntegration;
 
 namespace FenlaLin.Api.Controllers;
 
 [ApiController]
-public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, TPutModel, TPatchModel, TViewModel>(IRepository<TEntity> repository,
+public abstract class EntityBaseController<TKey, TEntity, TCommonEntity, TPostModel, TPutModel, TPatchModel, TViewModel, TViewShortModel>(IRepository<TEntity, TKey> repository,
         ILogger<TEntity> logger,
         IMapper mapper,
         IProjectMetadata metadata, IPublishEndpoint publish, IHttpClientFactory http, IServiceProvider provider) : BaseController
-    where TEntity : class, IBaseEntity
-    where TCommonEntity : class, IBaseEntity
-    where TPostModel : IKey
-    where TPutModel : IKey
-    where TPatchModel : IKey
+    where TEntity : class, IBaseEntity<TKey>
+    where TCommonEntity : class, IBaseEntity<TKey>
+    where TPostModel : IKey<TKey>
+    where TPutModel : IKey<TKey>
+    where TPatchModel : IKey<TKey>
 {
-    protected readonly IRepository<TEntity> Repository = repository;
+    protected readonly IRepository<TEntity, TKey> Repository = repository;
     protected readonly IPublishEndpoint Publish = publish;
     protected readonly IHttpClientFactory Http = http;
     protected readonly IServiceProvider Provider = provider;
@@ -65,7 +63,7 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
 
     [HttpGet("{id}")]
     [EnableQuery]
-    public virtual async Task<IActionResult> Get(Guid id)
+    public virtual async Task<IActionResult> Get(TKey id)
     {
         var result = await Repository.GetByIdAsync(id, true);
         TEntity entity = result;
@@ -111,7 +109,7 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
                     {
                         filter += $"{andNode}ProposerConsentId eq {consent.ProposerConsentId}";
                         andNode = " and ";
-                        nodeExpand = nameof(ConditionConsent);
+                        nodeExpand = nameof(ActivityVariableCommonDto.ConditionConsent);
                     }
                     if (consent.ProposerId.HasValue)
                     {
@@ -120,9 +118,9 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
                 }
                 if (model is MainSubCategoryBaseEntity category)
                 {
-                    if (category.SubCategoryId.HasValue)
+                    if (category.SubcategoryId.HasValue)
                     {
-                        filter += $"{andNode}SubCategoryId eq {category.SubCategoryId}";
+                        filter += $"{andNode}SubcategoryId eq {category.SubcategoryId}";
                         andNode = " and ";
                     }
                 }
@@ -191,7 +189,7 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
             job.TemplateId = job.EventId;
             job.NodeType = NodeType.Event;
 
-            var jobJson = job.ToJsonStoreObject<JobCommon>(pascalNaming: false);
+            var jobJson = job.ToJsonStoreObject<JobCommon>();
 
             jobJson.MappingType = MappingType.CopyProperties;
             await Publish.Publish(jobJson, c => c.SetRoutingKey(30200.ToString()));
@@ -211,7 +209,7 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
 
         if (entity is IMassTransitRoute currentRoute && currentRoute.ActionId.HasValue)
         {
-            await ExecuteAction(entity.ToJsonFetch());
+            await ExecuteAction(entity.ToJsonFetch<TKey>());
         }
 
         return new RequestStatus { IsSuccessfullyCompleted = true, Message = "Record saved" };
@@ -258,14 +256,14 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
     }
 
     // Separate method to publish JSON data
-    private async Task PublishJsonStore<TSyncModel>(TSyncModel model, DBOperationType operationType) where TSyncModel : IKey
+    private async Task PublishJsonStore<TSyncModel>(TSyncModel model, DBOperationType operationType) where TSyncModel : IKey<TKey>
     {
         if (model is IDataSynchronization dataSync && dataSync.IsBroadcast)
         {
             var entityJson = model.ToJsonStoreObject<TEntity>(true);
             entityJson.OperationType = operationType;
             entityJson.ProcessPropertyTransformation = true;
-            await Publish.Publish(entityJson, c => c.SetRoutingKey(model.ConsentKey.ToString()));
+            await Publish.Publish(entityJson, c => c.SetRoutingKey(((IBaseEntity<TKey>)model).EntityKey.ToString()));
         }
     }
 
@@ -291,12 +289,12 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
         }
     }
 
-    private async Task ExecuteAction(IJsonFetch jobData)
+    private async Task ExecuteAction(IJsonFetch<TKey> jobData)
     {
         try
         {
             var _jobService = Provider.GetService<IBackgroundJobService>();
-            await _jobService.EnqueueJob<ActionProcessingJob>(jobData);
+            await _jobService.EnqueueJob<ActionProcessingJob<TKey>>(jobData);
         }
         catch
         {
@@ -349,18 +347,18 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
             {
                 model.TryGetValue("id", out id);
             }
-            if (!model.TryGetValue("ConsentKey", out var consent))
+            if (!model.TryGetValue("EntityKey", out var consent))
             {
-                model.TryGetValue("consentKey", out consent);
+                model.TryGetValue("entityKey", out consent);
             }
 
             if (id == null || consent == null)
             {
                 Message.IsSuccessfullyCompleted = false;
-                Message.Message = "Id and ConsentKey properties are missing.";
+                Message.Message = "Id and EntityKey properties are missing.";
                 return BadRequest(Message);
             }
-            TEntity entity = await Repository.GetByIdAsync(id.ToString().ConvertToGuid(), true);
+            TEntity entity = await Repository.GetByIdAsync(id.ToString().ConvertTo<TKey>(), true);
 
             if (entity == null)
             {
@@ -391,7 +389,7 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
     }
 
     [HttpDelete]
-    public virtual async Task<IActionResult> Delete(Guid id, bool permanentDelete = false)
+    public virtual async Task<IActionResult> Delete(TKey id, bool permanentDelete = false)
     {
         try
         {
@@ -454,13 +452,13 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
             result.ThrowIfNull("action");
             result.NameLingoKey.ThrowIfNull("action");
 
-            if (string.IsNullOrEmpty(result.ExtendedData) || !result.NameLingoKey.HasValue)
+            if (result.ExtendedData is not { Count: > 0 } || !result.NameLingoKey.HasValue)
             {
                 Message.ToError();
                 Message.Message = $"ExtendedData is a required field. ExtendedData is null for action id: {actionId}";
                 return BadRequest(Message);
             }
-            var queryModel = result.ExtendedData.Deserialize<SqlQueryModel>();
+            var queryModel = result.ExtendedData.Serialize().Deserialize<SqlQueryModel>();
             var values = await _sqlService.QueryAsync<object>(queryModel.Query, queryModel.FilterList.ToDynamicParameters(model));
             return Ok(values);
         }
@@ -504,7 +502,7 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
         }
     }
 
-    [HttpPost("collection")]
+    [HttpPut("collection")]
     public virtual async Task<IActionResult> PutCollection([FromBody] IEnumerable<TPatchModel> modelCollection)
     {
         if (!ModelState.IsValid)
@@ -535,11 +533,11 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
     }
 
     /// <summary>
-    ///     POST method will update a collection of existing records in database
+    ///     PATCH method will update a collection of existing records in database
     /// </summary>
     /// <param name="modelCollection">json collection will be sent from client side</param>
     /// <returns>Task<IActionResult> of result</returns>
-    [HttpPost("collection")]
+    [HttpPatch("collection")]
     public virtual async Task<IActionResult> PatchCollection([FromBody] IEnumerable<TPatchModel> modelCollection)
     {
         if (!ModelState.IsValid)
@@ -583,7 +581,7 @@ public abstract class EntityBaseController<TEntity, TCommonEntity, TPostModel, T
                 var tid = id.ToString().ConvertToGuid();
                 var keys = contracts.ToString().Deserialize<SortedSet<int>>();
 
-                var entity = qry.FirstOrDefault(f => f.Id == tid);
+                var entity = qry.FirstOrDefault(f => f.Id.Equals(tid));
                 ArrayList objList = new ArrayList();
                 foreach (var contractApiKey in keys)
                 {

@@ -30,58 +30,16 @@ using FenlaLin.Domain.Models.Tree;
 namespace FenlaLin.Api.Controllers
 {
     /// <inheritdoc />
-    [ApiController]
-    public abstract class FutureBaseController<TEntity, TCommonEntity, TPostModel, TPutModel, TPatchModel, TViewModel> : EntityBaseController<TEntity, TCommonEntity, TPostModel, TPutModel, TPatchModel, TViewModel>
-        where TEntity : class, IBaseEntity
-        where TCommonEntity : class, IBaseEntity
-        where TPostModel : IKey
-        where TPutModel : IKey
-        where TPatchModel : IKey
+    public abstract partial class FutureBaseController<TKey, TEntity, TCommonEntity, TPostModel, TPutModel, TPatchModel, TViewModel, TViewShortModel>
+        where TEntity : class, IBaseEntity<TKey>
+        where TCommonEntity : class, IBaseEntity<TKey>
+        where TPostModel : class, IKey<TKey>
+        where TPutModel : class, IKey<TKey>
+        where TPatchModel : class, IKey<TKey>
+        where TViewModel : class, IKey<TKey>
+        where TViewShortModel : class, IKey<TKey>
     {
         private readonly IRequestClient<FutureModel> _futureContract;
-
-        private Func<CommStatusCommonShortDto, StateCode> _commStatusCode = k => (StateCode)k.CommStatusCode.ToString()[..2].ConvertToInt();
-
-        private Func<StatusCommonShortDto, StateCode> _statusCode = k => (StateCode)k.StatusCode.ToString()[..2].ConvertToInt();
-
-        #region Properties
-
-        #region Message status
-
-        /// <summary>
-        /// RequestStatus
-        /// </summary>
-        ///<value>RequestStatus</value>
-        protected MessageStatus Msg { get; set; }
-
-        #endregion
-
-        #endregion Properties
-
-
-        #region Submit Model
-
-        /// <summary>
-        /// When the following methods are called then the client satisify all its requirement by posting the data
-        /// 1- POST Existing API 
-        /// 2- Future Contract:Exposed End Point,Gentelnet Consumer 
-        /// 3- Future Contract: Exposed End Point,Generic State Machine
-        /// 4- Future contract: Exposed end point
-        /// 5- Event: CSM (Custom State Machine)
-        /// </summary>
-        /// <param name="models">Multipe models can be post and where ModelAPI is requird to define the execution endpoint</param>
-        /// <returns></returns> 
-        [HttpPost("sm")]
-        public virtual async Task<IActionResult> SubModel([FromBody] List<Model> models)
-        {
-            var rclient = Provider.GetService<IPublishEndpoint>() ?? throw new Exception("IPublishEndpoint is failed to resolve");
-            foreach (var m in models)
-            {
-                await rclient.Publish(m, a => a.SetRoutingKey(m.ConsentKey.ToString()));
-            }
-
-            return Ok();
-        }
 
         /// <summary>
         /// To use this api, we must create a future_contact model dynamically and call the model and await for the result before posting the indeed data
@@ -99,7 +57,7 @@ namespace FenlaLin.Api.Controllers
             {
                 var entity = Mapper.Map<TEntity>(model.Model);
                 var fc = await GetFutureContract(model.Futures) ?? throw new NullReferenceException();
-                fc.CorrelationId = model.Model.Id;
+                fc.CorrelationId = model.Model.Id.ToString().ConvertToGuid();
                 fc.ModelType = entity.GetType().AssemblyQualifiedNameWithNoVersion();
                 fc.Model = entity.Serialize(ReferenceLoopHandling.Ignore, true);
                 var response = await _futureContract.GetResponse<FutureResult>(fc);
@@ -111,298 +69,6 @@ namespace FenlaLin.Api.Controllers
                 return BadRequest(e.Message);
             }
         }
-
-        /// <summary>
-        /// Fetch activity execution status
-        /// </summary>
-        /// <param name="model">Model</param>
-        /// <returns></returns>
-        [HttpPost("csm_activities_status")]
-        public virtual async Task<IActionResult> CsmActivitiesStatus([FromBody] ActivityInquiryModel model)
-        {
-            var rclient = Provider.GetService<IRequestClient<IActivityInquiry>>() ?? throw new Exception("IRequestClient is failed to resolve");
-            var r = await rclient.GetResponse<ActivityInquiryResponse>(model);
-            return Ok(r.Message);
-        }
-
-        /// <summary>
-        /// Modify activity schedule
-        /// </summary>
-        /// <param name="model">Model</param>
-        /// <returns></returns>
-        [HttpPost("csm_modify_activity_schedule")]
-        public virtual async Task<IActionResult> CsmModifySchedule([FromBody] ActivityScheduleModel model)
-        {
-            var rclient = Provider.GetService<IRequestClient<IActivitySchedule>>() ?? throw new Exception("IRequestClient is failed to resolve");
-            var r = await rclient.GetResponse<ActivityInquiryResponse>(model);
-            return Ok(r.Message);
-        }
-
-
-        /// <summary>
-        /// General Model
-        /// </summary>
-        /// <param name="model">Sub Model</param>
-        /// <returns></returns>
-        [HttpPost("gm")]
-        public virtual async Task<IActionResult> GeneralModel([FromBody] SubModel model)
-        {
-            try
-            {
-                if (model.ExecutionType == ModelExecutionType.Direct)
-                {
-                    return await Direct(model);
-                }
-                else if (model.ExecutionType == ModelExecutionType.PostToEndpoint)
-                {
-                    await Http.CreateClient().PostAsJsonAsync<string>(model.ModelAPI, model.ModelData);
-                }
-                else if (model.ExecutionType == ModelExecutionType.ConsumerBackgroundRequest || model.ExecutionType == ModelExecutionType.Default)
-                {
-                    var r = await CallConsumer(model);
-                    return r.Message.IsSuccessfullyCompleted ? Ok(r.Message) : BadRequest(r.Message);
-                }
-                else if (model.ExecutionType == ModelExecutionType.ConsumerPublish)
-                {
-                    await Publish.Publish(model, a => a.SetRoutingKey(model.ConsentKey.ToString()));
-                }
-                else if (model.ExecutionType == ModelExecutionType.GenericStateMachine)
-                {
-                    var entityType = Type.GetType(model.EntityType);
-                    var modelType = Type.GetType(model.ModelType);
-                    var payresult = model.ModelData.Deserialize(modelType);
-
-                    var entity = Mapper.Map(payresult, modelType, entityType) ?? throw new Exception($"Mapping from {modelType.FullName} to {entityType.FullName} is failed. Check that the types are property mapped in IMapper profile");
-                    if (model.IsRequisite is null or false)
-                    {
-                        await Repository.SyncEntityAsync(entity, model.OperationType);
-                    }
-
-                    if (entity is IMassTransitRoute mtr && mtr.EventId is null)
-                    {
-                        if (string.IsNullOrEmpty(model.EntityData))
-                        {
-                            model.EntityData = model.ModelData;
-                        }
-                        var customStateModel = Mapper.Map<CustomStateModel>(model);
-                        var rclient = Provider.GetService<IRequestClient<IInitializeLiveInstance>>() ?? throw new Exception("IRequestClient is failed to resolve");
-                        var r = await rclient.GetResponse<ActivityInquiryResponse>(customStateModel);
-                        return Ok(r.Message);
-
-                    }
-                }
-                else if (model.ExecutionType == ModelExecutionType.Future)
-                {
-                    var r = await CallConsumer(model);
-                    if (r.Message.IsSuccessfullyCompleted)
-                    {
-                        var payload = new PayloadBoxModel
-                        {
-                            CorrelationId = model.Id,
-                            EntityType = model.EntityType,
-                            ModelData = model.ModelData,
-                            ModelType = model.ModelType,
-                            Futures = model.Futures,
-                        };
-                    }
-                }
-
-
-                return Ok();
-            }
-            catch (Exception e)
-            {
-                this.Logger.LogError(e, "Error occurred");
-                return BadRequest(e.Message);
-            }
-        }
-
-        private async Task<IActionResult> Direct(SubModel model)
-        {
-            //Post
-            if (model.OperationType == DBOperationType.Add)
-            {
-                var modelType = Type.GetType(model.ModelType);
-                if (modelType != typeof(TPostModel)) return BadRequest(new RequestStatus { Message = "ModelType is mis-matched for direct post. The Post method requires " + (typeof(TPostModel).FullName) + " model", IsSuccessfullyCompleted = false });
-                var payload = model.ModelData.Deserialize<TPostModel>();
-                return await base.Post(payload);
-            }
-
-            if (model.OperationType == DBOperationType.Update)
-            {
-                var modelType = Type.GetType(model.ModelType);
-                if (modelType != typeof(TPatchModel) && modelType != typeof(TPutModel)) return BadRequest(new RequestStatus { Message = $"ModelType is mis-matched for direct Put/Patch. The Put/Patch method requires {typeof(TPutModel).FullName} model in case of put and {typeof(TPatchModel).FullName} model required when request is patch", IsSuccessfullyCompleted = false });
-                if (modelType == typeof(TPatchModel))
-                {
-                    var payload = model.ModelData.Deserialize<TPatchModel>();
-                    var dpayload = payload.ToDictionary();
-                    return await Patch(dpayload);
-                }
-
-                var pload = model.ModelData.Deserialize<TPutModel>();
-                return await Put(pload);
-            }
-
-            if (model.OperationType == DBOperationType.Delete)
-            {
-                return await Delete(model.Id);
-            }
-
-
-            return BadRequest(new RequestStatus { Message = "The operation is failed", IsSuccessfullyCompleted = false });
-        }
-
-        private async Task<Response<IRequestStatus>> CallConsumer(SubModel model)
-        {
-            var rclient = Provider.GetService<IRequestClient<Model>>() ?? throw new Exception("IRequestClient is failed to resolve");
-            return await rclient.GetResponse<IRequestStatus>(model, x => x.UseExecute(a => a.SetRoutingKey(model.ConsentKey.ToString())));
-        }
-        #endregion Submit Model
-
-        #region Future Model
-
-        /// <summary>
-        /// Asynchrously we need to have future issue. A future issue answers questions like:
-        /// 1- what we need to do if the operation is successfully completed
-        /// 2- what we need to do if the operation is failed
-        /// 3- synchronously we decide whether to commit the transaction or not but in Future time if the result is successful or not we make the decision whether or not to perform the following duty after success or not
-        /// </summary>
-        /// <param name="model"></param>
-        /// <param name="proposerId"></param>
-        /// <returns></returns>
-        protected virtual Task<FutureModel> GetFutureContract(List<FutureBuilderCommonDto> model, Guid? proposerId = null)
-        {
-            var future = model.Count <= 1 ? model.FirstOrDefault() : model.FirstOrDefault(f => f.ParentFutureBuilderId is null) ?? throw new NullReferenceException();
-            model.Remove(future);
-            var fm = new FutureModel();
-            fm.Future = future;
-            if (model.Count == 0)
-            {
-                FutureBuilderCommonDto mc = future.Clone();
-                future.Id = NewId.NextSequentialGuid();
-                future.ParentFutureBuilderId = mc.Id;
-                fm.Future = mc;
-                model.Add(future);
-            }
-
-            foreach (var m in model)
-            {
-                Dictionary<Guid, Dictionary<Guid, RoutingSlipDetailCommonDto>> iids = new Dictionary<Guid, Dictionary<Guid, RoutingSlipDetailCommonDto>>();
-                fm.SubFutures.Add(new SubFutureModel { JobGroups = iids.Select(s => new JobGroup { ItineraryId = s.Key, Activities = s.Value.Values.ToList() }).ToList() });
-            }
-
-            return Task.FromResult(fm);
-        }
-
-        #endregion Future Model
-
-        #region Transactional
-
-        /// <summary>
-        /// Present status of a transaction
-        /// </summary>
-        /// <param name="model">Tell us the present status of a message</param>
-        /// <returns></returns>
-        /// <exception cref="Exception"></exception>
-        [HttpPatch("ts")]
-        public virtual async Task<IActionResult> TransactionStatus(TransactionStatusModel model)
-        {
-            if (model.ActivityId is null && model.EventId is null)
-            {
-                Logger.LogError("ActivityId or EventId must be supplied");
-                return BadRequest(new MessageStatus { Message = "ActivityId or EventId must be supplied", IsSuccessfullyCompleted = false });
-            }
-
-            var rclient = Provider.GetService<IRequestClient<ITransactionStatusTransition>>() ?? throw new Exception("IRequestClient is failed to resolve");
-            var r = await rclient.GetResponse<RequestStatus>(model);
-            return r.Message.IsSuccessfullyCompleted ? Ok(r.Message) : BadRequest(r.Message);
-        }
-
-        /// <summary>
-        /// Present status of a transaction
-        /// </summary>
-        /// <param name="model">TransitRouteModel</param>
-        /// <returns></returns>
-        [HttpPatch("tr")]
-        public virtual async Task<IActionResult> TransitRoute(TransitRouteModel model)
-        {
-            await Publish.Publish(model, a => a.Headers.Set("ConsentKey", model.ConsentKey));
-            return Ok();
-        }
-
-        /// <summary>
-        /// Transform to Status Model
-        /// </summary>
-        /// <param name="model"></param>
-        /// <param name="mapper"></param>
-        /// <returns></returns>
-        private static (RegionalModelBase model, string[] properties) GetTransactionStatusModel(TransactionStatusModel model, StatusMapperCommonDto mapper)
-        {
-            RegionalModelBase stb = new();
-            var properties = Array.Empty<string>();
-            if (model.UseModel == StatusModelType.StateModel)
-            {
-                var stm = new StateModel();
-                model.CopyProperties<StateModel>(stm);
-                stm.CurrentStateId = mapper.TransitionToStateId;
-                stb = stm;
-                properties = new[] { nameof(StateModel.CurrentStateId), nameof(StateModel.IsBin), nameof(StateModel.IsLock) };
-            }
-            else if (model.UseModel == StatusModelType.StatusModel)
-            {
-                var stm = new StatusModel();
-                model.CopyProperties<StatusModel>(stm);
-                stm.CurrentStatusId = mapper.TransitionToStatusId;
-                stb = stm;
-                properties = new[] { nameof(StatusModel.CurrentStatusId), nameof(StateModel.IsBin), nameof(StateModel.IsLock) };
-            }
-            else
-            {
-                var stm = new CommStatusModel();
-                model.CopyProperties<CommStatusModel>(stm);
-                stm.CurrentCommStatusId = mapper.TransitionToCommStatusId;
-                stb = stm;
-                properties = new[] { nameof(CommStatusModel.CurrentCommStatusId), nameof(StateModel.IsBin), nameof(StateModel.IsLock) };
-            }
-
-            stb.ConsentKey = mapper.ObjectConsent.ConsentAPIConsentKey;
-            return (stb, properties);
-        }
-
-        /// <summary>
-        /// It will add filter but it will not make AddIgnore Filter as it requires an aditional condition
-        /// </summary>
-        /// <param name="model"></param>
-        /// <param name="jsonEntity"></param>
-        /// <param name="first"></param>
-        /// <param name="requestFrom"></param>
-        /// <returns></returns>
-        private bool AddIgnoreAnyFilter(RegionalModelBase model, JsonStore jsonEntity, StatusMapperCommonDto first, RequestFrom requestFrom)
-        {
-            var stringType = typeof(Guid).FullName;
-            jsonEntity.Filter.Add(new FilterColumn(nameof(model.TrackingNumber), model.TrackingNumber.ToString(), stringType, RelationalOperator.EqualTo, LogicalOperator.And));
-            var r = false;
-            if (requestFrom == RequestFrom.StateMachine)
-            {
-                if (first.State.StateCode != StateChange.Any) jsonEntity.Filter.Add(new FilterColumn(nameof(StateModel.CurrentStateId), first.CurrentStateId.ToString(), stringType, RelationalOperator.EqualTo, LogicalOperator.And));
-                r = first.TransitionToState.StateCode == StateChange.Ignore;
-            }
-            else if (requestFrom == RequestFrom.Job)
-            {
-                if (_statusCode(first.CurrentStatus) != StateCode.Any) jsonEntity.Filter.Add(new FilterColumn(nameof(StatusModel.CurrentStatusId), first.CurrentStatusId.ToString(), stringType, RelationalOperator.EqualTo, LogicalOperator.And));
-                r = _statusCode(first.TransitionToStatus) == StateCode.Ignore;
-            }
-            else if (requestFrom == RequestFrom.Communication)
-            {
-                if (_commStatusCode(first.CurrentCommStatus) != StateCode.Any)
-                    jsonEntity.Filter.Add(new FilterColumn(nameof(CommStatusModel.CurrentCommStatusId), first.CurrentCommStatusId.ToString(), stringType, RelationalOperator.EqualTo, LogicalOperator.And));
-                r = _commStatusCode(first.TransitionToCommStatus) == StateCode.Ignore;
-            }
-
-            return r;
-        }
-
-        #endregion Transactional
 
         #region Critical Path
 
@@ -449,7 +115,7 @@ namespace FenlaLin.Api.Controllers
         /// Get Root Node
         /// </summary>
         /// <returns></returns>
-        private Node GetRootNode(Guid templateId, NodeType nodeType, Guid correlationId, Guid objectConsentId, Guid objectId, MainBaseEntity entity)
+        private Node GetRootNode(Guid templateId, NodeType nodeType, Guid correlationId, Guid objectConsentId, Guid objectId, IMainBaseEntity entity)
         {
             var rn = new Node
             {
@@ -471,7 +137,6 @@ namespace FenlaLin.Api.Controllers
 
             if (entity is ITimeDuration itdtr)
             {
-                rn.Delay = itdtr.Delay;
                 rn.Duration = itdtr.TimeDuration ?? TimeSpan.Zero;
             }
 
@@ -531,12 +196,11 @@ namespace FenlaLin.Api.Controllers
                         Name = dto.Event.Name,
                         Title = dto.Event.Title,
                         NumberOfSlots = dto.Event.NumberOfSlots,
-                        Delay = dto.Event.Delay,
                         LinkInId = dto.Event.LinkInId,
                         LinkOutId = dto.Event.LinkOutId,
                         ExtendedData = dto.Event.ExtendedData,
                         TrackingNumber = trackingNumber,
-                        SubCategoryId = dto.Event.SubCategoryId,
+                        SubcategoryId = dto.Event.SubcategoryId,
                         Autorun = dto.Event.Activity.AutoRun ?? false,
                         TransactionConsentId = transactionConsentId,
                         TransactionId = transactionId
@@ -633,12 +297,11 @@ namespace FenlaLin.Api.Controllers
                         Name = dto.Itinerary.Name,
                         Title = dto.Itinerary.Title,
                         NumberOfSlots = dto.Itinerary.NumberOfSlots,
-                        Delay = dto.Itinerary.Delay,
                         LinkInId = dto.Itinerary.LinkInId,
                         LinkOutId = dto.Itinerary.LinkOutId,
                         ExtendedData = dto.Itinerary.ExtendedData,
                         TrackingNumber = trackingNumber,
-                        SubCategoryId = dto.Itinerary.SubCategoryId,
+                        SubcategoryId = dto.Itinerary.SubcategoryId,
                         TransactionConsentId = transactionConsentId,
                         TransactionId = transactionId
                     };
@@ -681,12 +344,11 @@ namespace FenlaLin.Api.Controllers
                             Name = dto.Activity.Name,
                             Title = dto.Activity.Title,
                             NumberOfSlots = dto.Activity.NumberOfSlots,
-                            Delay = dto.Activity.Delay,
                             LinkInId = dto.Activity.LinkInId,
                             LinkOutId = dto.Activity.LinkOutId,
                             ExtendedData = dto.Activity.ExtendedData,
                             TrackingNumber = trackingNumber,
-                            SubCategoryId = dto.Activity.SubCategoryId,
+                            SubcategoryId = dto.Activity.SubcategoryId,
                             TransactionConsentId = transactionConsentId,
                             TransactionId = transactionId
 
@@ -738,7 +400,7 @@ namespace FenlaLin.Api.Controllers
         /// <returns></returns>
         /// <exception cref="DataMisalignedException"></exception>
         [HttpGet("cp_itinerary")]
-        public virtual async Task<IActionResult> ItineraryCp([FromQuery] Guid itineraryId, Guid correlationId, Guid objectConsentId, Guid objectId, Guid? subCategoryId, Guid? trackingNumber = null, double serviceHours = 8, Guid? transactionConsentId = null, Guid? transactionId = null)
+        public virtual async Task<IActionResult> ItineraryCp([FromQuery] Guid itineraryId, Guid correlationId, Guid objectConsentId, Guid objectId, long? subCategoryId, Guid? trackingNumber = null, double serviceHours = 8, Guid? transactionConsentId = null, Guid? transactionId = null)
         {
             var criticalPathFinder = Provider.GetService<ICriticalPathFinder>();
             var client = Http.CreateClient("statem");
@@ -775,12 +437,11 @@ namespace FenlaLin.Api.Controllers
                         Name = dto.Activity.Name,
                         Title = dto.Activity.Title,
                         NumberOfSlots = dto.Activity.NumberOfSlots,
-                        Delay = dto.Activity.Delay,
                         LinkInId = dto.Activity.LinkInId,
                         LinkOutId = dto.Activity.LinkOutId,
                         ExtendedData = dto.Activity.ExtendedData,
                         TrackingNumber = trackingNumber,
-                        SubCategoryId = subCategoryId,
+                        SubcategoryId = subCategoryId,
                         TransactionConsentId = transactionConsentId,
                         TransactionId = transactionId
 
@@ -826,7 +487,7 @@ namespace FenlaLin.Api.Controllers
         /// <returns></returns>
         /// <exception cref="DataMisalignedException"></exception>
         [HttpGet("cp_activity")]
-        public virtual async Task<IActionResult> ActivityCp([FromQuery] Guid itineraryId, Guid correlationId, Guid objectConsentId, Guid objectId, Guid? subCategoryId, Guid? trackingNumber = null, double serviceHours = 8, Guid? transactionConsentId = null, Guid? transactionId = null)
+        public virtual async Task<IActionResult> ActivityCp([FromQuery] Guid itineraryId, Guid correlationId, Guid objectConsentId, Guid objectId, long? subCategoryId, Guid? trackingNumber = null, double serviceHours = 8, Guid? transactionConsentId = null, Guid? transactionId = null)
         {
             var criticalPathFinder = Provider.GetService<ICriticalPathFinder>();
             var client = Http.CreateClient("statem");
@@ -863,12 +524,11 @@ namespace FenlaLin.Api.Controllers
                         Name = dto.Activity.Name,
                         Title = dto.Activity.Title,
                         NumberOfSlots = dto.Activity.NumberOfSlots,
-                        Delay = dto.Activity.Delay,
                         LinkInId = dto.Activity.LinkInId,
                         LinkOutId = dto.Activity.LinkOutId,
                         ExtendedData = dto.Activity.ExtendedData,
                         TrackingNumber = trackingNumber,
-                        SubCategoryId = subCategoryId,
+                        SubcategoryId = subCategoryId,
                         TransactionConsentId = transactionConsentId,
                         TransactionId = transactionId
 

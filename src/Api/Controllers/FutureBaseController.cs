@@ -21,7 +21,7 @@ using FenlaLin.Component.Contracts;
 namespace FenlaLin.Api.Controllers;
 
 [ApiController]
-public abstract class
+public abstract partial class
     FutureBaseController<TKey, TEntity, TCommonEntity, TPostModel, TPutModel, TPatchModel, TViewModel, TViewShortModel> :EntityBaseController<TKey, TEntity, TCommonEntity, TPostModel, TPutModel, TPatchModel, TViewModel, TViewShortModel>
     where TEntity : class , IBaseEntity<TKey>
     where TCommonEntity : class, IBaseEntity<TKey>
@@ -40,7 +40,7 @@ public abstract class
     protected FutureBaseController(IRepository<TEntity, TKey> repository, ILogger<TEntity> logger,
        AutoMapper.IMapper mapper, IProjectMetadata metadata, IServiceProvider provider,
         IRequestClient<FutureModel> client, IPublishEndpoint publish, IHttpClientFactory http)
-        : base(repository, logger, mapper, metadata,publish,http,provider) { }
+        : base(repository, logger, mapper, metadata,publish,http,provider) { _futureContract = client; }
 
 
     /// <summary>
@@ -90,7 +90,7 @@ public abstract class
                 return Ok();
             }
             else if (model.ExecutionType == ModelExecutionType.ConsumerBackgroundRequest
-                    || model.ExecutionType == ModelExecutionType.Default)
+                    || model.ExecutionType == ModelExecutionType.ConsumerRequest)
             {
                 var response = await CallConsumer(model);
                 return response.Message.IsSuccessfullyCompleted ? Ok(response.Message) : BadRequest(response.Message);
@@ -199,7 +199,7 @@ public abstract class
     {
         var rclient = Provider.GetService<IRequestClient<Model<TKey>>>() ?? throw new Exception("IRequestClient is failed to resolve");
 
-        var response = await rclient.GetResponse<IRequestStatus>(model, x => x.SetRoutingKey(model.EntityKey.ToString()));
+        var response = await rclient.GetResponse<IRequestStatus>(model, x => x.UseExecute(a => a.SetRoutingKey(model.EntityKey.ToString())));
 
         return response;
     }
@@ -357,10 +357,10 @@ public abstract class
         var ignore = false;
         if (requestFrom == RequestFrom.StateMachine)
         {
-            if (first.State.StateCode != StateCode.Any)//allow state to be any without verification
+            if ((StateCode)first.State.StateCode != StateCode.Any)//allow state to be any without verification
                 jsonEntity.Filter.Add(new FilterColumn("CurrentStateId", first.CurrentStateId.ToString(), stringType, RelationalOperator.EqualTo, LogicalOperator.And));
 
-            ignore = first.TransitionToState.StateCode == StateCode.Ignore;
+            ignore = (StateCode)first.TransitionToState.StateCode == StateCode.Ignore;
         }
         else if (requestFrom == RequestFrom.Job)
         {
@@ -378,4 +378,24 @@ public abstract class
 
         return ignore;
     }
+}
+
+/// <summary>
+/// The future controller for entities keyed by Guid; ObjectDataController derives from it.
+/// </summary>
+[ApiController]
+public abstract class FutureBaseController<TEntity, TCommonEntity, TPostModel, TPutModel, TPatchModel, TViewModel, TViewShortModel>
+    : FutureBaseController<Guid, TEntity, TCommonEntity, TPostModel, TPutModel, TPatchModel, TViewModel, TViewShortModel>
+    where TEntity : class, IBaseEntity
+    where TCommonEntity : class, IBaseEntity
+    where TPostModel : class, IKey
+    where TPutModel : class, IKey
+    where TPatchModel : class, IKey
+    where TViewModel : class, IKey
+    where TViewShortModel : class, IKey
+{
+    protected FutureBaseController(IRepository<TEntity, Guid> repository, ILogger<TEntity> logger,
+       AutoMapper.IMapper mapper, IProjectMetadata metadata, IServiceProvider provider,
+        IRequestClient<FutureModel> client, IPublishEndpoint publish, IHttpClientFactory http)
+        : base(repository, logger, mapper, metadata, provider, client, publish, http) { }
 }

@@ -9,13 +9,7 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models;
 using FenlaLin.Api.Models;
-using Aggregate = FenlaLin.Domain.Entities.Common.MobilityDb.Aggregate;
 using Audit.Core;
-using Audit.WebApi;
-using Audit.Api.Models;
-using Audit.Api.Contexts;
-using ResponseModel = FenlaLin.Domain.Models.ResponseModel;
-using FenlaLin.Api.Criteria;
 using System.Security.Claims;
 using ErrorOr;
 

@@ -8,6 +8,8 @@ using Microsoft.Extensions.Logging;
 using FenlaLin.Business.DataAccess;
 using FenlaLin.Business.Extensions;
 using FenlaLin.Common.Extensions;
+using FenlaLin.Component.Contracts;
+using FenlaLin.Component.Extensions;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models;

@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
 using System.Security.Claims;
-using FenlaLin.Api.Criteria;
 using FenlaLin.Api.Models;
 using FenlaLin.Business.DataAccess;
 using FenlaLin.Domain.Contracts;

@@ -12,6 +12,7 @@ using FenlaLin.Common.Services;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.SyncData;
 using FenlaLin.Domain.Settings;
+using FenlaLin.Proxy;
 
 namespace FenlaLin.Api.Controllers;
 
@@ -84,7 +85,7 @@ public class SyncDataController(
 					{
 						filterColumns.AddRange(model.FilterColumns);
 					}
-					object data = _repository.FindAllBy(select: !string.IsNullOrEmpty(model.SelectColumns) ? ISelectBuilder.GetSelect(model.SelectColumns, entityType!) : null, entityType: entityType!, orderBy: model.OrderBy, predicate: IFilterBuilder.GetPredicate(filterColumns, entityType!), isTrackingOn: false, skip: model.Skip, take: model.Take);
+					object data = _repository.FindAllBy(selectExpression: !string.IsNullOrEmpty(model.SelectColumns) ? ISelectBuilder.GetSelect(model.SelectColumns, entityType!) : null, entityType: entityType!, orderBy: model.OrderBy, predicate: IFilterBuilder.GetPredicate(filterColumns, entityType!), skip: model.Skip, take: model.Take);
 
 					if (data != null)
 					{

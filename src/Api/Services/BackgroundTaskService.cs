@@ -64,7 +64,7 @@ public class BackgroundTaskService : IBackgroundTaskService
     /// <returns>The unique identifier of the initialized task.</returns>
     public async Task<Guid> InitializeAsync(BackgroundTaskStatus task)
     {
-        ThrowIfNull(task);
+        task.ThrowIfNull(nameof(task));
 
         // Keeps a caller-supplied id and generates one only when none is set.
         if (task.Id == Guid.Empty)

@@ -517,7 +517,7 @@ namespace FenlaLin.Api.Services
                         });
                     }
 
-                    var entities = contractRepository!.FindAllBy(entityType,
+                    var entities = (System.Collections.IEnumerable)contractRepository!.FindAllBy(entityType,
                         IFilterBuilder.GetPredicate(filters, entityType, true));
                     foreach (var entity in entities)
                     {

@@ -23,6 +23,8 @@ public static class StartupExtensions
             {
                 // Request JSON binds regardless of property name casing.
                 options.JsonSerializerOptions.PropertyNameCaseInsensitive = true;
+                // Values typed object (the patch/query/contract dictionaries) bind as CLR values, not JsonElements.
+                options.JsonSerializerOptions.Converters.Add(new FenlaLin.Api.Infrastructure.ObjectToInferredTypesConverter());
             })
             .AddOData(opt =>
                 opt.Select().Filter().OrderBy().Expand().Count().SetMaxTop(100).AddRouteComponents("api", GetEdmModel(), ser => { })

@@ -7,6 +7,7 @@ using System.Linq.Expressions;
 using FenlaLin.Business.AppSecurity;
 using FenlaLin.Business.Extensions;
 using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Interfaces;
 
 namespace FenlaLin.Business.DataAccess

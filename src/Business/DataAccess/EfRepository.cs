@@ -21,6 +21,7 @@ using FenlaLin.Common.Extensions;
 using FenlaLin.Common.Enums;
 using System.Diagnostics.CodeAnalysis;
 using FenlaLin.Domain.Contracts.DataSync;
+using FenlaLin.Proxy;
 
 namespace FenlaLin.Business.DataAccess;
 

@@ -73,4 +73,11 @@ namespace FenlaLin.Business.DataAccess
 
     Task<int> SyncEntitiesAsync(List<T> entities, DBOperationType operationType);
   }
+
+  /// <summary>
+  /// The Guid-keyed form of IRepository&lt;T, TKey&gt;.
+  /// </summary>
+  public interface IRepository<T> : IRepository<T, Guid>
+  {
+  }
 }

@@ -2,6 +2,7 @@ using System.Data;
 using Newtonsoft.Json;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models;
 
 namespace FenlaLin.Business.Extensions
@@ -45,6 +46,18 @@ namespace FenlaLin.Business.Extensions
         {
             var entityType = typeof(TEntity);
             return ToJsonStoreObject(obj, entityType, treatAsEntity, useIJsonStoreConverter, processProvider);
+        }
+
+        /// <summary>
+        /// Names the stored entity (its runtime type and key) so a job can load it again.
+        /// </summary>
+        public static IJsonFetch<TKey> ToJsonFetch<TKey>(this IKey<TKey> entity)
+        {
+            return new JsonFetch<TKey>
+            {
+                EntityId = entity.Id,
+                EntityType = entity.GetType().AssemblyQualifiedNameWithNoVersion()
+            };
         }
     }
 }

@@ -12,6 +12,7 @@ using FenlaLin.Business.Services.Interfaces;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Common;
 using FenlaLin.Domain.Models;
+using IConfigurationProvider = AutoMapper.IConfigurationProvider;
 
 namespace FenlaLin.Business.Services
 {

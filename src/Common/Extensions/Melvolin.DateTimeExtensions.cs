@@ -7,6 +7,11 @@ namespace FenlaLin.Common.Extensions
         public static int LastDayOfMonth(this DateTime date) =>
             DateTime.DaysInMonth(date.Year, date.Month);
 
+        public static bool IsValidMonth(this int month) => month >= 1 && month <= 12;
+
+        public static bool IsValidDayOfMonth(this int day, int year, int month) =>
+            month.IsValidMonth() && day >= 1 && day <= DateTime.DaysInMonth(year, month);
+
         public static DateTime GetLastDateOfMonth(this DateTime date)
         {
             return new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month));

@@ -1185,7 +1185,7 @@ namespace FenlaLin.Common.Extensions
             // pieces share one parameter.
             for (int i = 0; i < filters.Length; i++)
             {
-                if (searchOperator == SearchOperator.OR)
+                if (searchOperator == SearchOperator.Or)
                 {
                     predicate = Expression.Lambda<Func<T, bool>>(Expression.Or(predicate.Body, predicate.Search(filters[i]).Body), predicate.Parameters.Single());
                 }
@@ -1374,12 +1374,12 @@ namespace FenlaLin.Common.Extensions
                         var propertyField = type.GetProperty(m, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.DeclaredOnly);
                         if (propertyField != null)
                         {
-                            return Expression.Property(param, propertyField as PropertyInfo);
+                            return Expression.Property(c, propertyField as PropertyInfo);
                         }
                         var field = type.GetField(m, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.DeclaredOnly);
                         if (field != null)
                         {
-                            return Expression.Field(param, field);
+                            return Expression.Field(c, field);
                         }
                         throw;
                     }

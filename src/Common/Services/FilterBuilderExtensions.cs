@@ -175,7 +175,7 @@ public static class FilterBuilderExtensions
         {
             var date = value.ConvertToDateTime();
             if (date.Kind == DateTimeKind.Utc)
-                return NpgsqlDbType.TimestampTZ;
+                return NpgsqlDbType.TimestampTz;
             return NpgsqlDbType.Timestamp;
         }
         if (type == typeof(DateOnly) || type == typeof(DateOnly?))

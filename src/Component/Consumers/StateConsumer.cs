@@ -4,7 +4,6 @@ using Serilog;
 using FenlaLin.Component.Extensions;
 using FenlaLin.Component.Models;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Service;
 
 namespace FenlaLin.Component.Consumers;
 

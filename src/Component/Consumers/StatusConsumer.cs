@@ -4,7 +4,6 @@ using Microsoft.Extensions.Logging;
 using Serilog;
 using FenlaLin.Component.Extensions;
 using FenlaLin.Component.Models;
-using FenlaLin.Domain.Service;
 
 namespace FenlaLin.Component.Consumers;
 

@@ -2,7 +2,6 @@ using Azure.AI.OpenAI;
 using MassTransit;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Service;
 using FenlaLin.Component.Extensions;
 using Serilog;
 using Microsoft.Extensions.Logging;

@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using FenlaLin.Business.Extensions;
-using FenlaLin.Business.Utilities.Providers;
-using FenlaLin.Component.Middleware;
 using FenlaLin.Component.Models;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Models;

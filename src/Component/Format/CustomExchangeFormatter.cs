@@ -1,5 +1,5 @@
 using MassTransit;
-using FenlaLin.Business.Extensions;
+using FenlaLin.Component.Extensions;
 
 namespace FenlaLin.Component.Format
 {

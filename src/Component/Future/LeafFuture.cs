@@ -1,15 +1,9 @@
 using MassTransit;
 using System.Collections.Generic;
-using FenlaLin.Business.Contracts;
-using FenlaLin.Business.Contracts.Caching;
-using FenlaLin.Business.Managers;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models;
-using FenlaLin.Repository.Repositories;
 using MassTransit.Courier.Contracts;
-using FenlaLin.Builder.Contracts;
-using FenlaLin.Business.Utilities.Providers;
 using Newtonsoft.Json;
 using FenlaLin.Component.Extensions;
 

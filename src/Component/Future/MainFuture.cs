@@ -3,7 +3,6 @@ namespace FenlaLin.Component.Future
     using MassTransit;
     using FenlaLin.Domain.Contracts;
     using FenlaLin.Domain.Models;
-    using FenlaLin.Domain.Models.JobManagements;
 
     public class MainFuture : MassTransit.Future<FutureModel, FutureResult>
     {

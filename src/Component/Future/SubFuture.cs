@@ -3,11 +3,7 @@ using FenlaLin.Domain.Models;
 using System.Linq;
 using FenlaLin.Domain.Contracts;
 using MassTransit.Courier.Contracts;
-using FenlaLin.Repository.Repositories;
-using FenlaLin.Business.Contracts;
 using Microsoft.Extensions.Logging;
-using FenlaLin.Builder.Contracts;
-using FenlaLin.Business.Utilities.Providers;
 
 namespace FenlaLin.Component.Future
 {
@@ -30,7 +26,7 @@ namespace FenlaLin.Component.Future
 
 
             //Follows the path of Routing slip, subfuture is where jobgroup containing joblist is called with business logic to complete the sub works.
-            SendRequests(x => { foreach(var j in x.JobGroups) { j.ObjectId = x.CorrelationId; j.EntityType = x.ModelType; j.Entity = x.Model; } return x.JobGroups; }, x =>
+            SendRequests<JobGroup, JobGroup>(x => { foreach(var j in x.JobGroups) { j.ObjectId = x.CorrelationId; j.EntityType = x.ModelType; j.Entity = x.Model; } return x.JobGroups; }, x =>
             {
                 // Each job group is sent as-is, after the loop above stamps the parent id, entity
                 // type and model onto it.

@@ -3,8 +3,6 @@ namespace FenlaLin.Component.Models
     using System;
     using NpgsqlTypes;
     using FenlaLin.Domain.Entities.Base;
-    using FenlaLin.Domain.Entities.Delegation;
-    using FenlaLin.Domain.Entities.Marketing;
     using FenlaLin.Domain.Enums;
     using FenlaLin.Domain.Interfaces;
 

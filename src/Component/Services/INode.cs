@@ -10,6 +10,8 @@ public interface INode : INode<IKey>
 {
     new ICollection<Guid> Dependencies { get; set; }
     new ICollection<INode> Children { get; set; }
+    string? EntityType { get; set; }
+    string? EntityData { get; set; }
 }
 
 /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.Identity;
-using FenlaLin.Domain.Models.RDS;
 using FenlaLin.Domain.Models.Tree;
 using Newtonsoft.Json;
 using NpgsqlTypes;

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Component.Services;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.RDS;
 
 namespace FenlaLin.Component.Services
 {

@@ -2,9 +2,7 @@ using MongoDB.Bson.Serialization.Attributes;
 using Newtonsoft.Json;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Entities.Commerce;
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.Workforce;
 
 namespace FenlaLin.Component.StateMachines;
 

@@ -36,27 +36,147 @@ public class CustomStateMachine : StateMachineBase<CustomState>
     public Event<IScheduleTriggered> ScheduleTriggered { get; set; }
     public Event<IActivitySchedule> ActivityRescheduled { get; set; }
 
-    public CustomStateMachine(IMapper mapper, ILogger<CustomStateMachine> logger, ICriticalPathFinder criticalPath, DateTime now)
+    public CustomStateMachine(IMapper mapper, ILogger<CustomStateMachine> logger, ICriticalPathFinder criticalPath)
     {
         _mapper = mapper;
         _logger = logger;
         _criticalPath = criticalPath;
-        _now = now;
 
-        InstanceState(f => f.CurrentState);
+        SetInstanceState(f => f.CurrentState, true);
 
         Event(() => ScheduleTriggered, x => x.CorrelateById(a => a.Message.CorrelationId));
         Event(() => ActivityInquiry, x => x.CorrelateById(a => a.Message.CorrelationId));
         Event(() => ActivityRescheduled, x => x.CorrelateById(a => a.Message.CorrelationId));
+        Event(() => LiveInstanceInitialize, x => x.CorrelateById(a => a.Message.CorrelationId));
+        Event(() => OperationStateChange, x => x.CorrelateById(a => a.Message.CorrelationId));
 
         Initially(
              When(LiveEvent).Activity(f => f.OfType<InitializeEventActivity>()).Then(ctx =>
              {
                  _logger.LogInformation("LiveEvent Fired");
              }),
-             When(ActivityInquiry).ThenAsync(OnActivityInquiry),
-             When(ScheduleTriggered).ThenAsync(OnScheduleTriggered)
+             When(LiveInstanceInitialize).ThenAsync(OnLiveInstanceInitialize)
         );
+
+        // Inquiries, timer triggers, reschedules and state changes concern a saga that has
+        // already been started.
+        DuringAny(
+             When(ActivityInquiry).ThenAsync(OnActivityInquiry),
+             When(ScheduleTriggered).ThenAsync(OnScheduleTriggered),
+             When(ActivityRescheduled).ThenAsync(OnActivityRescheduled),
+             When(OperationStateChange).ThenAsync(OnOperationStateChange)
+        );
+    }
+
+    /// <summary>
+    /// Starts the saga for an event (the LiveEvent's InitializeEventActivity): the nodes of the
+    /// event's tree become the saga's activity nodes, rescheduled from StartDateTime when one is
+    /// given, their Quartz jobs are scheduled unless ScheduleJobs is off, the saga enters the
+    /// message's state (Pending when none is named) and the requester gets the activities.
+    /// </summary>
+    internal async Task InitializeEvent(BehaviorContext<CustomState, IInitializeEvent> ctx)
+    {
+        IInitializeEvent msg = ctx.Message;
+        _now = DateTime.Now;
+        ctx.Saga.ParentCorrelationId = msg.ParentCorrelationId;
+        ctx.Saga.Created = DateTime.UtcNow;
+        ctx.Saga.Root = msg.Root;
+
+        msg.Root.ConvertNodeJsonEntityToEntity();
+        if (msg.StartDateTime.HasValue)
+        {
+            _criticalPath.FindDagCriticalPath(msg.Root, msg.Root.EarlyStartDuration, msg.StartDateTime.Value);
+        }
+        await SetChildActivitiesForNode(ctx, msg.Root);
+        if (msg.ScheduleJobs)
+        {
+            _scheduler ??= await ctx.GetService<ISchedulerFactory>().GetScheduler();
+            await ScheduleActivities(ctx.Saga.JobStates);
+        }
+        await ctx.TransitionToState(msg.State == StateCode.Empty ? StateCode.Pending : msg.State);
+        await ctx.RespondAsync(GetActivities(ctx.Saga.JobStates, null));
+    }
+
+    /// <summary>
+    /// Starts a live instance of an entity: the activities of its event's routing slip
+    /// itineraries become activity nodes (each after its parent activity) scheduled by critical
+    /// path from the start time, their job records are stored and their jobs scheduled, the saga
+    /// is Pending and the requester gets the activities.
+    /// </summary>
+    public async Task OnLiveInstanceInitialize(BehaviorContext<CustomState, IInitializeLiveInstance> ctx)
+    {
+        IInitializeLiveInstance msg = ctx.Message;
+        CustomState state = ctx.Saga;
+        _now = DateTime.Now;
+        state.EntityType = msg.EntityType;
+        state.EntityData = msg.EntityData;
+        state.EventId = msg.EventId;
+        state.Created = DateTime.UtcNow;
+
+        var details = await GetRoutingSlipData(ctx, msg.EventId ?? msg.Id) ?? [];
+        var activities = details.SelectMany(d => d.Itinerary?.ItineraryActivities ?? []).Where(a => a.Activity != null).ToList<IKey>();
+        var root = new Node { Id = NewId.NextGuid(), TemplateId = msg.EventId ?? msg.Id, CorrelationId = state.CorrelationId, NodeType = NodeType.Event, IsRootNode = true };
+        _criticalPath.DAG(activities, root, new ChainDag
+        {
+            GetItems = (items, parent) => items,
+            EntityId = k => ((ItineraryActivityCommonDto)k).ActivityId ?? k.Id,
+            ParentEntityId = k => ((ItineraryActivityCommonDto)k).ParentActivityId,
+            SetNode = k =>
+            {
+                var activity = ((ItineraryActivityCommonDto)k).Activity;
+                return new Node(activity)
+                {
+                    Id = NewId.NextGuid(),
+                    TemplateId = activity.Id,
+                    CorrelationId = state.CorrelationId,
+                    NodeType = NodeType.Activity,
+                    Name = activity.Name,
+                    Title = activity.Title,
+                    Autorun = activity.AutoRun ?? false,
+                    Duration = activity.TimeDuration ?? TimeSpan.Zero
+                };
+            }
+        });
+        _criticalPath.FindDagCriticalPath(root, TimeSpan.Zero, msg.StartDateTime?.LocalDateTime ?? _now);
+        state.Root = root;
+
+        await SetChildActivitiesForNode(ctx, root);
+        await AddJob(ctx);
+        _scheduler ??= await ctx.GetService<ISchedulerFactory>().GetScheduler();
+        await ScheduleActivities(state.JobStates);
+        await ctx.TransitionToState(StateCode.Pending);
+        await ctx.RespondAsync(GetActivities(state.JobStates, null));
+    }
+
+    /// <summary>
+    /// Moves an activity's dates to the new start time, with its children's when asked, schedules
+    /// its jobs again and answers with the activity.
+    /// </summary>
+    public async Task OnActivityRescheduled(BehaviorContext<CustomState, IActivitySchedule> ctx)
+    {
+        IActivitySchedule msg = ctx.Message;
+        var activity = ctx.Saga.JobStates[msg.ActivityId];
+        _now = DateTime.Now;
+        _scheduler ??= await ctx.GetService<ISchedulerFactory>().GetScheduler();
+
+        ShiftSchedule(activity, msg.StartTime - activity.EarlyStart, ctx.Saga.JobStates, msg.UpdateChildActivities);
+        await ActivityReschedule(activity, ctx.Saga.JobStates, msg.UpdateChildActivities);
+        await ctx.RespondAsync(GetActivities(ctx.Saga.JobStates, activity.Id));
+    }
+
+    private static void ShiftSchedule(SagaNode activity, TimeSpan shift, Dictionary<Guid, SagaNode> activityState, bool withChildren)
+    {
+        activity.EarlyStart += shift;
+        activity.EarlyFinish += shift;
+        activity.LateStart += shift;
+        activity.LateFinish += shift;
+        if (withChildren)
+        {
+            foreach (var childid in activity.Children)
+            {
+                ShiftSchedule(activityState[childid], shift, activityState, withChildren);
+            }
+        }
     }
 
     /// <summary>
@@ -90,6 +210,7 @@ public class CustomStateMachine : StateMachineBase<CustomState>
     private ActivityInquiryResponse GetActivities(Dictionary<Guid, SagaNode> activities, Guid? activityId)
     {
         ActivityInquiryResponse response = new ActivityInquiryResponse();
+        response.Activities = activities.Values.Where(a => activityId == null || a.Id == activityId).Select(a => a.CopyProperties<JobState>()).ToList();
         response.IsSuccessfullyCompleted = response.Activities.Count > 0;
         return response;
     }
@@ -159,14 +280,14 @@ public class CustomStateMachine : StateMachineBase<CustomState>
     /// that phase differs from the current state. Repeated messages for the same phase therefore do
     /// nothing.
     /// </summary>
-    public Task OnOperationStateChange(BehaviorContext<CustomState, IOperationStateChange> ctx)
+    public async Task OnOperationStateChange(BehaviorContext<CustomState, IOperationStateChange> ctx)
     {
         var code = (StateCode)ctx.Message.CurrentState;
         var phase = ctx.Message.CurrentState.GetPhase();
 
         if (ctx.Saga.CurrentState != (int)phase)
         {
-            ctx.TransitionToState(StateByPhase[phase]);
+            await ctx.TransitionToState(StateByPhase[phase]);
             // FinalState finalizes the saga instance, while Completed only marks it inactive and
             // leaves it in place.
             if (code == StateCode.FinalState)
@@ -178,7 +299,6 @@ public class CustomStateMachine : StateMachineBase<CustomState>
                 ctx.Saga.IsActive = false;
             }
         }
-        return Task.CompletedTask;
     }
 
     /// <summary>
@@ -263,15 +383,16 @@ public class CustomStateMachine : StateMachineBase<CustomState>
     }
 
     /// <summary>
-    /// Builds a saga node from a generic tree Node. The initial state comes from comparing
-    /// EarlyStart, LateStart and Float against the _now captured at construction.
+    /// Builds a saga node from a generic tree Node, under the tree node's Id. The initial state
+    /// comes from comparing EarlyStart, LateStart and Float against the _now captured when the
+    /// saga is started.
     /// </summary>
     private SagaNode SetActivityPropertiesForNode(Guid correlationId, Node child)
     {
         var activity = child.Entity as MainBaseEntity<Guid>;
         SagaNode sagaNode = new SagaNode()
         {
-            Id = NewId.NextSequentialGuid(),
+            Id = child.Id,
             AutoRun = (activity as ActivityCommonDto)?.AutoRun ?? false,
             TemplateId = activity.Id,
             CorrelationId = correlationId,
@@ -472,8 +593,8 @@ public class CustomStateMachine : StateMachineBase<CustomState>
     }
 
     /// <summary>
-    /// Nodes get fresh sequential Ids, so the ContainsKey check on Id never matches a node built in
-    /// this call. Each tree node is always added, keyed by its new Id.
+    /// Saga nodes keep their tree node's Id, so they are keyed as the Children and Dependencies
+    /// that name them; a node reached twice is added once.
     /// </summary>
     private async Task SetChildActivitiesForNode(BehaviorContext<CustomState> ctx, Node tree)
     {
@@ -536,7 +657,7 @@ public class CustomStateMachine : StateMachineBase<CustomState>
             trigger = TriggerBuilder.Create()
                 .StartAt(activity.EarlyStart - (TimeSpan)activity.QuartzEarlyTimeRemainder)
                 .WithIdentity($"{activity.TemplateId}_Remainder_{nameof(StateCode.EarlyStart)}", "Activities_Trigger")
-                .UsingJobData("ActivityData", ApiExtensions.Serialize(activity, ReferenceLoopHandling.Ignore, true))
+                .UsingJobData(BaseJob.JobData, ApiExtensions.Serialize(activity, ReferenceLoopHandling.Ignore, true))
                 .Build();
             triggers.Add(trigger);
         }
@@ -544,7 +665,7 @@ public class CustomStateMachine : StateMachineBase<CustomState>
         trigger = TriggerBuilder.Create()
             .StartAt(activity.EarlyStart)
             .WithIdentity($"{activity.TemplateId}_{nameof(StateCode.EarlyStart)}", "Activities_Trigger")
-            .UsingJobData("ActivityData", ApiExtensions.Serialize(activity, ReferenceLoopHandling.Ignore, true))
+            .UsingJobData(BaseJob.JobData, ApiExtensions.Serialize(activity, ReferenceLoopHandling.Ignore, true))
             .Build();
         triggers.Add(trigger);
 
@@ -555,7 +676,7 @@ public class CustomStateMachine : StateMachineBase<CustomState>
             trigger = TriggerBuilder.Create()
                .StartAt(activity.LateStart)
                .WithIdentity($"{activity.TemplateId}_{nameof(StateCode.LateStart)}", "Activities_Trigger")
-               .UsingJobData("ActivityData", ApiExtensions.Serialize(activity, ReferenceLoopHandling.Ignore, true))
+               .UsingJobData(BaseJob.JobData, ApiExtensions.Serialize(activity, ReferenceLoopHandling.Ignore, true))
                .Build();
             triggers.Add(trigger);
         }

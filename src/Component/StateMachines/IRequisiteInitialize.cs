@@ -10,6 +10,7 @@ namespace FenlaLin.Component.StateMachines;
 /// </summary>
 public interface IRequisiteInitialize : IJsonModel, IJsonEntityType
 {
+    public Guid CorrelationId { get; set; }
     public Guid? TrackingNumber { get; set; }
     /// <summary>
     /// Activity variables passed along to the new state.

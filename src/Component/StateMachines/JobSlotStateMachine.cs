@@ -3,13 +3,13 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Logging;
 using System.Linq.Expressions;
 using FenlaLin.Component.StateMachines.StateMachineActivities;
+using FenlaLin.Component.StateMachines.StateMachineActivities.JobSlots;
 using FenlaLin.Domain.Interfaces;
 
 namespace FenlaLin.Component.StateMachines;
 
 /// <summary>
-/// Only maps the state property; no events or transitions are configured, so InitializeJobSlot is
-/// never handled here.
+/// Creates a JobSlotState saga from an InitializeJobSlot message.
 /// </summary>
 public class JobSlotStateMachine : StateMachineBase<JobSlotState>
 {
@@ -25,7 +25,12 @@ public class JobSlotStateMachine : StateMachineBase<JobSlotState>
     {
         _logger = logger;
 
-        InstanceState(p => p.CurrentState);
+        SetInstanceState(p => p.CurrentState, true);
+
+        Initially(
+            When(InitializeJobSlot)
+                .Activity(p => p.OfType<InitializeJobSlotActivity>())
+        );
     }
 
 }

@@ -6,7 +6,6 @@ using NpgsqlTypes;
 using System.Reflection.Metadata.Ecma335;
 using FenlaLin.Component.Services;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Entities.Finance;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models;

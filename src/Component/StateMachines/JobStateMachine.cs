@@ -24,7 +24,7 @@ public class JobStateMachine : StateMachineBase<JobState>
     {
         _logger = logger;
 
-		InstanceState(p => p.CurrentState);
+		SetInstanceState(p => p.CurrentState, true);
 
 		// Only a new instance runs InitializeJobActivity; an instance that already exists goes to
 		// the DuringAny branch below.

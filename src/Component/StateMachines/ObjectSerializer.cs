@@ -3,9 +3,6 @@ using MongoDB.Bson.Serialization;
 using Newtonsoft.Json;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Entities.Commerce;
-using FenlaLin.Domain.Entities.Marketplace;
-using FenlaLin.Domain.Entities.Workforce;
 
 namespace FenlaLin.Component.StateMachines;
 /// <summary>

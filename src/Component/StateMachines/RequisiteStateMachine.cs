@@ -20,15 +20,17 @@ public class RequisiteStateMachine : StateMachineBase<RequisiteSaga>
     {
         _logger = logger;
 
-        InstanceState(s => s.CurrentState);
+        SetInstanceState(s => s.CurrentState, true);
 
         // All three ids must be equal; a null ProposerId or EventId on both sides counts as a
         // match under C# nullable equality.
+        // A new saga takes the message's CorrelationId.
         Event(() => RequisiteInitialize, c =>
-            c.CorrelateBy((s, m) => s.ProposerId == m.Message.ProposerId && s.ActivityId == m.Message.ActivityId && s.EventId == m.Message.EventId));
+            c.CorrelateBy((s, m) => s.ProposerId == m.Message.ProposerId && s.ActivityId == m.Message.ActivityId && s.EventId == m.Message.EventId)
+                .SelectId(m => m.Message.CorrelationId));
 
-        // RequisiteInProgress is correlated but handled in no state here, so such messages are not
-        // acted on.
+        // RequisiteInProgress only reaches an existing saga that is still in progress, and runs its
+        // condition checks again.
         Event(() => RequisiteInProgress, c =>
             c.CorrelateBy((s, m) => s.ProposerId == m.Message.ProposerId && s.ActivityId == m.Message.ActivityId && s.EventId == m.Message.EventId));
         
@@ -42,6 +44,11 @@ public class RequisiteStateMachine : StateMachineBase<RequisiteSaga>
         DuringAny(
                   When(RequisiteInitialize)
                       .Then(ctx => ctx.Message.InstanceExists = true)
+                      .Activity(a => a.OfType<RequisiteInitializeActivity>())
+        );
+
+        During(InProgress,
+                  When(RequisiteInProgress)
                       .Activity(a => a.OfType<RequisiteInitializeActivity>())
         );
     }

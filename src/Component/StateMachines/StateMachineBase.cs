@@ -28,6 +28,10 @@ public abstract class StateMachineBase<TInstance> : MassTransitStateMachine<TIns
 	{
 		OrderedStates = [];
 
+		// A child state message carries the child's CorrelationId; it is recorded on the parent saga.
+		Event(() => InitializeChildState, x => x.CorrelateById(m => m.Message.ParentCorrelationId));
+		Event(() => UpdateChildState, x => x.CorrelateById(m => m.Message.ParentCorrelationId));
+
 		// DuringAny covers every state except Initial and Final, so these five events are handled
 		// in any user-defined state.
 		DuringAny(
@@ -109,9 +113,9 @@ public abstract class StateMachineBase<TInstance> : MassTransitStateMachine<TIns
 		OrderedStates[EarlyStart] = 15;
 		OrderedStates[LateStart] = 16;
 
-		OrderedStates[Complete] = 20;
-		OrderedStates[Completed] = 21;
-		OrderedStates[Finalized] = 22;
+		OrderedStates[Finalized] = 20;
+		OrderedStates[Complete] = 21;
+		OrderedStates[Completed] = 22;
 
 		OrderedStates[Accepted] = 30;
 		OrderedStates[Rejected] = 40;
@@ -160,8 +164,8 @@ public abstract class StateMachineBase<TInstance> : MassTransitStateMachine<TIns
 	/// MassTransit stores an int state as its list position plus 3, because 0 to 2 are reserved for
 	/// no state, Initial and Final. The list is sorted by order number, and every missing number
 	/// from 3 up gets a placeholder, so the stored value equals the OrderedStates number. Example:
-	/// passing Pending (14) and Complete (20) puts Dummy..Dummy10 at 3–13, Pending at 14,
-	/// Dummy11..Dummy15 at 15–19 and Complete at 20.
+	/// passing Pending (14) and Complete (21) puts Dummy..Dummy10 at 3–13, Pending at 14,
+	/// Dummy11..Dummy16 at 15–20 and Complete at 21.
 	/// </summary>
 	protected void SetInstanceState(Expression<Func<TInstance, int>> instanceStateProperty, bool addAllBaseStates, params State[] states)
 	{
@@ -208,6 +212,11 @@ public abstract class StateMachineBase<TInstance> : MassTransitStateMachine<TIns
 
 		InstanceState(instanceStateProperty, [.. sortedDictionary.Values]);
 	}
+
+	/// <summary>
+	/// The state that stands for the state code.
+	/// </summary>
+	public State GetState(StateCode stateCode) => StateByStateCode[stateCode];
 
 	public State Approve { get; set; }
 	public State Reject { get; set; }

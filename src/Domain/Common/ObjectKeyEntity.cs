@@ -15,7 +15,7 @@ public abstract class ObjectKeyEntity : MainBaseEntity
     /// Bu değer, görünen bir nesne anahtarına (00001-00000001) dönüştürmek için kullanılır.
     /// </summary>
     [NotMapped]
-    public abstract int EntityKey { get; }
+    public abstract override int EntityKey { get; }
 
     /// <summary>
     /// EntityKey ve SeqNo'dan hesaplanan sayısal nesne anahtarı.

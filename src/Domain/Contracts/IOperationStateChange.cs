@@ -7,7 +7,7 @@ namespace FenlaLin.Domain.Contracts
     /// State-change record for an operation, joining key, transaction status, state and approval
     /// contracts.
     /// </summary>
-    public interface IOperationStateChange : IKey, ModelCollection.ITransactionStatus, IStateFul, IApprobationBase
+    public interface IOperationStateChange : IKey, Models.ModelCollection.ITransactionStatus, IStateFul, IApprobationBase
     {
         /// <summary>
         /// CorrelationId is always set and ties the change to its flow; ActivityId may be null.

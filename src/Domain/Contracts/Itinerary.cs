@@ -1,5 +1,4 @@
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Services.Workflows.Models.SystemActivities;
 
 namespace FenlaLin.Domain.Contracts;
 public class JobGroup

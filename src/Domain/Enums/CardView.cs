@@ -10,4 +10,6 @@ public enum CardView
     LandscapeCard = 2,
     PortraitCard = 3,
     SquareCard = 4,
+    Page = 5,
+    Tab = 6,
 }

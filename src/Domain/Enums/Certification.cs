@@ -18,4 +18,10 @@ public enum Certification
     MasterDegree=10,
     MPhil=11,
     PhD=12,
+    // Review states rather than credentials; negative so they stay below every credential level.
+    NotApplicable=-1,
+    NotChecked=-2,
+    Pending=-3,
+    PreApproved=-4,
+    PRIVATE=-5,
 }

@@ -12,4 +12,5 @@ public enum DataDisplay
   HtmlBlock = 4,
   Template = 5,
   PreComponent = 6,
+  Text = 7,
 }

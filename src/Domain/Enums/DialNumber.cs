@@ -11,4 +11,5 @@ public enum DialNumber
     DialThree=3,
     DialFour=4,
     DialFive=5,
+    Single=DialOne,
 }

@@ -12,4 +12,11 @@ public enum InfographicType
     IconOnLeft = 4, 
     IconOnRight = 5,
     IconOnBottom = 6,
+    Info = 7,
+    Circle = 8,
+    // Other names for the members above.
+    Default = None,
+    NoGraphic = None,
+    Normal = TextOnly,
+    Icon = IconOnly,
 }

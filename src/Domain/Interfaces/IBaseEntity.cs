@@ -31,3 +31,10 @@ public interface IBaseEntity<TKey> : IKey<TKey>
     /// </summary>
     [NotMapped] string ObjectNo { get; }
 }
+
+/// <summary>
+/// Base entity with a Guid Id.
+/// </summary>
+public interface IBaseEntity : IBaseEntity<Guid>, IKey
+{
+}

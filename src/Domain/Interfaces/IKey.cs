@@ -7,3 +7,10 @@ public interface IKey<TKey>
 {
     TKey Id { get; set; }
 }
+
+/// <summary>
+/// Key with a Guid Id.
+/// </summary>
+public interface IKey : IKey<Guid>
+{
+}

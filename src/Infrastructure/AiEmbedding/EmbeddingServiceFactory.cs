@@ -5,13 +5,6 @@ namespace FenlaLin.Infrastructure.AiEmbedding;
 
 #nullable enable
 
-public interface IEmbeddingServiceFactory
-{
-    IEmbeddingService CreateEmbeddingService(EmbeddingProvider provider);
-    IEmbeddingService CreateEmbeddingService(string providerName);
-    IEmbeddingService GetDefaultEmbeddingService();
-}
-
 public class EmbeddingServiceFactory : IEmbeddingServiceFactory
 {
     private readonly IServiceProvider _serviceProvider;

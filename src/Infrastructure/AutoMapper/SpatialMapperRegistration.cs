@@ -18,14 +18,6 @@ public static class SpatialMapperRegistration
 
         cfg.CreateMap<Polygon, GeographyPolygon>()
            .ConvertUsing((src, dest, ctx) => NtsToMicrosoftSpatial.ToGeographyPolygon(src));
-
-        // These two maps repeat the Point and Polygon registrations above with the same
-        // converters.
-        cfg.CreateMap<Point, GeographyPoint>()
-           .ConvertUsing((src, dest, ctx) => NtsToMicrosoftSpatial.ToGeographyPoint(src));
-
-        cfg.CreateMap<Polygon, GeographyPolygon>()
-           .ConvertUsing((src, dest, ctx) => NtsToMicrosoftSpatial.ToGeographyPolygon(src));
     }
 
     /// <summary>

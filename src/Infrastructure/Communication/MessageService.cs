@@ -153,7 +153,7 @@ public class MessageService : IEmailService, ISmsService
                     // The stream is read when the message is sent, so it must remain open until
                     // SendMailAsync completes.
                     var stream = new MemoryStream(attachment.Content);
-                    var mailAttachment = new Attachment(stream, attachment.FileName, attachment.ContentType);
+                    var mailAttachment = new System.Net.Mail.Attachment(stream, attachment.FileName, attachment.ContentType);
 
                     // Inline disposition is applied only when a ContentId is set, so an attachment
                     // marked "inline" without a ContentId is sent as a regular attachment.

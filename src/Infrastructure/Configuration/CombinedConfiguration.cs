@@ -43,7 +43,7 @@ public sealed class CombinedConfiguration : IConfiguration
             if (!string.IsNullOrEmpty(baseVal)) return baseVal;
 
             // 2) Then check DB provider using exact-key lookup (pattern-aware)
-            return _db.GetString(key, forceUpdate: false);
+            return _db.GetString(key, forceRefresh: false);
         }
         // Writes never reach the database provider, so a written value read back may still come
         // from it if the base write is empty.
@@ -164,7 +164,7 @@ public sealed class CombinedConfiguration : IConfiguration
         if (!string.IsNullOrEmpty(baseVal)) return baseVal;
 
         // Note: _db.GetString supports patterns; we use exact-path (colon) keys here.
-        return _db.GetString(path, forceUpdate: false);
+        return _db.GetString(path, forceRefresh: false);
     }
 
     #endregion

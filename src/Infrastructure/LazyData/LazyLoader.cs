@@ -10,7 +10,7 @@ using FenlaLin.Api.Services.CodeGeneration.New;
 using FenlaLin.Common.Constants;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Domain.Entities.CodeGeneration;
-using FenlaLin.Domain.Services.Authentication;
+using FenlaLin.Api.Services.CodeGeneration.New.Extensions;
 using FenlaLin.Domain.Services.Clients;
 
 namespace FenlaLin.Infrastructure.LazyData

@@ -41,7 +41,7 @@ public interface IStorageProvider
 
     Task<string> UpdatePermissions(string objectId, string permissionId, string bucketName, IStoragePermission permission);
 
-    Task<List<PermissionModel>> GetPermissions(string objectId, string bucketName);
+    Task<List<StoragePermissionModel>> GetPermissions(string objectId, string bucketName);
 
     Task<string> DeletePermissions(string objectId, string permissionId, string bucketName);
 

@@ -1,5 +1,6 @@
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CodeGeneration;
+using FenlaLin.Api.Services.CodeGeneration.New;
 
 namespace FenlaLin.Api.Services.CodeGeneration;
 
@@ -14,7 +15,7 @@ public interface ICodeGenerationService
     /// <param name="project">Project</param>
     /// <param name="cancellationToken">Cancellation token</param>
     /// <returns>Generation result</returns>
-    Task<CodeGenerationResult> GenerateProjectAsync(ProjectCodeGenerationModel project, CancellationToken cancellationToken = default);
+    Task<GenerationResult> GenerateProjectAsync(ProjectCodeGenerationModel project, CancellationToken cancellationToken = default);
 
     /// <summary>
     /// Generate all entity-related code files (Entity, DTO, Service, Repository, Controller)
@@ -22,7 +23,7 @@ public interface ICodeGenerationService
     /// <param name="entity">Entity code model with all generation information</param>
     /// <param name="cancellationToken">Cancellation token</param>
     /// <returns>Generation result containing all generated files</returns>
-    Task<CodeGenerationResult> GenerateEntityAsync(EntityCodeGenerationModel entity, CancellationToken cancellationToken = default);
+    Task<GenerationResult> GenerateEntityAsync(EntityCodeGenerationModel entity, CancellationToken cancellationToken = default);
 
     /// <summary>
     /// Generate entity class code

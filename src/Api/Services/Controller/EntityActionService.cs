@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
-using System.Data;
 using System.Net.Http.Json;
 using FenlaLin.Api.Middleware;
 using FenlaLin.Api.Services.Schedule;

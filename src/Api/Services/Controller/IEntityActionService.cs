@@ -14,7 +14,7 @@ namespace FenlaLin.Api.Services.Controller
         /// Returns the message together with a short view of the saved record; addJob requests a
         /// background job.
         /// </summary>
-        Task<(IMessage, TViewShortModel)> HandlePostAsync<TModel, TViewShortModel>(TModel model, ModelConfiguration modelCfg, bool addJob = false)
+        Task<(IMessage Data, TViewShortModel ModelData)> HandlePostAsync<TModel, TViewShortModel>(TModel model, ModelConfiguration modelCfg, bool addJob = false)
             where TModel : class, IKey<TKey>
             where TViewShortModel : class, IKey<TKey>;
 

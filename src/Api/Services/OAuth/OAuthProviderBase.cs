@@ -1,4 +1,3 @@
-using Google.Apis.PeopleService.v1.Data;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
@@ -10,6 +9,7 @@ using System;
 using FenlaLin.Api.Models;
 using FenlaLin.Api.Services.Profile.Interfaces;
 using FenlaLin.Common.Extensions;
+using FenlaLin.Common.Constants;
 using FenlaLin.Api.Services.OAuth.Google;
 using System.Linq;
 using System.Collections.Generic;

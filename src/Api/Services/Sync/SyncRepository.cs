@@ -11,7 +11,6 @@ using FenlaLin.Common.Services;
 using FenlaLin.Domain.Entities;
 using FenlaLin.Domain.Entities.SyncData;
 using System;
-using FenlaLin.Business.Logging;
 
 namespace FenlaLin.Api.Services.Sync;
 

@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Diagnostics;
 using Npgsql;
 using Serilog;
+using ILogger = Serilog.ILogger;
 using System.Data.Common;
 using System.Text.RegularExpressions;
 using FenlaLin.Business.DataAccess;

@@ -1,7 +1,7 @@
 using MassTransit;
 using MassTransit.Courier.Contracts;
 using Newtonsoft.Json;
-using FenlaLin.Common.Extensions.ApiExtensions;
+using static FenlaLin.Common.Extensions.ApiExtensions;
 using FenlaLin.Component.Extensions;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;

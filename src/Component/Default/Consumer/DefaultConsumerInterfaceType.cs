@@ -11,7 +11,7 @@ namespace FenlaLin.Component.Default.Consumer
             _consumeConnectorFactory =
                 new Lazy<IMessageConnectorFactory>(() =>
                     (IMessageConnectorFactory)Activator.CreateInstance(
-                        typeof(DefaultConsumeConnectorFactory<,>).MakeGenericType(consumerType, messageType))!);
+                        typeof(ConsumeMessageConnectorFactory<,>).MakeGenericType(consumerType, messageType))!);
         }
         public Type MessageType { get; }
 

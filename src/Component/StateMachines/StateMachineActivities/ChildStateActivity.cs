@@ -4,7 +4,6 @@ using FenlaLin.Component.Contracts;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Component.Extensions;
 using Quartz;
-using FenlaLin.Component.StateMachines.Constants;
 
 namespace FenlaLin.Component.StateMachines.StateMachineActivities;
 

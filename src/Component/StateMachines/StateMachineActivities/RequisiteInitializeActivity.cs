@@ -19,13 +19,12 @@ namespace FenlaLin.Component.StateMachines.StateMachineActivities
     using System.Runtime.InteropServices;
     using System.Threading.Tasks;
     using global::FenlaLin.Common.Extensions;
-    using global::FenlaLin.Component.Commands;
 
     /// <summary>
     /// Runs the condition checks for every requisite variable in the saga and moves the saga to
     /// Completed only when all are Approved.
     /// </summary>
-    public class RequisiteInitializeActivity : IStateMachineActivity<RequisiteSaga, IRequisiteInitialize>
+    public class RequisiteInitializeActivity : IStateMachineActivity<RequisiteSaga, IRequisiteInitialize>, IStateMachineActivity<RequisiteSaga, IRequisiteInProgress>
     {
         private readonly ILogger<RequisiteInitializeActivity> _logger;
 
@@ -54,15 +53,25 @@ namespace FenlaLin.Component.StateMachines.StateMachineActivities
             // one only re-runs the checks on the stored variables.
             if (!context.Message.InstanceExists)
             {
-                await InitialRequest(context, next, client);
+                await InitialRequest(context, client);
             }
             else
             {
-                await InProgressRequest(context, next, client);
+                await InProgressRequest(context, client, context.Message.IsInitial);
             }
+            await next.Execute(context).ConfigureAwait(false);
         }
 
-        private async Task InitialRequest(BehaviorContext<RequisiteSaga, IRequisiteInitialize> context, IBehavior<RequisiteSaga, IRequisiteInitialize> next, HttpClient client)
+        /// <summary>
+        /// A saga still in progress re-runs the checks on its stored variables.
+        /// </summary>
+        public async Task Execute(BehaviorContext<RequisiteSaga, IRequisiteInProgress> context, IBehavior<RequisiteSaga, IRequisiteInProgress> next)
+        {
+            await InProgressRequest(context, context.GetService<IHttpClientFactory>().CreateClient("statem"), false);
+            await next.Execute(context).ConfigureAwait(false);
+        }
+
+        private async Task InitialRequest(BehaviorContext<RequisiteSaga, IRequisiteInitialize> context, HttpClient client)
         {
             var saga = context.Saga;
             var message = context.Message;
@@ -90,13 +99,13 @@ namespace FenlaLin.Component.StateMachines.StateMachineActivities
                 // the message.
                 saga.Variables.Add(model.VariableId, model);
             }
-            await InProgressRequest(context, next, client);
+            await InProgressRequest(context, client, message.IsInitial);
         }
 
-        private async Task InProgressRequest(BehaviorContext<RequisiteSaga, IRequisiteInitialize> context, IBehavior<RequisiteSaga, IRequisiteInitialize> next, HttpClient client)
+        private async Task InProgressRequest(BehaviorContext<RequisiteSaga> context, HttpClient client, bool isInitial)
         {
-            // Message.IsInitial suppresses the status transition publishes on this pass.
-            var isComplete = await ExecuteConditionChecks(context, client, context.Message.IsInitial);
+            // isInitial (the message's IsInitial) suppresses the status transition publishes on this pass.
+            var isComplete = await ExecuteConditionChecks(context, client, isInitial);
             if (isComplete)
             {
                 await context.TransitionToState(StateCode.Completed);
@@ -108,14 +117,13 @@ namespace FenlaLin.Component.StateMachines.StateMachineActivities
             {
                 await context.TransitionToState(StateCode.InProgress);
             }
-            await next.Execute(context).ConfigureAwait(false);
         }
 
         /// <summary>
         /// Calls the variable's condition service and stores the result, status code, condition id
         /// and status message on variableState.
         /// </summary>
-        private async Task UpdateAndCheckConditionObjectEligibility(BehaviorContext<RequisiteSaga, IRequisiteInitialize> context, HttpClient client, ActivityVariableStatus variableState)
+        private async Task UpdateAndCheckConditionObjectEligibility(BehaviorContext<RequisiteSaga> context, HttpClient client, ActivityVariableStatus variableState)
         {
             var url = variableState.ConditionUrl + "/eligible";
             var filterColumns = new List<FilterColumn>();
@@ -189,7 +197,7 @@ namespace FenlaLin.Component.StateMachines.StateMachineActivities
         /// <summary>
         /// Returns true only when every variable is Approved.
         /// </summary>
-        public async Task<bool> ExecuteConditionChecks(BehaviorContext<RequisiteSaga, IRequisiteInitialize> context, HttpClient client, bool initiateTS)
+        public async Task<bool> ExecuteConditionChecks(BehaviorContext<RequisiteSaga> context, HttpClient client, bool initiateTS)
         {
             var errorflag = false;
             var saga = context.Saga;
@@ -234,6 +242,11 @@ namespace FenlaLin.Component.StateMachines.StateMachineActivities
         }
 
         public Task Faulted<TException>(BehaviorExceptionContext<RequisiteSaga, IRequisiteInitialize, TException> context, IBehavior<RequisiteSaga, IRequisiteInitialize> next) where TException : Exception
+        {
+            return next.Faulted(context);
+        }
+
+        public Task Faulted<TException>(BehaviorExceptionContext<RequisiteSaga, IRequisiteInProgress, TException> context, IBehavior<RequisiteSaga, IRequisiteInProgress> next) where TException : Exception
         {
             return next.Faulted(context);
         }

@@ -2,7 +2,6 @@ using MassTransit;
 using Microsoft.Extensions.Logging;
 using Quartz;
 using FenlaLin.Component.Contracts;
-using FenlaLin.Component.Contracts.GenericConsumer;
 using FenlaLin.Component.Extensions;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Enums;
@@ -11,8 +10,8 @@ using FenlaLin.Domain.Interfaces;
 namespace FenlaLin.Component.StateMachines.StateMachineActivities;
 
 /// <summary>
-/// Records one child's progress on the parent saga and moves the parent to Completed once every
-/// tracked child reports completion.
+/// Records one child's progress on the parent saga, moves the parent to Completed once every
+/// tracked child reports completion, and answers with the parent's state.
 /// </summary>
 public class UpdateChildStateActivity<TChildState> :
     IStateMachineActivity<TChildState, IUpdateChildState>
@@ -61,6 +60,12 @@ public class UpdateChildStateActivity<TChildState> :
             await ctx.TransitionToState(StateCode.Completed);
         }
 
+        await ctx.RespondAsync(new RequestStatus<CsmState>
+        {
+            IsSuccessfullyCompleted = true,
+            Message = "Child State is updated successfully",
+            Data = new CsmState { CorrelationId = saga.CorrelationId, State = saga.CurrentState, IsCompleted = allCompleted }
+        });
         await next.Execute(ctx);
     }
 
@@ -71,7 +76,7 @@ public class UpdateChildStateActivity<TChildState> :
     {
         // On failure the requester gets an unsuccessful RequestStatus, and the fault is not passed
         // on to the next behavior.
-        await context.RespondAsync(new RequestStatus
+        await context.RespondAsync(new RequestStatus<CsmState>
         {
             IsSuccessfullyCompleted = false,
             Message = "Child State is failed to add."

@@ -3,7 +3,6 @@ using Microsoft.Extensions.Logging;
 using MassTransit;
 using FenlaLin.Component.Extensions;
 using FenlaLin.Common.Extensions;
-using FenlaLin.Component.Contracts.GenericConsumer;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Enums;
 using System;

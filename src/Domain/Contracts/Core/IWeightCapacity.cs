@@ -1,5 +1,4 @@
 using FenlaLin.Domain.Entities.Base.Interface;
-using FenlaLin.Infrastructure.LookUp.Models.Interface;
 
 namespace FenlaLin.Domain.Contracts.Core;
 

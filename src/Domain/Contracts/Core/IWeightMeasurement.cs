@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities.Base.Interface;
-using FenlaLin.Infrastructure.LookUp.Models.Interface;
 
 namespace FenlaLin.Domain.Contracts.Core;
 

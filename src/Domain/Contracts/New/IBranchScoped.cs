@@ -1,10 +1,7 @@
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.Base.Interface;
-using FenlaLin.Domain.Entities.Code;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Models.Table;
-using FenlaLin.Infrastructure.Attributes;
 
 namespace FenlaLin.Domain.Contracts.New;
 

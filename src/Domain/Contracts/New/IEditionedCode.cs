@@ -1,7 +1,5 @@
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.Base.Interface;
-using FenlaLin.Domain.Entities.Code;
-using FenlaLin.Domain.Entities.Identification;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
 

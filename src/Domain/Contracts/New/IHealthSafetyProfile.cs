@@ -1,7 +1,6 @@
 using FenlaLin;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.Base.Interface;
-using FenlaLin.Domain.Entities.CRM.Interface;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
 

@@ -3,11 +3,8 @@
 using System;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.Base.Interface;
-using FenlaLin.Domain.Entities.Code;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Models.Table;
-using FenlaLin.Infrastructure.Attributes;
 using static NpgsqlTypes.NpgsqlTsQuery;
 
 namespace FenlaLin.Domain.Contracts.New;

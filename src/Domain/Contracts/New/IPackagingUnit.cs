@@ -1,12 +1,7 @@
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.Base.Interface;
-using FenlaLin.Domain.Entities.Code;
-using FenlaLin.Domain.Entities.CRM.Interface;
-using FenlaLin.Domain.Entities.Identification;
-using FenlaLin.Domain.Entities.Procurement;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Infrastructure.Attributes;
 
 namespace FenlaLin.Domain.Contracts.New;
 

@@ -1,6 +1,5 @@
 using FenlaLin.Domain.Entities.Base.Interface;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Infrastructure.LookUp.Models.Interface;
 
 namespace FenlaLin.Domain.Contracts.New;
 

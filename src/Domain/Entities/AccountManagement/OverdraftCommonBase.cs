@@ -54,7 +54,7 @@ namespace FenlaLin.Domain.Entities.AccountManagement
 
         public string? Icon { get; set; }
 
-        public InfographicType Infographic { get; set; } = InfographicType.none;
+        public InfographicType Infographic { get; set; } = InfographicType.None;
 
         public Guid? PrivacyPolicyId { get; set; }
 
@@ -138,7 +138,7 @@ namespace FenlaLin.Domain.Entities.AccountManagement
         public Month? MonthOfYear { get; set; }
         public DayOfWeek? DayOfWeek { get; set; }
 
-        public Certification Certification { get; set; } = Certification.none;
+        public Certification Certification { get; set; } = Certification.None;
         public bool? IsRequisite { get; set; }
         public bool? IsApproved { get; set; }
         [DataType("timestamptz")]

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.Attributes.Validation;
 using FenlaLin.Domain.Entities.AccountManagement.Interface;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;

@@ -53,7 +53,7 @@ namespace FenlaLin.Domain.Entities.AccountManagement
 
         public string? Icon { get; set; }
 
-        public InfographicType Infographic { get; set; } = InfographicType.none;
+        public InfographicType Infographic { get; set; } = InfographicType.None;
 
         public Guid? PrivacyPolicyId { get; set; }
 
@@ -136,7 +136,7 @@ namespace FenlaLin.Domain.Entities.AccountManagement
         public Month? MonthOfYear { get; set; }
         public DayOfWeek? DayOfWeek { get; set; }
 
-        public Certification Certification { get; set; } = Certification.none;
+        public Certification Certification { get; set; } = Certification.None;
         public bool? IsRequisite { get; set; }
         public bool? IsApproved { get; set; }
         [DataType("timestamptz")]

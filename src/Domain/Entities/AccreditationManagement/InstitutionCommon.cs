@@ -13,9 +13,7 @@ using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.Dto;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Service.Interfaces;
 
 namespace FenlaLin.Domain.Entities.AccreditationManagement;
 

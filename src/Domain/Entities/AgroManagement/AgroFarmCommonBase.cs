@@ -4,7 +4,6 @@ using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.AttributeCollection;
 using FenlaLin.Domain.Models.ModelCollection;
 using NpgsqlTypes;
 using System.ComponentModel.DataAnnotations;

@@ -5,7 +5,6 @@ using BaseEntities = FenlaLin.Domain.Entities.Base;
 using EmployeeManagement = FenlaLin.Domain.Entities.EmployeeManagement;
 using Json = System.Text.Json;
 using NpgsqlTypes;
-using static FenlaLin.Utility.Extensions;
 
 namespace FenlaLin.Domain.Entities.AgroManagement
 {

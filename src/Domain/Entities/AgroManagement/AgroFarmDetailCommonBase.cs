@@ -6,12 +6,10 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using BaseEntities = FenlaLin.Domain.Entities.Base;
 
-using static FenlaLin.Domain.Enums.EnModel;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Models.ConfigSection;
 
 namespace FenlaLin.Domain.Entities.AgroManagement
 {

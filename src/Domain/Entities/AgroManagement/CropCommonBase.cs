@@ -6,12 +6,10 @@ using System.ComponentModel.DataAnnotations.Schema;
 using static FenlaLin.Domain.Entities.Base.MainSubCategoryBaseEntity;
 using BaseEntities = FenlaLin.Domain.Entities.Base;
 using AgroInterface = FenlaLin.Domain.Entities.AgroManagement.Interface;
-using static FenlaLin.Domain.Enums.EnModel;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Models.ConfigSection;
 
 namespace FenlaLin.Domain.Entities.AgroManagement
 {

@@ -10,7 +10,6 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.AgroManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.CategoryManagement.Base;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
@@ -40,7 +39,7 @@ public abstract class PlantCommonBase :
 	public string? Icon { get; set; } = default;
 
 	/// <inheritdoc/>
-	public InfographicType Infographic { get; set; } = InfographicType.Basic;
+	public InfographicType Infographic { get; set; } = InfographicType.TextOnly;
 
 	/// <inheritdoc/>
 	public bool? IsCrop { get; set; } = default;

@@ -10,7 +10,6 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.AgroManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.CategoryManagement.Base;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
@@ -36,7 +35,7 @@ public abstract class SeasonCommonBase :
 	public string? Icon { get; set; } = default;
 
 	/// <inheritdoc/>
-	public InfographicType Infographic { get; set; } = InfographicType.Basic;
+	public InfographicType Infographic { get; set; } = InfographicType.TextOnly;
 
 	/// <inheritdoc/>
 	public Guid? PrivacyPolicyId { get; set; } = default;

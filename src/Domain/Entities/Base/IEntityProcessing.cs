@@ -7,6 +7,15 @@ using FenlaLin.Domain.Models.ModelCollection;
 namespace FenlaLin.Domain.Entities.Base
 {
     /// <summary>
+    /// Marks a subcategory entity that goes through processing (status, approval, sync, employee audit).
+    /// </summary>
+    public interface IEntityProcessingBase : IMainSubCategoryBaseEntityBase
+    {
+    }
+    public interface IEntityProcessingBase<TKey> : IMainSubCategoryBaseEntityBase<TKey>
+    {
+    }
+    /// <summary>
     /// Processing view without a key type. Unlike the keyed form, it does not pull in the routing,
     /// status, approval, sync, version or employee interfaces.
     /// </summary>

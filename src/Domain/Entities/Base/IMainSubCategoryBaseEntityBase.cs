@@ -21,4 +21,18 @@ namespace FenlaLin.Domain.Entities.Base
         TSubCategory? SubCategory { get; set; }
         #endregion
     }
+
+    /// <summary>
+    /// Subcategory entity with the SubCategoryCore navigation and the given key type.
+    /// </summary>
+    public interface IMainSubCategoryBaseEntity<TKey> : IMainSubCategoryBaseEntity<FenlaLin.Domain.Entities.CategoryManagement.SubCategoryCore, TKey>
+    {
+    }
+
+    /// <summary>
+    /// Subcategory entity with the SubCategoryCore navigation and a Guid key.
+    /// </summary>
+    public interface IMainSubCategoryBaseEntity : IMainSubCategoryBaseEntity<Guid>
+    {
+    }
 }

@@ -12,8 +12,8 @@ public interface IMainBaseEntity : IBaseEntity, IKey
     NpgsqlPoint? Location { get; set; }
     int SeqNo { get; set; }
     string Name { get; set; }
-    int? NameLingoKey { get; set; }
+    long? NameLingoKey { get; set; }
     string Title { get; set; }
-    int? TitleLingoKey { get; set; }
+    long? TitleLingoKey { get; set; }
     Guid? CompanyId { get; set; }
 }

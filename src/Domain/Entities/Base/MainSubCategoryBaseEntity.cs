@@ -10,11 +10,6 @@ namespace FenlaLin.Domain.Entities.Base
         long? SubcategoryId { get; set; }
     }
 
-    public interface IMainSubCategoryBaseEntityBase<TKey> : IMainBaseEntity<TKey>
-    {
-        long? SubcategoryId { get; set; }
-    }
-
     public abstract class MainSubCategoryBaseEntity<TKey> : MainBaseEntity<TKey>, IMainSubCategoryBaseEntityBase<TKey>
     {
         public long? SubcategoryId { get; set; }

@@ -9,7 +9,6 @@ using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
-using FenlaLin.Domain.Entities.Trading.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.WorldAtlas;

@@ -2,6 +2,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using FenlaLin.Business.Attributes;
 using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.BucketManager.Enum;
 
 namespace FenlaLin.Domain.Entities.BucketManager;
 

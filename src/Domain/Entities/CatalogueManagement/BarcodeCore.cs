@@ -6,7 +6,6 @@ using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.ProductManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Enums;
 
@@ -16,7 +15,7 @@ namespace FenlaLin.Domain.Entities.CatalogueManagement
 	/// Barcode record base; unlike the category types it has audit fields by user as well as by
 	/// employee and employer.
 	/// </summary>
-	public abstract class BarcodeCoreBase : MainSubCategoryBaseEntity, IBarcode
+	public abstract partial class BarcodeCoreBase : MainSubCategoryBaseEntity, IBarcode
 	{
 		/// <summary>
 		/// Уникальный идентификатор типа сущности.

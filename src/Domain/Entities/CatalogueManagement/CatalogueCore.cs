@@ -9,13 +9,10 @@ using FenlaLin.Domain.Entities.Common;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.ProductCore.Interface;
-using FenlaLin.Domain.Entities.ProductCore.Interface.Base;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Helpers.CustomAttributes;
 using FenlaLin.Domain.Contracts.New;
 
 namespace FenlaLin.Domain.Entities.CatalogueManagement

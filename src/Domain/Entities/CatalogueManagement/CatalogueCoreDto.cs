@@ -5,8 +5,6 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.Common;
 using FenlaLin.Domain.Entities.EmployeeManagement;
-using FenlaLin.Domain.Entities.ProductCore;
-using FenlaLin.Domain.Entities.Specification;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Enums;

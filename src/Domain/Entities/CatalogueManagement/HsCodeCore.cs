@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Catalogue.Common;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;
@@ -16,8 +15,6 @@ using FenlaLin.Domain.Enums;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Contracts.Directory;
-using FenlaLin.Contracts.Directory.Interface;
 
 namespace FenlaLin.Domain.Entities.CatalogueManagement
 {

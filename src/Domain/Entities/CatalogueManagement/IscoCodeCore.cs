@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
-using FenlaLin.Contracts.Directory;
-using FenlaLin.Contracts.Directory.Interface;
 using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Catalogue.Common;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;

@@ -1,5 +1,4 @@
 using System;
-using FenlaLin.Domain.Entities.Catalogue.Common;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.StateManagement;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Entities.ThingManagement;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CatalogueManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;

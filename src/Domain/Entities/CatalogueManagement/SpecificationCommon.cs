@@ -1,3 +1,5 @@
+using NetTopologySuite.Geometries;
+
 namespace FenlaLin.Domain.Entities.CatalogueManagement;
 
 /// <summary>

@@ -107,7 +107,7 @@ public abstract class SpecificationDetailCommonBase : MainSubCategoryBaseEntity,
     public decimal? DefaultUnitValue { get; set; }
     
     /// <summary>Numeric value expressed in the chosen unit.</summary>
-    public decimal Value { get; set; }
+    public string Value { get; set; }
 
     /// <summary>Relative path to an image asset for this specification detail.</summary>
     public string? ImagePath { get; set; }

@@ -1,9 +1,14 @@
+using NetTopologySuite.Geometries;
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Contracts.New;
+using FenlaLin.Domain.Entities.CatalogueManagement.Interface;
+
 namespace FenlaLin.Domain.Entities.CatalogueManagement;
 
 /// <summary>
 /// SpecificationDetailCoreBase - stores actual item-level specifications under defined category
 /// </summary>
-public abstract class SpecificationDetailCoreBase : MainSubCategoryBaseEntity<long>, ISpecificationDetail
+public abstract class SpecificationDetailCoreBase : MainSubCategoryBaseEntity<long>, ISpecificationDetail, ITypedSpecValue
 {
     /// <summary>
     /// EntityKey identifies the specification detail entity type. It must stay different from

@@ -1,6 +1,5 @@
 using NetTopologySuite.Geometries;
 using Npgsql;
-using FenlaLin.Domain.Entities.Base.Functions;
 
 namespace FenlaLin.Domain.Entities.Category;
 

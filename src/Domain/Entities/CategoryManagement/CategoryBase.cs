@@ -6,7 +6,6 @@ using System.Text.Json;
 using NetTopologySuite.Geometries;
 using NpgsqlTypes;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Contracts.MainData;
 using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Entities.Base;
 

@@ -4,7 +4,6 @@ namespace FenlaLin.Domain.Entities.CategoryManagement
     using Microsoft.EntityFrameworkCore;
     using FenlaLin.Domain.Contracts.New;
     using FenlaLin.Domain.Entities.Base;
-    using FenlaLin.Domain.Entities.TenantManagement;
 
     /// <summary>
     /// Shared shape for a link from a category type, the source, to a category, the target. The

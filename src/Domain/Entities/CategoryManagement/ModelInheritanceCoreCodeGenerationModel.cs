@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text.Json;
+using FenlaLin.Domain.Entities.CodeGeneration;
 
 namespace FenlaLin.Domain.Entities.CategoryManagement
 {

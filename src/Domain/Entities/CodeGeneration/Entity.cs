@@ -3,7 +3,6 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Proxy;
-using FenlaLin.Service.Repositories;
 
 namespace FenlaLin.Domain.Entities.CodeGeneration;
 

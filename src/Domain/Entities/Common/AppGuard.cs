@@ -15,7 +15,7 @@ namespace FenlaLin.Domain.Entities.Common;
 /// Guard metadata for an app endpoint. It combines routing metadata, JSON permission columns,
 /// state-machine and approval data, and sync fields.
 /// </summary>
-public abstract class AppGuardBase : Base.MainBaseEntity, Models.ModelCollection.ITransactionStatus, Interfaces.IStateFul, Interfaces.IApprobationBase, Interfaces.IDataSynchronization, Interfaces.IEmployeeBase
+public abstract class AppGuardBase : Base.MainBaseEntity, Models.ModelCollection.ITransactionStatus, Domain.Interfaces.IStateFul, Domain.Interfaces.IApprobationBase, Domain.Interfaces.IDataSynchronization, Domain.Interfaces.IEmployeeBase
 {
     #region Business Context …
     

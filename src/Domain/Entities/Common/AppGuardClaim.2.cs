@@ -1,11 +1,9 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text.Json.Serialization;
-using FenlaLin.Pattern.StateManagement;
 
 using FenlaLin.Domain.Attributes;
 using FenlaLin.Domain.Contracts;
-using Domain.Core.Data.Entities.Base;
 
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;

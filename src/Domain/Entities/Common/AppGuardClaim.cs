@@ -14,7 +14,7 @@ namespace FenlaLin.Domain.Entities.Common;
 /// A claim attached to one guard through AppGuardId. It also carries the same permission, approval
 /// and sync fields as the guard.
 /// </summary>
-public abstract class AppGuardClaimBase : Base.MainSubCategoryBaseEntity, Interfaces.IDataSynchronization, Interfaces.IVersion
+public abstract class AppGuardClaimBase : Base.MainSubCategoryBaseEntity, Domain.Interfaces.IDataSynchronization, Domain.Interfaces.IVersion
 {
     #region Business Context …
     

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations.Schema;
 
-using FenlaLin.Domain.Entities.Base.Interfaces;
 
 namespace FenlaLin.Domain.Entities.Common;
 /// <summary>

@@ -19,8 +19,8 @@ using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models.ModelCollection;
 
 using FenlaLin.Domain.Interfaces;
+using System.Text.Json.Serialization;
 
-using FenlaLin.DormeRa.Shared.Meta;
 
 
 namespace FenlaLin.Domain.Entities.CommunicationManagement

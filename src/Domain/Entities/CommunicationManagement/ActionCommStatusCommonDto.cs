@@ -1,7 +1,6 @@
 using FenlaLin.Domain.Entities;
 
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.DormeRa.Shared.Meta;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;

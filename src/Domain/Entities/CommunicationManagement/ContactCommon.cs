@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Domain.Entities.Attributes;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.BucketManager.Interface;
 using FenlaLin.Domain.Entities.BucketManager;

@@ -5,9 +5,6 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
-using FenlaLin.Domain.Entities.Identity;
-using FenlaLin.Domain.Entities.DocumentManagement;
-using FenlaLin.Domain.Entities.DocumentManagement.Interface;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
@@ -21,9 +18,9 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Interfaces;
+using System.Text.Json.Serialization;
 
 
-using FenlaLin.DormeRa.Shared.Meta;
 
 
 namespace FenlaLin.Domain.Entities.CommunicationManagement

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Domain.Collections.Interfaces;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Entities.Base;

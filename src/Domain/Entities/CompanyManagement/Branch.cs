@@ -8,7 +8,6 @@ using NetTopologySuite.Geometries;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Extensions.EntityBuilders;
 using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
 using FenlaLin.Domain.Entities.CategoryManagement;
@@ -21,7 +20,6 @@ using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.ProductManagement.Interface;
 using NpgsqlTypes;
 using FenlaLin.Domain.Entities.CompanyManagement.Interface;
 

@@ -8,7 +8,6 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Extensions.EntityBuilders;
 using AutoMapper.Configuration.Annotations;
 using Microsoft.EntityFrameworkCore;
 using System.Collections.Generic;
@@ -22,7 +21,6 @@ using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.ProductManagement.Interface;
 using NpgsqlTypes;
 using FenlaLin.Domain.Entities.CompanyManagement.Interface;
 

@@ -8,7 +8,6 @@ using NpgsqlTypes;
 
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
-using FenlaLin.Domain.Entities.AccessManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.StateManagement;

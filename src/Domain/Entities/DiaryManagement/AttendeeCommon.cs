@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text.Json.Serialization;
 using NetTopologySuite.Geometries;
-using FenlaLin.Domain.Entities.Std;
 using FenlaLin.Domain.Entities.CommunicationManagement;
 using FenlaLin.Domain.Entities.CommunicationManagement.Interface;
 using FenlaLin.Domain.Entities.Base;

@@ -6,7 +6,6 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CommunicationManagement.Interface;
 using FenlaLin.Domain.Entities.DiaryManagement.Interface;
-using FenlaLin.Domain.Entities.Std;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;

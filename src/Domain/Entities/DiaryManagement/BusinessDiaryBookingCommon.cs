@@ -11,10 +11,8 @@ using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
-using FenlaLin.Domain.EventLog;
 using Newtonsoft.Json;
 
-using FenlaLin.Domain.EventLog.HistoryModels;
 using FenlaLin.Domain.Models.ModelCollection;
 
 namespace FenlaLin.Domain.Entities.DiaryManagement

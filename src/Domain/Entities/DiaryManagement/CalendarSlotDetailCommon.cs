@@ -214,7 +214,7 @@ public abstract class CalendarSlotDetailCommonBase : MainSubCategoryBaseEntity, 
     /// may bind to the property instead of the enum.
     /// </summary>
     public DayOfWeek? DayOfWeek { get; set; }
-    public Certification Certification { get; set; } = Certification.Basic;
+    public Certification Certification { get; set; } = Certification.None;
 
     public bool? IsRequisite { get; set; }
     #endregion Scheduling

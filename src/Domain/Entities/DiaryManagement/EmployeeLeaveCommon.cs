@@ -8,7 +8,6 @@ using NetTopologySuite.Geometries;
 
 using NpgsqlTypes;
 
-using FenlaLin.Constants;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
@@ -22,7 +21,6 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.WorldAtlas;
 using FenlaLin.Domain.Entities.WorldAtlas.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Extensions.Attributes;
 
 namespace FenlaLin.Domain.Entities.DiaryManagement;
 

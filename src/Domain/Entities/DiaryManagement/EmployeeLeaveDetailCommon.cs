@@ -7,7 +7,6 @@ using NetTopologySuite.Geometries;
 
 using NpgsqlTypes;
 
-using FenlaLin.Constants;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
@@ -16,7 +15,6 @@ using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Extensions.Attributes;
 using FenlaLin.Domain.Interfaces;
 
 namespace FenlaLin.Domain.Entities.DiaryManagement;

@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using NetTopologySuite.Geometries;
 using Pgvector;
-using FenlaLin.Domain.Datatypes;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.DiaryManagement.Interface;
 using FenlaLin.Domain.Interfaces;

@@ -3,17 +3,7 @@ namespace FenlaLin.Domain.Entities.DiaryManagement {
     using FenlaLin.Domain.Enums;
     using FenlaLin.Domain.Entities.Base;
     using FenlaLin.Domain.Attributes;
-    using FenlaLin.Domain.Entities.User;
-    using FenlaLin.Domain.Entities.State;
-    using FenlaLin.Domain.Entities.Diary;
-    using FenlaLin.Domain.Entities.Business;
-    using FenlaLin.Domain.Entities.Metric;
-    using FenlaLin.Domain.Entities.Timing;
-    using FenlaLin.Domain.Entity.Location;
     using FenlaLin.Domain.Entities.Category;
-    using FenlaLin.Domain.Entities.Employee;
-    using FenlaLin.Domain.Entities.Messaging;
-    using FenlaLin.Domain.Entities.Audit;
     using FenlaLin.Domain.Interfaces;
     using FenlaLin.Domain.Entities.CategoryManagement.Interface;
     using FenlaLin.Domain.Entities.UserManagement.Interface;

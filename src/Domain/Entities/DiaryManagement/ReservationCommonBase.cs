@@ -62,7 +62,7 @@ public abstract class ReservationCommonBase : MainSubCategoryBaseEntity, IReserv
 
     #region Info
     public string? Icon { get; set; }
-    public InfographicType Infographic { get; set; } = InfographicType.Unspecified;
+    public InfographicType Infographic { get; set; } = InfographicType.None;
     #endregion
 
 

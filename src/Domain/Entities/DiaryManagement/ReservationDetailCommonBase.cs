@@ -55,7 +55,7 @@ public abstract class ReservationDetailCommonBase : MainSubCategoryBaseEntity,
 
     #region Info
     public string? Icon { get; set; }
-    public InfographicType Infographic { get; set; } = InfographicType.Unspecified;
+    public InfographicType Infographic { get; set; } = InfographicType.None;
     #endregion
     #region ObjectSchedulerInfo
 

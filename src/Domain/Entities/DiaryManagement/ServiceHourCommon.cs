@@ -44,7 +44,7 @@ namespace FenlaLin.Domain.Entities.DiaryManagement
         /// elsewhere.
         /// </summary>
         [ForeignKey(nameof(CategoryId))]
-        public Category Category { get; set; }
+        public CategoryManagement.Category Category { get; set; }
 
 
 

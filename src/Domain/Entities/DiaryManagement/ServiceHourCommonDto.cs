@@ -6,7 +6,6 @@ using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.WorldAtlas;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.Common;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Entities.CatalogueManagement;
 

@@ -8,7 +8,6 @@ namespace FenlaLin.Domain.Entities.DiaryManagement
     using FenlaLin.Domain.Entities.CategoryManagement.Interface;
     using FenlaLin.Domain.Entities.DiaryManagement.Interface;
     using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-    using FenlaLin.Domain.Entities.LingoManagement;
     using FenlaLin.Domain.Entities.StateManagement.Interface;
     using FenlaLin.Domain.Entities.UserManagement;
     using FenlaLin.Domain.Entities.UserManagement.Interface;

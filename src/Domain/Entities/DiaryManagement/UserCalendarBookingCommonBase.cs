@@ -8,7 +8,6 @@ namespace FenlaLin.Domain.Entities.DiaryManagement
     using FenlaLin.Domain.Entities.CategoryManagement.Interface;
     using FenlaLin.Domain.Entities.DiaryManagement.Interface;
     using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-    using FenlaLin.Domain.Entities.LingoManagement;
     using FenlaLin.Domain.Entities.StateManagement.Interface;
     using FenlaLin.Domain.Entities.UserManagement;
     using FenlaLin.Domain.Entities.UserManagement.Interface;
@@ -62,6 +61,7 @@ namespace FenlaLin.Domain.Entities.DiaryManagement
         public int MinAttendees { get; set; }
         public bool? IsMultitask { get; set; }
         public bool? IsRemoteTask { get; set; }
+        public string? ImagePath { get; set; }
         public string? Icon { get; set; }
         public Enums.InfographicType Infographic { get; set; } = Enums.InfographicType.None;
         public Guid? PrivacyPolicyId { get; set; }
@@ -90,8 +90,11 @@ namespace FenlaLin.Domain.Entities.DiaryManagement
         [DataType("timestamptz")]
         public DateTimeOffset? EndDateTime { get; set; }
         public TimeSpan? TimeDuration { get; set; }
+        public string? HLCTimeZone { get; set; }
         public int? NumberOfSlots { get; set; }
         public int? NumberOfShifts { get; set; }
+        [DataType("timestamptz")]
+        public TimeSpan? Delay { get; set; }
         public string? TimeZoneId { get; set; }
         public bool IsAllDayEvent { get; set; }
         public DateTimeOffset? StartUtc { get; set; }

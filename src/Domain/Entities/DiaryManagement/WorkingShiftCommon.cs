@@ -40,7 +40,7 @@ public class WorkingShiftCommon : WorkingShiftCommonBase,
     /// is typed as the concrete Category, not an interface.
     /// </summary>
     [ForeignKey("CategoryId")]
-    public Category Category { get; set; } = null!;
+    public CategoryManagement.Category Category { get; set; } = null!;
 
     /// <summary>
     /// Country of the shift, bound to the nullable CountryId. It is null when no country is set or

@@ -2,12 +2,10 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Entities.AccountingManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Filters;
 using FenlaLin.Extensions;
 namespace FenlaLin.Domain.Entities.EmployeeManagement
 {

@@ -11,9 +11,7 @@ using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Filters;
 using FenlaLin.Extensions;
-using FenlaLin.Validation;
 namespace FenlaLin.Domain.Entities.EmployeeManagement
 {
     ///<summary>

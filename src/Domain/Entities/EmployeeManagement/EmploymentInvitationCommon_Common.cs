@@ -15,8 +15,6 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Models.ModelCollection.TransitModels;
-using FenlaLin.Models;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 

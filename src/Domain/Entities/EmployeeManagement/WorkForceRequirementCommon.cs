@@ -2,13 +2,9 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.InventoryManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
-using FenlaLin.Domain.Entities.ReportManagement.Interface;
-using FenlaLin.Domain.Entities.TaskManagement.Interface;
 using FenlaLin.Domain.Entities.AccreditationManagement.Interface;
 using FenlaLin.Domain.Entities.EducationManagement.Interface;
-using FenlaLin.Domain.Entities.CustomerManagement.Interface;
 
 namespace FenlaLin.Domain.Entities.EmployeeManagement;
 

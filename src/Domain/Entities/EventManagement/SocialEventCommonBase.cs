@@ -1,8 +1,6 @@
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.EventManagement.Interface;
-using FenlaLin.Domain.Entities.Extended;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Extensions;
 using FenlaLin.Domain.Models.ModelCollection;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

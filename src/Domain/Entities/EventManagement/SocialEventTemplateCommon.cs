@@ -14,7 +14,6 @@ using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models.ModelCollection;
-using Action = FenlaLin.Domain.Entities.StateManagement.Action;
 
 namespace FenlaLin.Domain.Entities.EventManagement;
 

@@ -1,7 +1,6 @@
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
-using FenlaLin.Domain.Entities.Messaging;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using System.ComponentModel.DataAnnotations.Schema;

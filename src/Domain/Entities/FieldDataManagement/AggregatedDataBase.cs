@@ -1,6 +1,5 @@
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Extended;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using System.ComponentModel.DataAnnotations;

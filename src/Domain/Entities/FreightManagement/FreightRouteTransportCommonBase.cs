@@ -157,7 +157,7 @@ public abstract class FreightRouteTransportCommonBase : MainSubCategoryBaseEntit
     /// <summary>
     /// A new record is scheduled hourly unless Frequency or CronExpression says otherwise.
     /// </summary>
-    public SchedulingFrequency? Frequency { get; set; } = SchedulingFrequency.Hourly;
+    public SchedulingFrequency? Frequency { get; set; } = SchedulingFrequency.Hour;
     public string? CronExpression { get; set; } // e.g., "0 0 * * *" for daily at midnight
     public Month? MonthOfYear { get; set; } // For yearly scheduling
     public DayOfWeek? DayOfWeek { get; set; } // For weekly scheduling

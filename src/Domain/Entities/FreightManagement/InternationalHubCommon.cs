@@ -5,20 +5,15 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.FreightManagement.Interface;
-using FenlaLin.Domain.Entities.FreightManagement.Interfaces;
 using FenlaLin.Domain.Entities.TransportManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 
 namespace FenlaLin.Domain.Entities.FreightManagement
 {
-    public abstract partial class InternationalHubCommonBase : NationalHubCommonBase,
-        IInternationalHubCommonBase
-    {
-    }
     /// <summary>
     /// Entity variant that puts navigation properties over the shared hub columns. Each ForeignKey
-    /// string names a key property on NationalHubCommonBase, so renaming that key means updating
+    /// string names a key property on InternationalHubCommonBase, so renaming that key means updating
     /// the string here as well.
     /// </summary>
     public class InternationalHubCommon : InternationalHubCommonBase, IMainSubCategoryBaseEntity
@@ -31,7 +26,7 @@ namespace FenlaLin.Domain.Entities.FreightManagement
         public Entities.CategoryManagement.SubCategoryCore SubcategoryType { get; set; } = default!;
 
         /// <summary>
-        /// SubcategoryId is not declared in NationalHubCommonBase; it comes from
+        /// SubcategoryId is not declared in InternationalHubCommonBase; it comes from
         /// MainSubCategoryBaseEntity.
         /// </summary>
         [ForeignKey("SubcategoryId")]

@@ -1,9 +1,7 @@
 using System;
-using FenlaLin.Domain.Dto.Base;
 using FenlaLin.Domain.Entities.AddressManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
-using FenlaLin.Domain.Entities.FreightManagement.Interfaces;
 using FenlaLin.Domain.Entities.TransportManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.StateManagement;

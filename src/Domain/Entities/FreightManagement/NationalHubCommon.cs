@@ -10,7 +10,6 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.FreightManagement.Interface;
-using FenlaLin.Domain.Entities.FreightManagement.Interfaces;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.TransportManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;

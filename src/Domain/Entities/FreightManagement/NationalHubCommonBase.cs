@@ -9,7 +9,6 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Entities.FreightManagement.Interface;
-using FenlaLin.Domain.Entities.FreightManagement.Interfaces;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
 

@@ -1,8 +1,6 @@
-using FenlaLin.Domain.Dto.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.FreightManagement.Interface;
-using FenlaLin.Domain.Entities.FreightManagement.Interfaces;
 using FenlaLin.Domain.Entities.TransportManagement;
 using FenlaLin.Domain.Entities.AddressManagement;
 using FenlaLin.Domain.Entities.UserManagement;

@@ -4,7 +4,6 @@ using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.SaleManagement;
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.StructureManagement;
 using FenlaLin.Domain.Entities.TransportManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 

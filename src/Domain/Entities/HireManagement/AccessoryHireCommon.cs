@@ -1,5 +1,4 @@
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.StateManagement.Base;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace FenlaLin.Domain.Entities.HireManagement
 {

@@ -1,5 +1,3 @@
-using FenlaLin.Models;
-using FenlaLin.Domain.Entities.StateManagement.Base;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace FenlaLin.Domain.Entities.HireManagement
 {

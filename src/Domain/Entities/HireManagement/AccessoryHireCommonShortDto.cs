@@ -1,4 +1,3 @@
-using FenlaLin.Models;
 using FenlaLin.Domain.Entities;
 
 namespace FenlaLin.Domain.Entities.HireManagement

@@ -1,8 +1,6 @@
 using System.Text.Json.Serialization;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.StateManagement.Base;
 using FenlaLin.Domain.Entities.HireManagement;
-using FenlaLin.Domain.Entities.HireManagement.Base;
 using FenlaLin.Domain.Models.ModelCollection;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace FenlaLin.Domain.Entities.HireManagement

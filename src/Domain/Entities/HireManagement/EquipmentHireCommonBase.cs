@@ -3,7 +3,6 @@ using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.HireManagement.Interface;
-using FenlaLin.Domain.Entities.HireManagement.Base;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
 

@@ -1,8 +1,5 @@
 using System.Text.Json.Serialization;
-using FenlaLin.Models;
-using FenlaLin.Domain.Entities.HireManagement.Base;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Entities.StateManagement.Base;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace FenlaLin.Domain.Entities.HireManagement
 {

@@ -1,3 +1,5 @@
+using FenlaLin.Domain.Entities.JobManagement.Interface;
+
 namespace FenlaLin.Domain.Entities.JobManagement;
 /// <summary>
 /// Shared columns for equipment acquired on a job; the entity, its DTOs and model all derive from

@@ -1,3 +1,5 @@
+using FenlaLin.Domain.Entities.JobManagement.Interface;
+
 namespace FenlaLin.Domain.Entities.JobManagement;
 /// <summary>
 /// Shared columns for attachments acquired on a job; same layout as the apparatus base less the

@@ -73,7 +73,7 @@ public abstract class JobCommonBase : MainSubCategoryBaseEntity, IJob
     /// The null-forgiving initialiser only quiets the nullable warning. Nothing is assigned here,
     /// so a caller must set NodeType before it is read.
     /// </summary>
-    public NodeType NodeType { get; set; } = null!;
+    public NodeType NodeType { get; set; } = default!;
 
     public string? Icon { get; set; }
 

@@ -27,7 +27,6 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.WizardManagement;
 using FenlaLin.Domain.Entities.WizardManagement.Interface;
 using FenlaLin.Domain.Interfaces;
-using Measurement = FenlaLin.Domain.Entities.Ontology.Measurement;
 using SubCategoryCore = FenlaLin.Domain.Entities.CategoryManagement.SubCategoryCore;
 
 namespace FenlaLin.Domain.Entities.LeadManagement

@@ -7,7 +7,6 @@ using NetTopologySuite.Geometries.Utilities;
 using NpgsqlTypes;
 using FenlaLin.Domain.Entities.LeadManagement.Interface;
 using FenlaLin.Domain.Entities.AccountManagement.Interface;
-using Measurement = FenlaLin.Domain.Entities.Ontology.Measurement;
 using SubCategoryCore = FenlaLin.Domain.Entities.CategoryManagement.SubCategoryCore;
 using FenlaLin.Domain.Entities.SaleManagement.Interface;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;

@@ -12,7 +12,6 @@ using NpgsqlTypes;
 using System.Collections.Concurrent;
 using FenlaLin.Domain.Entities.LeadManagement.Interface;
 using FenlaLin.Domain.Entities.AccountManagement.Interface;
-using Measurement = FenlaLin.Domain.Entities.Ontology.Measurement;
 using FenlaLin.Domain.Entities.AccountManagement;
 using FenlaLin.Domain.Entities.SaleManagement.Interface;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 using Entity = FenlaLin.Domain.Entities;
 using EntityBase = FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.MedicalTests.Base;
 using EntityInterface = FenlaLin.Domain.Entities.MedicalTests.Interface;
 using FenlaLin.Domain.Entities.MedicalTests.Interface;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;

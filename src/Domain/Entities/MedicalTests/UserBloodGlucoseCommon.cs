@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Entity = FenlaLin.Domain.Entities;
 using EntityBase = FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.MedicalTests.Base;
 using EntityInterface = FenlaLin.Domain.Entities.MedicalTests.Interface;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

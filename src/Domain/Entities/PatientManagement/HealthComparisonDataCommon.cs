@@ -17,8 +17,6 @@ using FenlaLin.Domain.Entities.PatientManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Interfaces.Base;
-using FenlaLin.Dto.Models;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

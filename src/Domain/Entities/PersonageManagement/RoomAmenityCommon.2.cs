@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Attributes;
-using FenlaLin.Constants;
-using FenlaLin.Domain.Entities.PersonageManagement.Base;
 using FenlaLin.Domain.Entities.PersonageManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;

@@ -29,13 +29,9 @@ using FenlaLin.Domain.Entities.CatalogueManagement;
 using FenlaLin.Domain.Entities.CatalogueManagement.Interface;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
-using FenlaLin.Domain.Entities.LocationManagement;
-using FenlaLin.Domain.Entities.ConceptionManagement;
-using FenlaLin.Domain.Entities.ConceptionManagement.Interface;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Entities.PriceManagement.Interface;
-using FenlaLin.Domain.Entities.ValuationManagement.Interface;
 
 
 namespace FenlaLin.Domain.Entities.PriceManagement

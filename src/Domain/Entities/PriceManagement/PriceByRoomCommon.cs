@@ -20,13 +20,9 @@ using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Interfaces.non_Relational;
-using FenlaLin.Domain.Interfaces.Relational;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Contracts.New;
-using FenlaLin.Domain.Infrastructure;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Utilities.EntityTypeConfiguration;
 
 
 namespace FenlaLin.Domain.Entities.PriceManagement;

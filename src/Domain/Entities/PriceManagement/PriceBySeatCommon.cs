@@ -18,12 +18,8 @@ using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Interfaces.non_Relational;
-using FenlaLin.Domain.Interfaces.Relational;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Contracts.New;
-using FenlaLin.Domain.Infrastructure;
-using FenlaLin.Domain.Utilities.EntityTypeConfiguration;
 
 
 namespace FenlaLin.Domain.Entities.PriceManagement;
@@ -226,6 +222,8 @@ public abstract class PriceBySeatCommonBase : MainSubCategoryBaseEntity, IPriceB
 /// <summary>
 /// Seat price entity; each navigation joins through the key property named in its attribute.
 /// </summary>
+[Table("pricebyseats")]
+[PgSchema("core")]
 public class PriceBySeatCommon : PriceBySeatCommonBase, IMainSubCategoryBaseEntity<SubCategoryCore, Guid>
 {
     [ForeignKey("SubcategoryTypeId")]

@@ -1,3 +1,7 @@
+using FenlaLin.Domain.Entities.CatalogueManagement;
+using FenlaLin.Domain.Entities.SaleManagement;
+using FenlaLin.Domain.Entities.AccountManagement;
+
 namespace FenlaLin.Domain.Entities.PriceManagement;
 
 /// <summary>

@@ -1,4 +1,6 @@
 using FenlaLin.Domain.Contracts.New;
+using FenlaLin.Domain.Entities.AccountManagement.Interface;
+using FenlaLin.Domain.Entities.PriceManagement.Interface;
 
 namespace FenlaLin.Domain.Entities.PriceManagement;
 

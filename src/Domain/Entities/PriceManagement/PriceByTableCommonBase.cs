@@ -1,3 +1,6 @@
+using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.PriceManagement.Interface;
+
 namespace FenlaLin.Domain.Entities.PriceManagement;
 
 /// <summary>

@@ -11,7 +11,6 @@ using FenlaLin.Domain.Entities.AccountManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.PriceManagement.Enums;
 using FenlaLin.Domain.Enums;
 
 namespace FenlaLin.Domain.Entities.PriceManagement

@@ -23,7 +23,6 @@ using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models;
-using FenlaLin.Domain.Entities.PriceManagement.Enums;
 using FenlaLin.Domain.Enums;
 using Microsoft.AspNetCore.Routing;
 using NpgsqlTypes;

@@ -20,7 +20,6 @@ using global::FenlaLin.Domain.Entities.UserManagement.Interface;
 using global::FenlaLin.Domain.Entities.CatalogueManagement;
 using global::FenlaLin.Domain.Entities.SaleManagement;
 using global::FenlaLin.Domain.Entities.SaleManagement.Interface;
-using global::FenlaLin.Models;
 
 /// <summary>
 /// Entity shape of a price record that Entity Framework Core maps. The scalar columns and

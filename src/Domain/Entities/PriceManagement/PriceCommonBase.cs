@@ -14,9 +14,7 @@ using FenlaLin.Domain.Entities.AccountManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.PriceManagement.Enums;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Entities.TransactionManagement;
 using FenlaLin.Domain.Interfaces;
 
 namespace FenlaLin.Domain.Entities.PriceManagement

@@ -27,9 +27,6 @@ using global::FenlaLin.Domain.Entities.PriceManagement.Interface;
 using global::FenlaLin.Domain.Enums;
 using global::FenlaLin.Domain.Interfaces;
 using global::FenlaLin.Domain.Models.ModelCollection;
-using global::FenlaLin.Exceptions;
-using global::FenlaLin.Models;
-using global::FenlaLin.Enums;
 
 /// <summary>
 /// Shared columns for price regulators, meaning surcharges, discounts and donation shares. The
@@ -201,7 +198,7 @@ public class PriceRegulatorCommon
     public virtual ICatalogue? Catalogue { get; set; }
 
     [ForeignKey(nameof(MerchandiseId))]
-    public virtual IMerchandise? Merchandise { get; set; }
+    public virtual FenlaLin.Domain.Entities.SaleManagement.Interface.IMerchandise? Merchandise { get; set; }
 
     [ForeignKey(nameof(CurrencyId))]
     public virtual ICurrency? Currency { get; set; }

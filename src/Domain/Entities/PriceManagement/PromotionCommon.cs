@@ -24,17 +24,8 @@ using FenlaLin.Domain.Entities.AccountManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.StockManagement;
 using FenlaLin.Domain.Entities.BucketManager;
-using FenlaLin.Domain.Entities.VehicleManagement;
-using FenlaLin.Domain.Entities.ProductManagement;
-using FenlaLin.Domain.Entities.TransactionManagement;
-using FenlaLin.Domain.Entities.ContactManagement;
-using FenlaLin.Domain.Entities.SpecificationManagement;
-using FenlaLin.Domain.Entities.LocationManagement;
-using FenlaLin.Domain.Entities.QualityManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
-using FenlaLin.Domain.Entities.BidDocumentManagement;
-using FenlaLin.Domain.Entities.HumanResourceManagement;
 
 namespace FenlaLin.Domain.Entities.PriceManagement
 {

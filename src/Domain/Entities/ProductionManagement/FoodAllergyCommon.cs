@@ -4,7 +4,6 @@ using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.BucketManager.Interface;
-using FenlaLin.Domain.Entities.FileTrackerManager.Interface;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Entities.UserManagement;

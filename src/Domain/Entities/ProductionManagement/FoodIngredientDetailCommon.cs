@@ -18,10 +18,6 @@ using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
-using FenlaLin.Domain.Entities.CategoryManagement.Login;
-using FenlaLin.Domain.Entities.UserManagement.Login;
-using FenlaLin.Domain.Entities.CategoryManagement.SingleForm;
-using FenlaLin.Domain.Entities.UserManagement.SingleForm;
 
 namespace FenlaLin.Domain.Entities.ProductionManagement
 {

@@ -18,7 +18,6 @@ using Microsoft.AspNetCore.Identity;
 using NpgsqlTypes;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Domain.Helpers;
 using Microsoft.EntityFrameworkCore;
 using FenlaLin.Domain.Enums;
 using System.Collections.Frozen;

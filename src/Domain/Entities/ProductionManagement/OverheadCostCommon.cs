@@ -11,7 +11,6 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 using NpgsqlTypes;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Domain.Helpers;
 using Microsoft.EntityFrameworkCore;
 using FenlaLin.Domain.Enums;
 using System.Collections.Frozen;

@@ -4,27 +4,21 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq.Expressions;
-using FenlaLin.Constants;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.FileManagement;
-using FenlaLin.Domain.Entities.FileManagement.Interface;
-using FenlaLin.Domain.Entities.Localization;
 using FenlaLin.Domain.Entities.ProductionManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.StockManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
-using FenlaLin.Domain.Entities.UserManagement.Messages;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Specification;
 using FenlaLin.Extensions;
 
 namespace FenlaLin.Domain.Entities.ProductionManagement

@@ -1,8 +1,6 @@
 using System;
-using FenlaLin.Contracts;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
-using FenlaLin.Domain.Entities.Localization;
 using FenlaLin.Domain.Entities.ProductionManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.UserManagement;

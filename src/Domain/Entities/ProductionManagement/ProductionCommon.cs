@@ -1,14 +1,12 @@
 using Microsoft.EntityFrameworkCore;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Contracts;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.Localization;
 using FenlaLin.Domain.Entities.ProductionManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.StockManagement;
@@ -17,7 +15,6 @@ using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Specification;
 
 namespace FenlaLin.Domain.Entities.ProductionManagement
 {

@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq.Expressions;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Contracts.New;
-using FenlaLin.Domain.CustomAttributes;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
@@ -13,8 +12,6 @@ using FenlaLin.Domain.Entities.ProfileManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Interfaces.New;
-using FenlaLin.Domain.Models.New;
 
 
 namespace FenlaLin.Domain.Entities.ProfileManagement

@@ -5,8 +5,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Interfaces;
 
-using FenlaLin.Attributes;
-using FenlaLin.Utilities;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.UserManagement;
@@ -14,7 +12,6 @@ using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Models.ModelCollection;
 
 using FenlaLin.Domain.Enums;
-using FenlaLin.Exceptions;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.ProfileManagement.Interface;
 using FenlaLin.Domain.Entities.CatalogueManagement;

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Contracts.New;
-using FenlaLin.Domain.CustomAttributes;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
@@ -13,7 +12,6 @@ using FenlaLin.Domain.Entities.ProfileManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Interfaces.New;
 
 
 namespace FenlaLin.Domain.Entities.ProfileManagement

@@ -7,7 +7,6 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Interfaces.New;
 
 namespace FenlaLin.Domain.Entities.ProfileManagement
 {

@@ -10,8 +10,6 @@ using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.ProjectManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
-using FenlaLin.Domain.Models.EntityMetaData;
-using FenlaLin.Domain.Models.Result;
 
 namespace FenlaLin.Domain.Entities.ProjectManagement
 {

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Base.DtoAntecedents;
 using FenlaLin.Domain.Entities.ProjectManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Models.DtoAntecedent.FlatAntecedents;
-using FenlaLin.Domain.Models.EntityMetaData;
-using FenlaLin.Domain.Models.Result;
 using FenlaLin.Domain.Contracts;
 using Microsoft.EntityFrameworkCore;
 

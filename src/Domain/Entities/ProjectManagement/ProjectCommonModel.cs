@@ -1,7 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Domain.Entities.Base.DtoAntecedents;
-using FenlaLin.Domain.Models.EntityMetaData;
 
 namespace FenlaLin.Domain.Entities.ProjectManagement
 {

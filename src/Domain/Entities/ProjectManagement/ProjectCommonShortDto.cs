@@ -5,9 +5,6 @@ using FenlaLin.Domain.Entities.DiaryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.UserManagement;
-using FenlaLin.Domain.Models.DtoAntecedent.FlatAntecedents;
-using FenlaLin.Domain.Models.EntityMetaData;
-using FenlaLin.Domain.Models.Result;
 
 namespace FenlaLin.Domain.Entities.ProjectManagement
 {

@@ -1,3 +1,8 @@
+using FenlaLin.Domain.Entities.AccountManagement.Interface;
+using FenlaLin.Domain.Entities.WizardManagement.Interface;
+using FenlaLin.Domain.Contracts.New;
+using FenlaLin.Domain.Entities.DiaryManagement.Interface;
+
 namespace FenlaLin.Domain.Entities.ProjectManagement;
 
 /// <summary>

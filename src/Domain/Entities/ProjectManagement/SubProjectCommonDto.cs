@@ -1,3 +1,9 @@
+using FenlaLin.Domain.Entities.AccountManagement;
+using FenlaLin.Domain.Entities.SaleManagement;
+using FenlaLin.Domain.Entities.CatalogueManagement;
+using FenlaLin.Domain.Entities.WizardManagement;
+using FenlaLin.Domain.Entities.DiaryManagement;
+
 namespace FenlaLin.Domain.Entities.ProjectManagement;
 
 /// <summary>

@@ -1,3 +1,5 @@
+using FenlaLin.Domain.Entities.ProjectManagement.Interface;
+
 namespace FenlaLin.Domain.Entities.ProjectManagement;
 
 /// <summary>

@@ -3,8 +3,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Interfaces;
 
-using FenlaLin.Attributes;
-using FenlaLin.Utilities;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.UserManagement;

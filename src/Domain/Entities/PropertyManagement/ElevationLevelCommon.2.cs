@@ -6,27 +6,6 @@ using FenlaLin.Domain.Enums;
 
 namespace FenlaLin.Domain.Entities.PropertyManagement
 {
-    /// <summary>
-    /// Abstract base shared by the stored entity and its transfer shapes. All of them report the
-    /// same EntityKey, so a row and its DTOs count as one kind of entity.
-    /// </summary>
-    public abstract class ElevationLevelCommonBase : Base.MainSubCategoryBaseEntity, Base.IMainSubCategoryBaseEntity, IElevationLevel
-    {
-        /// <summary>
-        /// Fixed type number for elevation levels. Fixed elements use 60012 and properties 60004,
-        /// so each kind must keep a distinct value.
-        /// </summary>
-        public override int EntityKey => 60008;
-    }
-
-    /// <summary>
-    /// The stored entity declares no members of its own. Every column and relation it has comes
-    /// from the inherited base types.
-    /// </summary>
-    public class ElevationLevelCommon : ElevationLevelCommonBase, Base.IMainSubCategoryBaseEntity<CategoryManagement.SubCategoryCore, Guid>
-    {
-	}
-
 	/// <summary>
 	/// Full transfer shape. Related records are carried as short DTOs rather than the
 	/// interface-typed navigations of stored entities, which keeps the serialised graph one level

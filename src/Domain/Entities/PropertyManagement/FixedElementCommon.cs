@@ -5,8 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities.PropertyManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Models.Spatial;
-using FenlaLin.Domain.Serialization;
 
 namespace FenlaLin.Domain.Entities.PropertyManagement
 {

@@ -8,7 +8,6 @@ using FenlaLin.Domain.Entities.PropertyManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Serialization;
 
 namespace FenlaLin.Domain.Entities.PropertyManagement
 {

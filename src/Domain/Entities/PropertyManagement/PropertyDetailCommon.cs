@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Net.Mail;
 using System.Text.Json.Serialization;
 using NetTopologySuite.Geometries;
-using FenlaLin.Domain.Attributes.Initialization;
 using FenlaLin.Domain.Entities.AccreditationManagement.Interface;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
@@ -19,8 +18,6 @@ using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models;
-using FenlaLin.Domain.Tools;
-using FenlaLin.Utility.Tools;
 using NpgsqlTypes;
 
 namespace FenlaLin.Domain.Entities.PropertyManagement;

@@ -12,7 +12,6 @@ using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.EntityMetaData;
 
 namespace FenlaLin.Domain.Entities.PropertyManagement
 {

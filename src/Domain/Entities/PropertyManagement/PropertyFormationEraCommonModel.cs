@@ -1,12 +1,10 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization;
-using FenlaLin.Domain.Entities.Base.DtoAntecedents;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.UserManagement;
-using FenlaLin.Domain.Models.DtoAntecedent.FlatAntecedents;
 
 namespace FenlaLin.Domain.Entities.PropertyManagement
 {

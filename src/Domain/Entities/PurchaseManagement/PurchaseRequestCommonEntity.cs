@@ -7,7 +7,6 @@ using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.ClientManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.Permission;
 using FenlaLin.Domain.Entities.PurchaseManagement.Interface;
 using FenlaLin.Domain.Entities.SaleManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;

@@ -12,25 +12,6 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 namespace FenlaLin.Domain.Entities.QuartzManagement
 {
     /// <summary>
-    /// Shared base for the scheduler link record and its transfer, summary and model forms, so
-    /// every form reports the same entity key.
-    /// </summary>
-    public abstract class ObjectSchedulerCommonBase : MainSubCategoryBaseEntity, IObjectSchedulerBase
-    {
-        /// <summary>
-        /// The key is computed, so it is kept out of both the database columns and the JSON output.
-        /// </summary>
-        [NotMapped, JsonIgnore]
-        public override int EntityKey => 29093;
-
-        
-        #region Custom code
-
-        #endregion Custom code
-
-    }
-
-    /// <summary>
     /// Persisted link that ties a scheduled item to a date or an interval. The foreign key
     /// properties named below are not declared in this file and must exist under these exact names
     /// for the mapping to resolve.

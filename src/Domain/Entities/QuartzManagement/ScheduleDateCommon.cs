@@ -5,7 +5,6 @@ using FenlaLin.Domain.Attributes;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
-using FenlaLin.Domain.Entities.CommonManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.QuartzManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;

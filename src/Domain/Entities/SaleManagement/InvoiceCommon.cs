@@ -9,8 +9,6 @@ using FenlaLin.Domain.Entities.DiaryManagement;
 using FenlaLin.Domain.Entities.DiaryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.MetaData;
-using FenlaLin.Domain.Entities.MetaData.Interface;
 using FenlaLin.Domain.Entities.SaleManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;

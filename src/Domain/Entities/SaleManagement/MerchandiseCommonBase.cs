@@ -6,12 +6,9 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CatalogueManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
-using FenlaLin.Domain.Entities.ProductManagement;
 using FenlaLin.Domain.Entities.SaleManagement.Interface;
-using FenlaLin.Domain.Entities.ScaleManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.MetaData;
 
 namespace FenlaLin.Domain.Entities.SaleManagement
 {

@@ -1,4 +1,3 @@
-using FenlaLin.Domain.Dto.Base;
 using FenlaLin.Domain.Entities.AccreditationManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;

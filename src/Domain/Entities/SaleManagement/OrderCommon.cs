@@ -20,12 +20,8 @@ using FenlaLin.Domain.Entities.SaleManagement.Interface;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Entities.Identity;
-using FenlaLin.Domain.Models.Account;
-using Description = FenlaLin.Domain.Helpers.Description;
 using NpgsqlTypes;
 using System.Collections.Generic;
-using FenlaLin.Domain.Entities.UniversityManagement.Interface;
 
 namespace FenlaLin.Domain.Entities.SaleManagement
 {

@@ -7,12 +7,8 @@ using FenlaLin.Domain.Entities.DiaryManagement;
 using FenlaLin.Domain.Entities.DiaryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.Geography;
-using FenlaLin.Domain.Entities.Geography.Interface;
-using FenlaLin.Domain.Entities.MetaData;
 using FenlaLin.Domain.Entities.SaleManagement;
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.TradingManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 
 using NpgsqlTypes;

@@ -18,7 +18,6 @@ using NpgsqlTypes;
 using AutoMapper;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Interfaces.Repositories.Base.CategoryManagement;
 
 namespace FenlaLin.Domain.Entities.SponsorManagement;
 

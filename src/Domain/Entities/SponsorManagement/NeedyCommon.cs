@@ -13,7 +13,6 @@ using AutoMapper;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Interfaces.Repositories.Base.CategoryManagement;
 
 namespace FenlaLin.Domain.Entities.SponsorManagement;
 

@@ -5,7 +5,6 @@ using NpgsqlTypes;
 using System.Collections.Concurrent;
 using System.Dynamic;
 using System.Text.Json.Serialization;
-using FenlaLin.Contracts.Entities;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.AccountManagement;
 using FenlaLin.Domain.Entities.AccountManagement.Interface;

@@ -6,8 +6,6 @@ using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.ClientManagement;
 using FenlaLin.Domain.Entities.ClientManagement.Interface;
-using FenlaLin.Domain.Entities.ControlManagement;
-using FenlaLin.Domain.Entities.ControlManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.SportsManagement.Interface;

@@ -11,7 +11,6 @@ namespace FenlaLin.Domain.Entities.SportsManagement
     using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
     using FenlaLin.Domain.Entities.CategoryManagement;
     using FenlaLin.Domain.Entities.CategoryManagement.Interface;
-    using FenlaLin.Domain.Entities.LocationSetup;
     using FenlaLin.Domain.Entities.Base;
 
     /// <summary>

@@ -6,7 +6,6 @@ namespace FenlaLin.Domain.Entities.SportsManagement
     using FenlaLin.Domain.Entities.UserManagement.Interface;
     using FenlaLin.Domain.Entities.CategoryManagement;
     using FenlaLin.Domain.Entities.CategoryManagement.Interface;
-    using FenlaLin.Domain.Entities.LocationSetup;
     using FenlaLin.Domain.Entities.StateManagement;
     using FenlaLin.Domain.Entities.StateManagement.Interface;
     using FenlaLin.Domain.Entities.EmployeeManagement;

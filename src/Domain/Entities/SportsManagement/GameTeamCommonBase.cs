@@ -9,8 +9,6 @@ namespace FenlaLin.Domain.Entities.SportsManagement
     using FenlaLin.Domain.Entities.UserManagement;
     using FenlaLin.Domain.Entities.CategoryManagement;
     using FenlaLin.Domain.Enums;
-    using FenlaLin.Domain.Hubs.Routing;
-    using FenlaLin.Domain.Entities.LocationSetup;
     using FenlaLin.Domain.Interfaces;
     using FenlaLin.Domain.Entities.Base;
 

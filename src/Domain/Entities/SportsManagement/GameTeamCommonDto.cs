@@ -5,7 +5,6 @@ namespace FenlaLin.Domain.Entities.SportsManagement
     using FenlaLin.Domain.Entities.JobManagement;
     using FenlaLin.Domain.Entities.UserManagement;
     using FenlaLin.Domain.Entities.CategoryManagement;
-    using FenlaLin.Domain.Entities.LocationSetup;
     using FenlaLin.Domain.Entities.StateManagement;
     using FenlaLin.Domain.Entities.EmployeeManagement;
 

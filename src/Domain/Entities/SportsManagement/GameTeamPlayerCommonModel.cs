@@ -2,7 +2,6 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.SportsManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Helpers;
 
 namespace FenlaLin.Domain.Entities.SportsManagement
 {

@@ -12,7 +12,6 @@ using FenlaLin.Domain.Entities.BucketManager.Interface;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.Interface;
 using FenlaLin.Domain.Entities.SportsManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
@@ -20,9 +19,6 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Models;
-using FenlaLin.Models.ModelCollection;
-using static FenlaLin.Helpers.Serialization;
 
 
 namespace FenlaLin.Domain.Entities.SportsManagement

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Microsoft.EntityFrameworkCore;
 using FenlaLin.Domain.Entities.BucketManager;
-using FenlaLin.Domain.Entities.Interface;
 using FenlaLin.Domain.Entities.SportsManagement;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;

@@ -6,8 +6,6 @@ using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.SportsManagement;
 using FenlaLin.Domain.Entities.SportsManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Helpers;
-using FenlaLin.Models.ModelCollection;
 
 namespace FenlaLin.Domain.Entities.SportsManagement
 {

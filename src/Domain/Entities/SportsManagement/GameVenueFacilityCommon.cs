@@ -16,13 +16,8 @@ using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.MassTransitJobData;
 using FenlaLin.Domain.Models.CommonConstants;
-using FenlaLin.Helpers;
-using Melvolin.Resource;
 using Melvolin.Resource.Attributes;
-using Melvolin.Resource.Attributes.DisplayAttribute;
-using Melvolin.Resource.Attributes.RelationshipAttribute;
 
 namespace FenlaLin.Domain.Entities.SportsManagement
 {

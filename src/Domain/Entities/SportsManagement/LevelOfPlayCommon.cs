@@ -8,8 +8,6 @@ namespace FenlaLin.Domain.Entities.SportsManagement
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Text.Json.Serialization;
-    using FenlaLin.Common.CommonModels;
-    using FenlaLin.Contracts;
     using FenlaLin.Domain.Entities.Base;
     using FenlaLin.Domain.Entities.BucketManager;
     using FenlaLin.Domain.Entities.BucketManager.Interface;
@@ -17,29 +15,18 @@ namespace FenlaLin.Domain.Entities.SportsManagement
     using FenlaLin.Domain.Entities.CategoryManagement.Interface;
     using FenlaLin.Domain.Entities.EmployeeManagement;
     using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-    using FenlaLin.Domain.Entities.EntityManagement;
-    using FenlaLin.Domain.Entities.GeneralManagement;
-    using FenlaLin.Domain.Entities.ItemsManagement;
-    using FenlaLin.Domain.Entities.ItemsManagement.Interface;
     using FenlaLin.Domain.Entities.ProfessionManagement;
     using FenlaLin.Domain.Entities.ProfessionManagement.Interface;
-    using FenlaLin.Domain.Entities.RatingManagement;
     using FenlaLin.Domain.Entities.SportsManagement.Interface;
     using FenlaLin.Domain.Entities.StateManagement;
     using FenlaLin.Domain.Entities.StateManagement.Interface;
     using FenlaLin.Domain.Entities.UserManagement;
     using FenlaLin.Domain.Entities.UserManagement.Interface;
     using FenlaLin.Domain.Enums;
-    using FenlaLin.Domain.Events.GamingManagement;
     using FenlaLin.Domain.Interfaces;
-    using FenlaLin.Domain.MassTransitJobData;
     using FenlaLin.Domain.Models.CommonConstants;
     using FenlaLin.Domain.Models.ModelCollection;
-    using FenlaLin.Helpers;
-    using Melvolin.Resource;
     using Melvolin.Resource.Attributes;
-    using Melvolin.Resource.Attributes.DisplayAttribute;
-    using Melvolin.Resource.Attributes.RelationshipAttribute;
 
     /// <summary>   A level of play.  </summary>
 
@@ -94,7 +81,7 @@ namespace FenlaLin.Domain.Entities.SportsManagement
         public StateManagement.Interface.IEvent? Event { get; set; }
 
         [ForeignKey(nameof(ActivityId)), Computed]
-        public IActivity? Activity { get; set; }
+        public StateManagement.Interface.IActivity? Activity { get; set; }
 
         [ForeignKey(nameof(ContractId)), Computed, Ignore, Dependency, Parent(typeof(IContract))]
         public IContract? Contract { get; set; }

@@ -8,18 +8,12 @@ namespace FenlaLin.Domain.Entities.SportsManagement
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Text.Json.Serialization;
-    using FenlaLin.Common.CommonModels;
-    using FenlaLin.Contracts;
     using FenlaLin.Domain.Contracts;
     using FenlaLin.Domain.Entities.Base;
     using FenlaLin.Domain.Entities.BucketManager;
     using FenlaLin.Domain.Entities.CategoryManagement;
     using FenlaLin.Domain.Entities.EmployeeManagement;
-    using FenlaLin.Domain.Entities.EntityManagement;
-    using FenlaLin.Domain.Entities.GeneralManagement;
-    using FenlaLin.Domain.Entities.ItemsManagement;
     using FenlaLin.Domain.Entities.ProfessionManagement;
-    using FenlaLin.Domain.Entities.RatingManagement;
     using FenlaLin.Domain.Entities.SportsManagement.Interface;
     using FenlaLin.Domain.Entities.StateManagement;
     using FenlaLin.Domain.Entities.UserManagement;
@@ -28,9 +22,7 @@ namespace FenlaLin.Domain.Entities.SportsManagement
     using FenlaLin.Domain.Models.CommonConstants;
     using FenlaLin.Domain.Models.ModelCollection;
     using Melvolin.Resource.Attributes;
-    using Melvolin.Resource.Attributes.DisplayAttribute;
-    using Melvolin.Resource.Attributes.ReferenceAttribute;
-    using Melvolin.Resource.Attributes.RelationshipAttribute;
+    using FenlaLin.Domain.Utilities;
 
     /// <summary>   A level of play common base. </summary>
     ///
@@ -82,7 +74,7 @@ namespace FenlaLin.Domain.Entities.SportsManagement
         ///
         /// <value> The identifier of the playing skill. </value>
 
-        [BsonSerializer(typeof(BsonNullableGuidSerializer)), Reference(typeof(Skill))]
+        [BsonSerializer(typeof(BsonNullableGuidSerializer)), Reference(typeof(SkillCommon))]
         public Guid? PlayingSkillId { get; set; }
 
         #endregion Reference

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Utility.Helpers;
 using Microsoft.ML.Data;
 using FenlaLin.Domain.Entities.SportsManagement.Interface;
 

@@ -4,7 +4,6 @@ using FenlaLin.Domain.Attributes;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.Base.Interface;
 using FenlaLin.Domain.Entities.SportsManagement.Interface;
-using FenlaLin.Domain.Events;
 using FenlaLin.Domain.Interfaces;
 
 namespace FenlaLin.Domain.Entities.SportsManagement

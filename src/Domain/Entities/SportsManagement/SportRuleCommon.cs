@@ -4,11 +4,8 @@ using FenlaLin.Domain.Interfaces;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-using Melvolin.Utility.Extensions;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models;
-using FenlaLin.Domain.Constants;
-using FenlaLin.Domain.Models.Common;
 using FenlaLin.Domain.Models.ModelCollection;
 
 using FenlaLin.Domain.Entities.SportsManagement.Interface;
@@ -16,7 +13,6 @@ using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.PostalManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;

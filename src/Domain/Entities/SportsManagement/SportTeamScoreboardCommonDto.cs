@@ -1,15 +1,10 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Domain.Entities.GeoLocationManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;
-using FenlaLin.Domain.Entities.UseCaseManagement;
-using FenlaLin.Domain.Entities.WorkflowManagement;
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.TenantManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
-using FenlaLin.Domain.Entities.CodeGenerationTestManagement;
 
 namespace FenlaLin.Domain.Entities.SportsManagement
 {

@@ -1,19 +1,12 @@
 using FenlaLin.Domain.Enums;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Domain.Entities.FeatureManagement;
-using FenlaLin.Domain.Entities.SupportTypeManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;
-using FenlaLin.Domain.Entities.UseCaseManagement;
-using FenlaLin.Domain.Entities.WorkflowManagement;
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.TenantManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.BucketManager;
-using FenlaLin.Domain.Entities.FeedManagement;
 using FenlaLin.Domain.Entities.SportsManagement;
-using FenlaLin.Domain.Entities.TradeManagement;
 
 namespace FenlaLin.Domain.Entities.SportsManagement
 {

@@ -1,18 +1,13 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Application.Contracts.Base;
-using FenlaLin.Contracts.Domain;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.DTO;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.BucketManager.Interface;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.Generic;
-using FenlaLin.Domain.Entities.GeographicManagement.Interface;
 using FenlaLin.Domain.Entities.SportsManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
@@ -21,7 +16,6 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Entities.Domain;
 
 namespace FenlaLin.Domain.Entities.SportsManagement
 {

@@ -1,4 +1,3 @@
-using FenlaLin.Domain.DTO;
 using FenlaLin.Domain.Entities.BucketManager;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;

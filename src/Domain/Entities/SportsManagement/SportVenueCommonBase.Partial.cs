@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using NpgsqlTypes;
-using FenlaLin.Contracts.Domain;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.GeographicManagement.Interface;
 using FenlaLin.Domain.Entities.SportsManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Entities.Domain;
 
 namespace FenlaLin.Domain.Entities.SportsManagement
 {

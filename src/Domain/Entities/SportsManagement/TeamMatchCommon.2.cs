@@ -1,4 +1,3 @@
-using FenlaLin.Domain.Entities.CalendarManagement.Interfaces;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.Common;
@@ -9,7 +8,6 @@ using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.CollectionModels;
 
 namespace FenlaLin.Domain.Entities.SportsManagement;
 

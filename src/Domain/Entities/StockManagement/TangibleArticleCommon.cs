@@ -6,7 +6,6 @@ namespace FenlaLin.Domain.Entities.StockManagement
     using Base;
     using Contracts;
     using Contracts.New;
-    using Entities.Interface;
     using EmployeeManagement.Interface;
     using Newtonsoft.Json;
     using System;

@@ -11,7 +11,6 @@ namespace FenlaLin.Domain.Entities.StockManagement
     using CatalogueManagement;
     using Contracts;
     using Contracts.New;
-    using Entities.Interface;
     using EmployeeManagement;
     using EmployeeManagement.Interface;
     using Enums;
@@ -34,7 +33,7 @@ namespace FenlaLin.Domain.Entities.StockManagement
         IBaseEntity<Guid>,
         IKey<Guid>,
         ITangibleArticle,
-        IScaleProfile,
+        FenlaLin.Domain.Interfaces.IScaleProfile,
         IVersion,
         ICorrelation,
         ITrack,

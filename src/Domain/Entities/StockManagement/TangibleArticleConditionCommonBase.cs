@@ -3,7 +3,6 @@ namespace FenlaLin.Domain.Entities.StockManagement
     using Base;
     using CategoryManagement;
     using Contracts;
-    using Entities.Interface;
     using EmployeeManagement;
     using EmployeeManagement.Interface;
     using Interfaces;

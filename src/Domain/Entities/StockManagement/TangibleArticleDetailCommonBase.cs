@@ -8,10 +8,8 @@ using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.UserManagement;
-using FenlaLin.Domain.Entities.LocationManagement;
 
 using FenlaLin.Domain.Entities.TransportManagement.Interface;
-using FenlaLin.Domain.Entities.SensorManagement;
  namespace FenlaLin.Domain.Entities.StockManagement
 {
     // Abstract base class for Common schema models/DTOs

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Attributes.Annotations;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
@@ -10,8 +9,6 @@ using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
-using FenlaLin.Domain.Entities.WalletManagement;
-using FenlaLin.Domain.Entities.WalletManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
@@ -27,7 +24,7 @@ namespace FenlaLin.Domain.Entities.StorageManagement
     /// Shared storage columns. Unlike the retailer base, it has no RetailerNo, SpacePlan2D or
     /// AdministrativeData.
     /// </summary>
-    public abstract class StorageCommonBase : MainSubCategoryBaseEntity, IMainSubCategoryBaseEntityBase<Guid>, IStorage
+    public abstract class StorageCommonBase : MainSubCategoryBaseEntity, IMainSubCategoryBaseEntityBase<Guid>, Interface.IStorage
     {
         /// <summary>
         /// Fixed type number, distinct from the retailer's 19205.

@@ -1,9 +1,7 @@
-using FenlaLin.Attributes.Annotations;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.UserManagement;
-using FenlaLin.Domain.Entities.WalletManagement;
 using System.ComponentModel.DataAnnotations;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models.ModelCollection;

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Attributes.Annotations;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
@@ -10,8 +9,6 @@ using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.SupplyChainManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
-using FenlaLin.Domain.Entities.WalletManagement;
-using FenlaLin.Domain.Entities.WalletManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;

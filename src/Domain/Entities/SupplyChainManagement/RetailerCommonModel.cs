@@ -1,10 +1,7 @@
-using FenlaLin.Attributes.Annotations;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
-using FenlaLin.Domain.Entities.WalletManagement;
-using FenlaLin.Domain.Entities.WalletManagement.Interface;
 using System.ComponentModel.DataAnnotations;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Enums;

@@ -1,4 +1,3 @@
-using FenlaLin.Attributes.Annotations;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using System.ComponentModel.DataAnnotations;
 using FenlaLin.Domain.Enums;

@@ -12,8 +12,6 @@ using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
-using FenlaLin.Domain.Entities.SchedulerManagement;
-using FenlaLin.Domain.Entities.SchedulerManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;

@@ -1,102 +1,160 @@
-using AutoMapper;
-using FenlaLin.Domain.Entities.WorldAtlas;
-using FenlaLin.Domain.Entities.UserManagement;
-using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.CategoryManagement;
-using FenlaLin.Domain.Entities.SaleManagement;
-using FenlaLin.Domain.Entities.EmployeeManagement;
-using FenlaLin.Domain.Entities.Generic;
-using System;
 using System.ComponentModel.DataAnnotations.Schema;
-using System.ComponentModel.DataAnnotations;
 using FenlaLin.Domain.Entities.Base;
+using FenlaLin.Domain.Entities.CategoryManagement.Interface;
+using FenlaLin.Domain.Entities.CategoryManagement;
+using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
+using FenlaLin.Domain.Entities.StateManagement.Interface;
+using FenlaLin.Domain.Entities.TravelManagement.Interface;
+using FenlaLin.Domain.Entities.UserManagement.Interface;
+using FenlaLin.Domain.Entities.WorldAtlas.Interface;
 
+namespace FenlaLin.Domain.Entities.TravelManagement;
 
-namespace FenlaLin.Domain.Entities.TravelManagement
+/// <summary>
+/// Represents a passenger's travel route entity.
+/// </summary>
+public class PassengerRouteCommon : PassengerRouteCommonBase, IMainSubCategoryBaseEntity<SubCategoryCore, Guid>
 {
+    // Navigational properties with ForeignKey attribute
+
+    [ForeignKey("SubcategoryTypeId")]
+    public SubCategoryCore? SubcategoryType { get; set; }
 
     /// <summary>
-    /// An empty table name is given here, so the table this entity maps to depends on how EF Core
-    /// handles that value.
+    /// Gets or sets the subcategory information for this passenger route.
     /// </summary>
-    [Table("")]
-    public class PassengerRouteCommon : PassengerRouteCommonBase
-    {
-        
-        /// <summary>
-        /// Unlike the integrated service entity, these navigations use concrete types, so EF Core
-        /// maps them directly.
-        /// </summary>
-        [ForeignKey("SubcategoryTypeId")]
-        public SubCategoryCore SubcategoryType { get; set; }
-        /// <summary>
-        /// The self-referencing navigation lets a route point to a parent row in the same table.
-        /// </summary>
-        [ForeignKey("ParentPassengerRouteId")]
-        public PassengerRouteCommon ParentPassengerRoute { get; set; }
-        [ForeignKey("TravelRouteId")]
-        public TravelRouteCommon TravelRoute { get; set; }
-        /// <summary>
-        /// Both consent navigations use the Consent type and are told apart only by their
-        /// ForeignKey names.
-        /// </summary>
-        [ForeignKey("RouteOperatorConsentId")]
-        public Consent RouteOperatorConsent { get; set; }
-        [ForeignKey("RouteOperatorId")]
-        public RouteOperatorCommon RouteOperator { get; set; }
-        [ForeignKey("PassengerHubConsentId")]
-        public Consent PassengerHubConsent { get; set; }
-        [ForeignKey("PassengerHubId")]
-        public PassengerHubCommon PassengerHub { get; set; }
+    [ForeignKey("SubcategoryId")]
+    public SubCategoryCore? SubCategory { get; set; }
 
+    /// <summary>
+    /// Gets or sets the parent passenger route information for this passenger route (for multi-leg journeys).
+    /// </summary>
+    [ForeignKey("ParentPassengerRouteId")]
+    public IPassengerRoute? ParentPassengerRoute { get; set; }
 
-        [ForeignKey("PrivacyPolicyId")]
-        public PrivacyPolicyCommon PrivacyPolicy { get; set; }
-        [ForeignKey("ProposerConsentId")]
-        public Consent ProposerConsent { get; set; }
-        [ForeignKey("TransactionConsentId")]
-        public Consent TransactionConsent { get; set; }
-        [ForeignKey("ObjectConsentId")]
-        public Consent ObjectConsent { get; set; }
+    /// <summary>
+    /// Gets or sets the travel route information for this passenger route.
+    /// </summary>
+    [ForeignKey("TravelRouteId")]
+    public ITravelRoute? TravelRoute { get; set; }
 
-        /// <summary>
-        /// ActionEntity and EventEntity are distinct class names, and each ForeignKey still points
-        /// at the ActionId or EventId property.
-        /// </summary>
-        [ForeignKey("ActionId")]
-        public ActionEntity Action { get; set; }
-        [ForeignKey("EventId")]
-        public EventEntity Event { get; set; }
-        [ForeignKey("ActivityId")]
-        public Activity Activity { get; set; }
-        [ForeignKey("ContractId")]
-        public Contract Contract { get; set; }
-        [ForeignKey("CurrentStatusId")]
-        public Status CurrentStatus { get; set; }
-        [ForeignKey("CurrentCommStatusId")]
-        public CommStatus CurrentCommStatus { get; set; }
+    /// <summary>
+    /// Gets or sets the route operator's consent information for this passenger route.
+    /// </summary>
+    [ForeignKey("RouteOperatorConsentId")]
+    public IConsent? RouteOperatorConsent { get; set; }
 
+    /// <summary>
+    /// Gets or sets the passenger hub's consent information for this passenger route.
+    /// </summary>
+    [ForeignKey("PassengerHubConsentId")]
+    public IConsent? PassengerHubConsent { get; set; }
 
-        /// <summary>
-        /// The approval and audit links pair employee with employer, and each side is nullable and
-        /// set on its own.
-        /// </summary>
-        [ForeignKey("ApprovedByEmployeeId")]
-        public Employee ApprovedByEmployee { get; set; }
-        [ForeignKey("ApprovedByEmployerId")]
-        public Employer ApprovedByEmployer { get; set; }
-        [ForeignKey("CreatedByUserId")]
-        public User CreatedByUser { get; set; }
-        [ForeignKey("ModifiedByUserId")]
-        public User ModifiedByUser { get; set; }
-        [ForeignKey("CreatedByEmployeeId")]
-        public Employee CreatedByEmployee { get; set; }
-        [ForeignKey("CreatedByEmployerId")]
-        public Employer CreatedByEmployer { get; set; }
-        [ForeignKey("ModifiedByEmployeeId")]
-        public Employee ModifiedByEmployee { get; set; }
-        [ForeignKey("ModifiedByEmployerId")]
-        public Employer ModifiedByEmployer { get; set; }
+    /// <summary>
+    /// Gets or sets the privacy policy information for this passenger route.
+    /// </summary>
+    [ForeignKey("PrivacyPolicyId")]
+    public IPrivacyPolicy? PrivacyPolicy { get; set; }
 
-    }
+    /// <summary>
+    /// Gets or sets the proposer's consent information for this passenger route.
+    /// </summary>
+    [ForeignKey("ProposerConsentId")]
+    public IConsent? ProposerConsent { get; set; }
+
+    /// <summary>
+    /// Gets or sets the transaction's consent information for this passenger route.
+    /// </summary>
+    [ForeignKey("TransactionConsentId")]
+    public IConsent? TransactionConsent { get; set; }
+
+    /// <summary>
+    /// Gets or sets the object's consent information for this passenger route.
+    /// </summary>
+    [ForeignKey("ObjectConsentId")]
+    public IConsent? ObjectConsent { get; set; }
+
+    /// <summary>
+    /// Gets or sets the action information for this passenger route.
+    /// </summary>
+    [ForeignKey("ActionId")]
+    public IAction? Action { get; set; }
+
+    /// <summary>
+    /// Gets or sets the event information for this passenger route.
+    /// </summary>
+    [ForeignKey("EventId")]
+    public IEvent? Event { get; set; }
+
+    /// <summary>
+    /// Gets or sets the activity information for this passenger route.
+    /// </summary>
+    [ForeignKey("ActivityId")]
+    public IActivity? Activity { get; set; }
+
+    /// <summary>
+    /// Gets or sets the contract information for this passenger route.
+    /// </summary>
+    [ForeignKey("ContractId")]
+    public IContract? Contract { get; set; }
+
+    /// <summary>
+    /// Gets or sets the current status information for this passenger route.
+    /// </summary>
+    [ForeignKey("CurrentStatusId")]
+    public IStatus? CurrentStatus { get; set; }
+
+    /// <summary>
+    /// Gets or sets the current categorical status information for this passenger route.
+    /// </summary>
+    [ForeignKey("CurrentCommStatusId")]
+    public ICommStatus? CurrentCommStatus { get; set; }
+
+    /// <summary>
+    /// Gets or sets the employee who approved this passenger route.
+    /// </summary>
+    [ForeignKey("ApprovedByEmployeeId")]
+    public IEmployee? ApprovedByEmployee { get; set; }
+
+    /// <summary>
+    /// Gets or sets the employer who approved this passenger route.
+    /// </summary>
+    [ForeignKey("ApprovedByEmployerId")]
+    public IEmployer? ApprovedByEmployer { get; set; }
+
+    /// <summary>
+    /// Gets or sets the user who created this passenger route.
+    /// </summary>
+    [ForeignKey("CreatedByUserId")]
+    public IUser? CreatedByUser { get; set; }
+
+    /// <summary>
+    /// Gets or sets the user who last modified this passenger route.
+    /// </summary>
+    [ForeignKey("ModifiedByUserId")]
+    public IUser? ModifiedByUser { get; set; }
+
+    /// <summary>
+    /// Gets or sets the employee who created this passenger route.
+    /// </summary>
+    [ForeignKey("CreatedByEmployeeId")]
+    public IEmployee? CreatedByEmployee { get; set; }
+
+    /// <summary>
+    /// Gets or sets the employer who created this passenger route.
+    /// </summary>
+    [ForeignKey("CreatedByEmployerId")]
+    public IEmployer? CreatedByEmployer { get; set; }
+
+    /// <summary>
+    /// Gets or sets the employee who last modified this passenger route.
+    /// </summary>
+    [ForeignKey("ModifiedByEmployeeId")]
+    public IEmployee? ModifiedByEmployee { get; set; }
+
+    /// <summary>
+    /// Gets or sets the employer who last modified this passenger route.
+    /// </summary>
+    [ForeignKey("ModifiedByEmployerId")]
+    public IEmployer? ModifiedByEmployer { get; set; }
 }

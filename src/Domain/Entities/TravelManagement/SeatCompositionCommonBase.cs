@@ -128,7 +128,7 @@ namespace FenlaLin.Domain.Entities.TravelManagement
         /// Starts in the initial transaction state; stored as an int, so enum values must stay
         /// stable.
         /// </summary>
-        public int CurrentState { get; set; } = (int)TransactionState.Initial;
+        public int CurrentState { get; set; } = (int)StateCode.Initial;
         public Guid? CurrentStatusId { get; set; }
         public Guid? CurrentCommStatusId { get; set; }
         public Certification Certification { get; set; } = Certification.NotChecked;

@@ -4,24 +4,15 @@ using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
-using FenlaLin.Domain.Entities.CustomerManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.GeographicManagement;
-using FenlaLin.Domain.Entities.InfrastructureManagement;
-using FenlaLin.Domain.Entities.LogisticManagement.Interface;
-using FenlaLin.Domain.Entities.OrganizationManagement;
-using FenlaLin.Domain.Entities.PlaceManagement.Interface;
-using FenlaLin.Domain.Entities.PlanningManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
-using FenlaLin.Domain.Entities.TransactionManagement;
 using FenlaLin.Domain.Entities.TravelManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.Contracts;
 
 namespace FenlaLin.Domain.Entities.TravelManagement;
 /// <summary>

@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 
 using NpgsqlTypes;
 
-using FenlaLin.Common.Utilities;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CatalogueManagement;
@@ -26,7 +25,6 @@ using FenlaLin.Domain.Entities.TravelManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Exceptions;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
 

@@ -3,12 +3,9 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text.Json.Serialization;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.Entities.ApiRequest;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Extensions;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Models.Requests;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Contracts;
 

@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Dynamic;
 using System.Text.Json.Serialization;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.Entities.ApiRequest;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
@@ -14,10 +13,8 @@ using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Extensions;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Models.Requests;
 using FenlaLin.Domain.Contracts;
 
 namespace FenlaLin.Domain.Entities.UserManagement

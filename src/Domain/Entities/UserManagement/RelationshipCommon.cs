@@ -10,9 +10,7 @@ using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Extensions;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Squad.Attributes;
 
 namespace FenlaLin.Domain.Entities.UserManagement
 {

@@ -2,7 +2,6 @@ using AutoMapper;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Attributes;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Helper.ClassHelper;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
 

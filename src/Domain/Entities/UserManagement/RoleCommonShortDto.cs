@@ -3,7 +3,6 @@ using FenlaLin.Domain.Entities.Base;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.Helper.ClassHelper;
 
 namespace FenlaLin.Domain.Entities.UserManagement
 {

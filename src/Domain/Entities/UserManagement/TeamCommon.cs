@@ -1,5 +1,4 @@
 using FenlaLin.Domain.Entities.CategoryManagement;
-using FenlaLin.Domain.Repositories;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities.EmployeeManagement;

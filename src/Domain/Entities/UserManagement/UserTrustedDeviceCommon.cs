@@ -7,7 +7,6 @@ using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
-using FenlaLin.Domain.Entities.UserManagement.Enum;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.Base;

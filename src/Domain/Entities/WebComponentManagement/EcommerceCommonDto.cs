@@ -2,7 +2,6 @@ using System;
 
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.BucketManager;
-using FenlaLin.Domain.MembershipModels;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CatalogueManagement;
 

@@ -1,6 +1,5 @@
 using FenlaLin.Domain.Entities.BucketManager.Interface;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
-using FenlaLin.Domain.Entities.Dto;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;

@@ -5,7 +5,6 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.WebThemeManagement.Interface;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Entities.Dto;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 

@@ -16,7 +16,6 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.WebThemeManagement.Interface;
 using FenlaLin.Domain.Enums;
 
-using static FenlaLin.Domain.Constants.Constant;
 
 namespace FenlaLin.Domain.Entities.WebThemeManagement
 {

@@ -1,4 +1,3 @@
-using static FenlaLin.Helpers.Globals;
 
 namespace FenlaLin.Domain.Entities.WebThemeManagement
 {    

@@ -1,3 +1,5 @@
+using FenlaLin.Domain.Entities.WebThemeManagement.Interface;
+
 namespace FenlaLin.Domain.Entities.WebThemeManagement
 {
 

@@ -1,3 +1,5 @@
+using FenlaLin.Domain.Contracts.New;
+
 namespace FenlaLin.Domain.Entities.WebThemeManagement
 {
 

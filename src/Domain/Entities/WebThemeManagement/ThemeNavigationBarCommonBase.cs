@@ -1,4 +1,5 @@
 using NetTopologySuite.Geometries;
+using FenlaLin.Domain.Entities.WebThemeManagement.Interface;
 
 namespace FenlaLin.Domain.Entities.WebThemeManagement
 {

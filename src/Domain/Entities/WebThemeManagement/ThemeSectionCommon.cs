@@ -1,22 +1,17 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
-using FenlaLin.Attributes.EFCore.Converters;
-using FenlaLin.Domain.Attributes.ValidationAttributes;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.BucketManager;
 using FenlaLin.Domain.Entities.BucketManager.Interface;
 using FenlaLin.Domain.Entities.CategoryManagement;
-using FenlaLin.Domain.Entities.CategoryManagement.Info;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.General;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
-using FenlaLin.Domain.Entities.WebContentManagement.Interface;
 using FenlaLin.Domain.Entities.WebThemeManagement.Interface;
 using FenlaLin.Domain.Enums;
 

@@ -12,15 +12,11 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Entities.AttendeeManagement;
 using FenlaLin.Domain.Entities.BucketManager;
 using FenlaLin.Domain.Entities.CatalogueManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
-using FenlaLin.Domain.Entities.MessageManagement;
 using FenlaLin.Domain.Entities.StateManagement;
-using FenlaLin.Domain.Entities.TransactionManagement;
 using FenlaLin.Domain.Entities.UserManagement;
-using FenlaLin.Domain.Entities.Base.NodeRelations;
 
 namespace FenlaLin.Domain.Entities.WebThemeManagement
 {

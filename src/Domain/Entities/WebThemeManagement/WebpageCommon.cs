@@ -6,7 +6,6 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.UserManagement;
 using StatusEntity = FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.ExtensionsContext;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Entities.WebThemeManagement.Interface;
 

@@ -1,7 +1,5 @@
 using FenlaLin.Domain.Entities.CatalogueManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;
-using FenlaLin.Domain.Entities.GeoSpatialManagement;
-using FenlaLin.Domain.Entities.InvestigationManagement;
 
 namespace FenlaLin.Domain.Entities.WebsiteManagement
 {

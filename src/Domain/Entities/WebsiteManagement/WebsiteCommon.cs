@@ -2,9 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
-using FenlaLin.Domain.Entities.Communications;
-using FenlaLin.Domain.Entities.GeoSpatialManagement;
-using FenlaLin.Domain.Entities.InvestigationManagement;
 using FenlaLin.Domain.Enums;
 
 namespace FenlaLin.Domain.Entities.WebsiteManagement

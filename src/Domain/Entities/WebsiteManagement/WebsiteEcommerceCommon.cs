@@ -5,13 +5,11 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Entities.UserManagement;
-using FenlaLin.Domain.Mapper.Attributes;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.CatalogueManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.WebsiteManagement.Interface;
-using FenlaLin.Domain.Entities.WebsiteManagement.New.Interface;
 
 using System.Text.Json.Serialization;
 using System.ComponentModel.DataAnnotations;

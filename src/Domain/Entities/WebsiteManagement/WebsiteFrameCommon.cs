@@ -1,5 +1,4 @@
 using System;
-using Melvolin.Resources.SyriRa;
 using FenlaLin.Domain.Entities;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Melvolin.Resources.SyriRa;
 using FenlaLin.Domain.Entities;
 using System.ComponentModel.DataAnnotations;
 using FenlaLin.Domain.Entities.Base;

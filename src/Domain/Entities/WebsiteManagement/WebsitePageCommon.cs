@@ -16,7 +16,6 @@ using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.ArticleManagement;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Entities.CatalogueManagement;
 using FenlaLin.Domain.Entities.WebThemeManagement;

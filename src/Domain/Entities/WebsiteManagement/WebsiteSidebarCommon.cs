@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Helpers.Validators;
 using FenlaLin.Domain.Entities.BucketManager;
-using FenlaLin.Domain.MembershipModels;
 using FenlaLin.Domain.Entities.CategoryManagement;
 
 namespace FenlaLin.Domain.Entities.WebsiteManagement {

@@ -1,5 +1,3 @@
-using FenlaLin.Helpers;
-using FenlaLin.Models.Membership;
 
 using FenlaLin.Domain.Entities.BucketManager;
 using FenlaLin.Domain.Entities.CategoryManagement;

@@ -1,7 +1,6 @@
 using System;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.WorldAtlas.Interface;
-using FenlaLin.Domain.UnitOfWork;
 using FenlaLin.Domain.Enums;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Caching.Memory;

@@ -4,7 +4,6 @@ using System;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.WorldAtlas.Interface;
-using FenlaLin.Domain.UnitOfWork;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;

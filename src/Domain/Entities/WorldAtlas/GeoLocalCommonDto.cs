@@ -1,4 +1,3 @@
-using static FenlaLin.Domain.Static.Message.DataAnnotationMessage;
 
 namespace FenlaLin.Domain.Entities.WorldAtlas
 {

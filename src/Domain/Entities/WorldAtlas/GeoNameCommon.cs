@@ -4,12 +4,10 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Entities;
-using FenlaLin.Domain.Entities.AssetManagement;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.EmployeeManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
-using FenlaLin.Domain.Entities.GlobalVariables;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
@@ -18,13 +16,10 @@ using FenlaLin.Domain.Entities.WorldAtlas.Interface;
 using FenlaLin.Domain.Interfaces;
 
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Models.ModelCollection.IoTManagement;
 
-using FenlaLin.Domain.Repository.EntityFramework;
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
 using System.Text.Json;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.HelperSupports;
 
 
 namespace FenlaLin.Domain.Entities.WorldAtlas

@@ -13,7 +13,6 @@ using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.WorldAtlas.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Seedworks;
 using System.ComponentModel.DataAnnotations;
 using FenlaLin.Domain.Entities.Base;
 

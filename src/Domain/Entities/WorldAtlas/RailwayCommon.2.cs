@@ -5,16 +5,11 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Text.Json;
 using NpgsqlTypes;
-using Melvolin.Utility.Extensions;
-using FenlaLin.Integration.Services.Base;
 
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Contexts;
-using FenlaLin.Domain.Configurations;
-using FenlaLin.Domain.Constants;
 
 namespace FenlaLin.Domain.Entities.WorldAtlas
 {

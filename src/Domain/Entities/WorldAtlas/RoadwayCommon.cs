@@ -6,15 +6,10 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
 using System.Text.Json;
 using NpgsqlTypes;
-using Melvolin.Utility.Extensions;
-using FenlaLin.Integration.Services.Base;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Contexts;
-using FenlaLin.Domain.Configurations;
-using FenlaLin.Domain.Constants;
 using Action = FenlaLin.Domain.Entities.StateManagement.Interface.IAction;
 using Event = FenlaLin.Domain.Entities.StateManagement.Interface.IEvent;
 

@@ -10,13 +10,9 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Integration.Services.Base;
 
 using Action = FenlaLin.Domain.Entities.StateManagement.Interface.IAction;
 using Event = FenlaLin.Domain.Entities.StateManagement.Interface.IEvent;
-using FenlaLin.Domain.Contexts;
-using FenlaLin.Domain.Configurations;
-using FenlaLin.Domain.Constants;
 
 namespace FenlaLin.Domain.Entities.WorldAtlas
 {

@@ -10,7 +10,6 @@ using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.WorldAtlas.Interface;
-using FenlaLin.Common.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using Microsoft.AspNetCore.Identity;

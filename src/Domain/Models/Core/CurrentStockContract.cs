@@ -1,7 +1,5 @@
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Contracts.Encapsulated;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.Encapsulated;
 
 namespace FenlaLin.Domain.Models.Core;
 

@@ -1,5 +1,4 @@
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Enums.Core;
 using FenlaLin.Domain.Interfaces;
 
 namespace FenlaLin.Domain.Models.Core;

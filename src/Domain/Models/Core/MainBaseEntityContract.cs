@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.Encapsulated;
 
 using NpgsqlTypes;
 

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations.Schema;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.Encapsulated;
 
 namespace FenlaLin.Domain.Models.Core;
 

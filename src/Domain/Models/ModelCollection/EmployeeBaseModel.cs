@@ -1,5 +1,4 @@
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Interface;
 
 namespace FenlaLin.Domain.Models.ModelCollection;
 

@@ -1,6 +1,5 @@
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Interface;
 
 namespace FenlaLin.Domain.Models.ModelCollection;
 

@@ -1,7 +1,6 @@
 using MassTransit;
 
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Interface;
 
 namespace FenlaLin.Domain.Models.ModelCollection;
 

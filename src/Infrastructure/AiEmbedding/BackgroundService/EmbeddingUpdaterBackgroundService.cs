@@ -11,7 +11,6 @@ using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Context;
 
 namespace FenlaLin.Infrastructure.AiEmbedding.BackgroundService;
 
@@ -83,7 +82,7 @@ public sealed class EmbeddingUpdaterBackgroundService<TDbContext>(
         IQueryable<TEntity> query = db.Set<TEntity>()
                       .IgnoreAutoIncludes()
            .Where(e => !string.IsNullOrWhiteSpace(e.Content))
-           .OrderByDescending(e => e.SysInsertedAt);
+           .OrderByDescending(e => EF.Property<DateTime>(e, "CreatedOn"));
 
         var page = await query
             .ToListAsync(ct);

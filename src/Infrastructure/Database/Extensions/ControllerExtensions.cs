@@ -3,6 +3,7 @@ using NetTopologySuite.Geometries;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Domain.Contracts.New;
 using FenlaLin.Domain.Entities.CategoryManagement;
+using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Interfaces;
 
 namespace FenlaLin.Infrastructure.Database.Extensions

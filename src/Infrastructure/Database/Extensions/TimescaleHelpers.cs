@@ -1,4 +1,5 @@
 using System;
+using FenlaLin.Domain.Entities.Category;
 
 namespace FenlaLin.Infrastructure.Database.Extensions;
 

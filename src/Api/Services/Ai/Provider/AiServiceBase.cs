@@ -62,7 +62,7 @@ public abstract class AiServiceBase : IAiService, IAiPromptBuilder
     /// </summary>
     public virtual async Task<string?> BuildPrompt(AiPromptModel prompt)
     {
-        if (prompt.PromptType == PromptType.Text)
+        if (prompt.PromptType == Domain.Entities.Ai.PromptType.Normal)
         {
             return prompt.Prompt;
         }

@@ -88,7 +88,7 @@ public class DeepSeekAiService : AiServiceBase
 
         string promptmodel = Validate.IsNullOrEmpty(prompt.AiModel) ? "deepseek-chat" : prompt.AiModel!;
         object requestBody;
-        if (prompt.OutputType == PromptOutputType.Json)
+        if (prompt.OutputType == Domain.Entities.Ai.PromptOutputType.Json)
         {
             requestBody = new
             {

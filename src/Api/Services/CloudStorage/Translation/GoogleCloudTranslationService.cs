@@ -167,7 +167,9 @@ public class GoogleCloudTranslationService : ITranslationService
         var credentials = Google.Apis.Auth.OAuth2.GoogleCredential.FromJson(GetGoogleTranslationCredentials());
         TranslationServiceClientBuilder builder = new()
         {
-            GoogleCredential = credentials
+            GoogleCredential = credentials,
+            // Unset means the public service.
+            Endpoint = configuration["GOOGLE_TRANSLATION_ENDPOINT"]
         };
         return builder.Build();
     }

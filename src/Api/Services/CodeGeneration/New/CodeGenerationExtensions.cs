@@ -1,5 +1,4 @@
 using FenlaLin.Api.Services.CodeGeneration.New.Extensions;
-using FenlaLin.Api.Services.CodeGeneration.New.Steps;
 using FenlaLin.Domain.Entities.CodeGeneration;
 using FenlaLin.Infrastructure.LazyData;
 using Microsoft.Extensions.DependencyInjection;

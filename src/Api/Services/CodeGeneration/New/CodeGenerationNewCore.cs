@@ -1,5 +1,4 @@
 using FenlaLin.Api.Services.CodeGeneration.New.Extensions;
-using FenlaLin.Clients;
 
 namespace FenlaLin.Api.Services.CodeGeneration.New;
 
@@ -40,4 +39,44 @@ public class PackageMetadata
     public string IconUrl { get; set; } = string.Empty;
     public List<string> Keywords { get; set; } = new();
     public string ReleaseNotes { get; set; } = string.Empty;
+}
+
+public class Template : ITemplate
+{
+    public string Id { get; set; } = string.Empty;
+    public string Name { get; set; } = string.Empty;
+    public string Description { get; set; } = string.Empty;
+    public string Content { get; set; } = string.Empty;
+    public TemplateMetadata? Metadata { get; set; }
+    public string Version { get; set; } = "1.0.0";
+    public DateTime CreatedAt { get; set; } = DateTime.UtcNow;
+    public DateTime UpdatedAt { get; set; } = DateTime.UtcNow;
+    public string CreatedBy { get; set; } = string.Empty;
+    public TemplateSchema? Schema { get; set; }
+}
+
+public class TemplateMetadata
+{
+    public string Category { get; set; } = string.Empty;
+    public string Language { get; set; } = string.Empty;
+    public string Framework { get; set; } = string.Empty;
+    public TemplateType Type { get; set; }
+    /// <summary>
+    /// Comma separated, e.g. "entity, class, orm, ef".
+    /// </summary>
+    public string Tags { get; set; } = string.Empty;
+}
+
+/// <summary>
+/// One entry of a template schema; Items describes the elements of an array, Properties the members of an object.
+/// </summary>
+public class PropertyDefinition
+{
+    public string Name { get; set; } = string.Empty;
+    public string Type { get; set; } = string.Empty;
+    public bool IsRequired { get; set; }
+    public string? Description { get; set; }
+    public object? DefaultValue { get; set; }
+    public PropertyDefinition? Items { get; set; }
+    public Dictionary<string, PropertyDefinition>? Properties { get; set; }
 }

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Scriban;
 using Scriban.Runtime;
-using FenlaLin.Api.Flows;
 
 namespace FenlaLin.Api.Services.CodeGeneration.New;
 
@@ -29,7 +28,7 @@ public class ScribanTemplateEngine :ITemplateEngine
     public async Task<string> RenderAsync(string templateContent, object model, CancellationToken cancellationToken = default)
     {
         // Parse the template
-        var template = Template.Parse(templateContent);
+        var template = Scriban.Template.Parse(templateContent);
         
         // Create a scribanModel from the model object
         var scribanModel = new ScriptObject();
@@ -65,7 +64,7 @@ public class ScribanTemplateEngine :ITemplateEngine
         try
         {
             // Try to parse the template
-            var template = Template.Parse(templateContent);
+            var template = Scriban.Template.Parse(templateContent);
             
             // Check for syntax errors
             if (template.HasErrors)

@@ -98,7 +98,7 @@ namespace FenlaLin.Api.Services.Schedule.Jobs {
                     newTranslation = await this._translationService.TranslateTextAsync(project, inputText, BaseLanguageCode, code);
 
 
-                data = await _lingoClient.FindLingoKeyAsync(project, newTranslation, code, isSimilarText: true);
+                data = await _lingoClient.FindLingoKeyAsync(project, newTranslation, code, searchInTranslation: true);
                 if (data == null) {
                     LingoTranslationCommon model = await CreateLingoTranslation(code);
                     // Translation fields
@@ -137,7 +137,7 @@ namespace FenlaLin.Api.Services.Schedule.Jobs {
                 Type = typeof(Guid).FullName,
                 Value = value.ToString()
             });
-            var filtersExpression = FenlaLin.Common.Services.IFilterBuilder.GetPredicate(filtersIn, entityType, satisfy: true);
+            var filtersExpression = FenlaLin.Common.Services.IFilterBuilder.GetPredicate(filtersIn, entityType, startPredicateWithTrue: true);
             var result = (IMainBaseEntity)this.repository.FindBy(filtersExpression, track);
             return result;
         }

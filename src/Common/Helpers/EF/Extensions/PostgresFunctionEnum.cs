@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using System.Linq.Expressions;
+using FenlaLin.Common.Attributes;
 
 namespace FenlaLin.Common.Helpers.EF.Extensions;
 

@@ -3,7 +3,6 @@ using FenlaLin;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.Base.Interface;
-using FenlaLin.Domain.Entities.CRM.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;

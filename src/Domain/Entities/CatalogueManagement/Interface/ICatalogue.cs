@@ -1,17 +1,13 @@
 using FenlaLin.Domain.Entities.CategoryManagement.Interface;
-using FenlaLin.Domain.Entities.ConfigurationManagement.RecordGroupManagement;
-using FenlaLin.Domain.Entities.ConfigurationManagement.RequisiteManagement;
 using FenlaLin.Domain.Entities.EmployeeManagement.Interface;
 using FenlaLin.Domain.Entities.StateManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.ValueObjects;
 using Microsoft.AspNetCore.Http;
 using NpgsqlTypes;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using FenlaLin.Domain.Interfaces.External;
 using FenlaLin.Domain.Enums;
 
 namespace FenlaLin.Domain.Entities.CatalogueManagement.Interface;

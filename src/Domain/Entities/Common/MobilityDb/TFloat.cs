@@ -116,4 +116,12 @@ public class TGeomPoint
         // X and Y use the current culture here, unlike TFloat's invariant formatting.
         return $"POINT({X} {Y})@{Timestamp:yyyy-MM-dd HH:mm:ss}";
     }
+
+    public static TGeomPoint Parse(string dbValue)
+    {
+        // Reads one "POINT(x y)@timestamp" instance, with the same stripping as TFloat.Parse.
+        var parts = dbValue.Trim().Trim('[', ']', '(', ')', '{', '}', '\'', '"').Split('@');
+        var xy = parts[0].Trim().Replace("POINT", "").Trim('(', ')', ' ').Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        return new TGeomPoint(double.Parse(xy[0], CultureInfo.InvariantCulture), double.Parse(xy[1], CultureInfo.InvariantCulture), DateTime.Parse(parts[1].Trim(), CultureInfo.InvariantCulture));
+    }
 }

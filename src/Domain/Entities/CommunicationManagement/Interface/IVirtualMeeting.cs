@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.DiaryManagement.Interface;
-using FenlaLin.Domain.Entities.OwnerManagement;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Enums;

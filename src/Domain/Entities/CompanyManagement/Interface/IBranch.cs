@@ -1,18 +1,13 @@
 using System;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.UserManagement;
-using FenlaLin.Domain.Entities.OwnerManagement;
 using FenlaLin.Domain.Entities.CompanyManagement.Interface;
-using FenlaLin.Domain.Entities.EntityLookupManagement.Interface;
-using FenlaLin.Domain.Entities.BusinessManagement.Interface;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Entities.CarrierManagement.Interface;
 using FenlaLin.Domain.Entities.StockManagement.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models.ModelCollection;
 using System.Threading.Channels;
-using FenlaLin.Domain.Entities.EntityLookupManagement;
 using NetTopologySuite.Geometries;
 using NpgsqlTypes;
 

@@ -1,10 +1,7 @@
 using System;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.DiaryManagement.Interface;
-using FenlaLin.Domain.Entities.Setting.Interface;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
-using FenlaLin.Domain.Entities.CustomerManagement.Interface;
-using FenlaLin.Domain.Entities.CarrierManagement.Interface;
 using FenlaLin.Domain.Entities.StockManagement.Interface;
 using FenlaLin.Domain.Entities.CompanyManagement.Interface;
 using FenlaLin.Domain.Entities.CommunicationManagement.Interface;
@@ -12,11 +9,7 @@ using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Entities.BusinessManagement.Interface;
-using FenlaLin.Domain.Entities.OwnerManagement;
-using FenlaLin.Domain.Entities.OwnerManagement.Interface;
 using FenlaLin.Domain.Entities.UserManagement;
-using FenlaLin.Domain.Entities.EntityLookupManagement;
 
 namespace FenlaLin.Domain.Entities.DiaryManagement.Interface
 {

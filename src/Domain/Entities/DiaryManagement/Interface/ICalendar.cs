@@ -3,15 +3,11 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Entities.UserManagement.Interface;
 using FenlaLin.Domain.Entities.CommunicationManagement.Interface;
-using FenlaLin.Domain.Entities.CustomerManagement;
-using FenlaLin.Domain.Entities.BusinessManagement.Interface;
 using FenlaLin.Domain.Entities.DiaryManagement.Interface;
-using FenlaLin.Domain.Entities.CarrierManagement.Interface;
 using  FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Enums;
-using FenlaLin.Domain.Entities.InboxManagement.Interface;
 
 namespace FenlaLin.Domain.Entities.DiaryManagement.Interface
 {

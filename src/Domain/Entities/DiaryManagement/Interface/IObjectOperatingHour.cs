@@ -3,12 +3,6 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Helpers.Extensions;
-using FenlaLin.Service.System.ManagementCenter.Service;
-using FenlaLin.UnitOfWork;
-using FenlaLin.Utils.Constants;
-using static FenlaLin.Helpers.Extensions.JsonException;
-using static FenlaLin.Helpers.Extensions.Serializer;
 
 namespace FenlaLin.Domain.Entities.DiaryManagement.Interface
 {

@@ -3,7 +3,6 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Utils.Constants;
 
 namespace FenlaLin.Domain.Entities.DiaryManagement.Interface
 {

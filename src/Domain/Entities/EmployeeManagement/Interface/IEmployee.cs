@@ -3,7 +3,6 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Utils.Constants;
 using static FenlaLin.Domain.Entities.Base.IMainSubCategoryBaseEntityBase;
 
 namespace FenlaLin.Domain.Entities.EmployeeManagement.Interface

@@ -1,7 +1,6 @@
 using System;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Basic;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Enums;

@@ -3,7 +3,6 @@ using Microsoft.Spatial;
 using NpgsqlTypes;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Basic;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Enums;

@@ -1,5 +1,4 @@
 using System;
-using FenlaLin.Domain.Entities.Interface;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Enums;

@@ -1,9 +1,7 @@
 using System;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Interface;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
-using FenlaLin.Domain.Models.Notification;
 using FenlaLin.Domain.Models.Tree;
 
 namespace FenlaLin.Domain.Entities.JobManagement.Interface

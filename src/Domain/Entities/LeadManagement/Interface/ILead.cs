@@ -1,6 +1,5 @@
 using NpgsqlTypes;
 using System;
-using FenlaLin.Domain.Entities.Interface;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Enums;

@@ -9,7 +9,7 @@ using FenlaLin.Domain.Interfaces;
 /// <summary>
 /// HealthComparisonData 엔티티의 확장 인터페이스입니다.
 /// </summary>
-public interface IHealthComparisonData : IScaleProfile, IMainSubCategoryBaseEntityBase, IUserBase {
+public interface IHealthComparisonData : Interfaces.IScaleProfile, IMainSubCategoryBaseEntityBase, IUserBase {
     /// <summary>
     /// Nullable, so the record need not carry a subcategory type.
     /// </summary>

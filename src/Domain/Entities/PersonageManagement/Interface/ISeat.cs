@@ -10,7 +10,7 @@ using FenlaLin.Domain.Interfaces;
 /// <summary>
 /// Seat 엔티티의 확장 인터페이스입니다.
 /// </summary>
-public interface ISeat : IScaleProfile, IMainSubCategoryBaseEntityBase, IUserBase {
+public interface ISeat : Interfaces.IScaleProfile, IMainSubCategoryBaseEntityBase, IUserBase {
     long? SubcategoryTypeId { get; set; }
     Guid? ClassLevelId { get; set; }
     /// <summary>

@@ -7,7 +7,6 @@ using FenlaLin.Domain.Interfaces;
 
 using FenlaLin.Domain.Enums;
 
-using FenlaLin.Domain.Entities.Interface;
 
 
 namespace FenlaLin.Domain.Entities.ProductionManagement.Interface;

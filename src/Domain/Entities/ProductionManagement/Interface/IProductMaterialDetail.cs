@@ -4,7 +4,6 @@ using FenlaLin.Domain.Interfaces;
 
 using FenlaLin.Domain.Enums;
 
-using FenlaLin.Domain.Entities.Interface;
 
 
 namespace FenlaLin.Domain.Entities.ProductionManagement.Interface;

@@ -1,9 +1,6 @@
 using System;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.TransactionManagement;
-using FenlaLin.Domain.Entities.InternationalizationManagement;
-using FenlaLin.Domain.Entities.DataGovernance;
 using FenlaLin.Domain.Enums;
 
 namespace FenlaLin.Domain.Entities.SalaryManagement.Interface

@@ -4,9 +4,6 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models.ModelCollection;
-using FenlaLin.Domain.Entities.TransactionManagement;
-using FenlaLin.Domain.Entities.InternationalizationManagement;
-using FenlaLin.Domain.Entities.DataGovernance;
 
 namespace FenlaLin.Domain.Entities.SaleManagement.Interface
 {

@@ -1,6 +1,5 @@
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Geography;
 using FenlaLin.Domain.Interfaces;
 using System;
 using Microsoft.AspNetCore.Http;

@@ -4,7 +4,6 @@ using FenlaLin.Domain.Interfaces;
 using System;
 using Microsoft.AspNetCore.Http;
 using NetTopologySuite.Geometries;
-using FenlaLin.Domain.Entities.Geography;
 using Npgsql;
 using NpgsqlTypes;
 using FenlaLin.Domain.Enums;

@@ -3,21 +3,10 @@ using NpgsqlTypes;
 using FenlaLin.Domain.Attributes;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.BucketManagement;
-using FenlaLin.Domain.Entities.Currency;
-using FenlaLin.Domain.Entities.Foundation;
-using FenlaLin.Domain.Entities.Governance;
-using FenlaLin.Domain.Entities.Identity;
-using FenlaLin.Domain.Entities.IntegratedActivityManagement.Interface;
-using FenlaLin.Domain.Entities.Language;
-using FenlaLin.Domain.Entities.LocationManagement;
-using FenlaLin.Domain.Entities.Note;
-using FenlaLin.Domain.Entities.Sponsor;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using Melvolin.Utility.AttributeCollection;
-using Melvolin.Utility.Extensions.Attributes;
+using FenlaLin.Domain.Entities.AccountManagement;
 
 namespace FenlaLin.Domain.Entities.SponsorManagement.Interface;
 
@@ -37,12 +26,12 @@ public interface ISponsorship :
     , ICorrelation
     , ITrack
     , IMassTransitRoute
-    , ITransactionStatus<byte>
-    , IStateFul<byte>
+    , ITransactionStatus
+    , IStateFul
     , IPrimaryDecisionBox
-    , IApprobationBase<Guid, Sponsorship, Guid?>
-    , IDataSynchronization<Guid, Guid?>
-    , IVersion<byte[]>
+    , IApprobationBase
+    , IDataSynchronization
+    , IVersion
     , IUserBase
 {
 
@@ -69,7 +58,7 @@ public interface ISponsorship :
     /// third state distinct from false.
     /// </summary>
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(Necessity))]
+    [ParamType(ParameterType.ObjectColumn, typeof(BasicNeedCommon))]
     bool? IsEssential { get; set; }
 
     Guid? CurrencyId { get; set; }
@@ -78,7 +67,7 @@ public interface ISponsorship :
     /// Lookup against Currency with a nullable flag; null means the flag was never set, not false.
     /// </summary>
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(Currency))]
+    [ParamType(ParameterType.ObjectColumn, typeof(CurrencyCommon))]
     bool? IsAmount { get; set; }
 
     /// <summary>
@@ -104,7 +93,7 @@ public interface ISponsorship :
     Guid? BucketDetailConsentId { get; set; }
 
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(BucketDetailAccessKey))]
+    [ParamType(ParameterType.ObjectColumn, typeof(BucketDetailCommon))]
     Guid? BucketDetailAccessKeyId { get; set; }
 
     /// <summary>

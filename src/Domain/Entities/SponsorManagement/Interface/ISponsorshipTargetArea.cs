@@ -3,22 +3,9 @@ using NpgsqlTypes;
 using FenlaLin.Domain.Attributes;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.BucketManagement;
-using FenlaLin.Domain.Entities.Currency;
-using FenlaLin.Domain.Entities.Foundation;
-using FenlaLin.Domain.Entities.Governance;
-using FenlaLin.Domain.Entities.Identity;
-using FenlaLin.Domain.Entities.IntegratedActivityManagement.Interface;
-using FenlaLin.Domain.Entities.InventoryManagement;
-using FenlaLin.Domain.Entities.Language;
-using FenlaLin.Domain.Entities.LocationManagement;
-using FenlaLin.Domain.Entities.Note;
-using FenlaLin.Domain.Entities.Sponsor;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using Melvolin.Utility.AttributeCollection;
-using Melvolin.Utility.Extensions.Attributes;
 
 
 namespace FenlaLin.Domain.Entities.SponsorManagement.Interface;
@@ -41,12 +28,12 @@ public interface ISponsorshipTargetArea :
     , ITrack
     , IMassTransitRoute
     , ISupplyChainBaseEntity
-    , ITransactionStatus<byte>
-    , IStateFul<byte>
+    , ITransactionStatus
+    , IStateFul
     , IPrimaryDecisionBox
-    , IApprobationBase<Guid, SponsorShipTargetArea, Guid?>
-    , IDataSynchronization<Guid, Guid?>
-    , IVersion<byte[]>
+    , IApprobationBase
+    , IDataSynchronization
+    , IVersion
     , IUserBase
 {
 
@@ -70,7 +57,7 @@ public interface ISponsorshipTargetArea :
     /// Nullable flag declared as a lookup against Necessity; null stays distinct from false.
     /// </summary>
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(Necessity))]
+    [ParamType(ParameterType.ObjectColumn, typeof(BasicNeedCommon))]
     bool? IsEssential { get; set; }
 
     /// <summary>
@@ -87,7 +74,7 @@ public interface ISponsorshipTargetArea :
     Guid? BucketDetailConsentId { get; set; }
 
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(BucketDetailAccessKey))]
+    [ParamType(ParameterType.ObjectColumn, typeof(BucketDetailCommon))]
     Guid? BucketDetailAccessKeyId { get; set; }
 
     /// <summary>

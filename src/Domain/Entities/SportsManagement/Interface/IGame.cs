@@ -1,28 +1,19 @@
 using NetTopologySuite.Geometries;
 using NpgsqlTypes;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.Constants;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Foundation;
-using FenlaLin.Domain.Entities.Identity;
-using FenlaLin.Domain.Entities.IntegratedActivityManagement.Interface;
-using FenlaLin.Domain.Entities.Language;
-using FenlaLin.Domain.Entities.LocationManagement;
-using FenlaLin.Domain.Entities.Note;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using Melvolin.Utility.AttributeCollection;
-using Melvolin.Utility.Extensions.Attributes;
-using unRecord = FenlaLin.Domain.Entities.SportsManagement.Game;
+using FenlaLin.Domain.Entities.ClientManagement;
 
 
 namespace FenlaLin.Domain.Entities.SportsManagement.Interface;
 
 /// <summary>
 /// Game record contract. Beyond the shared contracts it adds its own key, base tracking, time and
-/// duration. The approval contract is closed over Game through the unRecord alias.
+/// duration.
 /// </summary>
 public interface IGame :
     IMainSubCategoryBaseEntityBase
@@ -34,16 +25,16 @@ public interface IGame :
     , IKey<Guid>
     , ICorrelation
     , ITrack
-    , IVersion<byte[]>
-    , IStateFul<byte>
+    , IVersion
+    , IStateFul
     , ITimeDuration
     , ITime
     , IFlexDataRoute
     , ITransitRoute
     , IMassTransitRoute
-    , ITransactionStatus<byte>
-    , IApprobationBase<Guid, unRecord, Guid?>
-    , IDataSynchronization<Guid, Guid?>
+    , ITransactionStatus
+    , IApprobationBase
+    , IDataSynchronization
     , IUserBase
 {
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
@@ -55,7 +46,7 @@ public interface IGame :
     /// reads "sport".
     /// </summary>
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(Sport))]
+    [ParamType(ParameterType.ObjectColumn, typeof(SportCommon))]
     /// <summary>
     /// ورزش
     /// </summary>
@@ -65,7 +56,7 @@ public interface IGame :
     /// Lookup against AgeGroup; the summary reads "age group".
     /// </summary>
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(AgeGroup))]
+    [ParamType(ParameterType.ObjectColumn, typeof(AgeGroupCommon))]
     /// <summary>
     /// گروه سنی
     /// </summary>
@@ -75,7 +66,7 @@ public interface IGame :
     /// Lookup against LevelOfPlay; the summary reads "level of play".
     /// </summary>
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(LevelOfPlay))]
+    [ParamType(ParameterType.ObjectColumn, typeof(LevelOfPlayCommon))]
     /// <summary>
     /// سطح بازی
     /// </summary>
@@ -85,7 +76,7 @@ public interface IGame :
     /// Lookup against NumberOfPlayer; it holds a reference, not a count.
     /// </summary>
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(NumberOfPlayer))]
+    [ParamType(ParameterType.ObjectColumn, typeof(NumberOfPlayerCommon))]
     /// <summary>
     /// تعداد بازیکن
     /// </summary>

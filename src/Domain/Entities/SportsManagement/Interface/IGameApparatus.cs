@@ -1,22 +1,11 @@
 using NetTopologySuite.Geometries;
 using NpgsqlTypes;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.Constants;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Foundation;
-using FenlaLin.Domain.Entities.Identity;
-using FenlaLin.Domain.Entities.IntegratedActivityManagement.Interface;
-using FenlaLin.Domain.Entities.InventoryManagement;
-using FenlaLin.Domain.Entities.Language;
-using FenlaLin.Domain.Entities.LocationManagement;
-using FenlaLin.Domain.Entities.Note;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using Melvolin.Utility.AttributeCollection;
-using Melvolin.Utility.Extensions.Attributes;
-using unRecord = FenlaLin.Domain.Entities.SportsManagement.GameApparatus;
 
 
 namespace FenlaLin.Domain.Entities.SportsManagement.Interface;
@@ -35,16 +24,16 @@ public interface IGameApparatus :
     , IKey<Guid>
     , ICorrelation
     , ITrack
-    , IVersion<byte[]>
-    , IStateFul<byte>
+    , IVersion
+    , IStateFul
     , ITimeDuration
     , ITime
     , IFlexDataRoute
     , ITransitRoute
     , IMassTransitRoute
-    , ITransactionStatus<byte>
-    , IApprobationBase<Guid, unRecord, Guid?>
-    , IDataSynchronization<Guid, Guid?>
+    , ITransactionStatus
+    , IApprobationBase
+    , IDataSynchronization
     , IUserBase
 {
     /// <summary>
@@ -59,7 +48,7 @@ public interface IGameApparatus :
     Guid? ApparatusConsentId { get; set; }
 
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(Apparatus))]
+    [ParamType(ParameterType.ObjectColumn, typeof(SportApparatusCommon))]
     Guid? ApparatusId { get; set; }
 
     /// <summary>

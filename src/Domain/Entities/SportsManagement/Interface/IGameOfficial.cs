@@ -1,21 +1,12 @@
 using NetTopologySuite.Geometries;
 using NpgsqlTypes;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.Constants;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Foundation;
-using FenlaLin.Domain.Entities.Identity;
-using FenlaLin.Domain.Entities.IntegratedActivityManagement.Interface;
-using FenlaLin.Domain.Entities.Language;
-using FenlaLin.Domain.Entities.LocationManagement;
-using FenlaLin.Domain.Entities.Note;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using Melvolin.Utility.AttributeCollection;
-using Melvolin.Utility.Extensions.Attributes;
-using unRecord = FenlaLin.Domain.Entities.SportsManagement.GameOfficial;
+using FenlaLin.Domain.Entities.ClientManagement;
 
 
 namespace FenlaLin.Domain.Entities.SportsManagement.Interface;
@@ -34,17 +25,17 @@ public interface IGameOfficial :
     , IKey<Guid>
     , ICorrelation
     , ITrack
-    , IVersion<byte[]>
-    , IStateFul<byte>
+    , IVersion
+    , IStateFul
     , ITimeDuration
     , ITime
     , IFlexDataRoute
     , ITransitRoute
     , IMassTransitRoute
-    , ITransactionStatus<byte>
+    , ITransactionStatus
     , IPrimaryDecisionBox
-    , IApprobationBase<Guid, unRecord, Guid?>
-    , IDataSynchronization<Guid, Guid?>
+    , IApprobationBase
+    , IDataSynchronization
     , IUserBase
 {
     /// <summary>
@@ -58,7 +49,7 @@ public interface IGameOfficial :
     /// Lookup resolved against Official.
     /// </summary>
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(Official))]
+    [ParamType(ParameterType.ObjectColumn, typeof(AdvisorCommon))]
     Guid? OfficialId { get; set; }
 
     /// <summary>

@@ -1,22 +1,11 @@
 using NetTopologySuite.Geometries;
 using NpgsqlTypes;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.Constants;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Foundation;
-using FenlaLin.Domain.Entities.Identity;
-using FenlaLin.Domain.Entities.IntegratedActivityManagement.Interface;
-using FenlaLin.Domain.Entities.InventoryManagement;
-using FenlaLin.Domain.Entities.Language;
-using FenlaLin.Domain.Entities.LocationManagement;
-using FenlaLin.Domain.Entities.Note;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using Melvolin.Utility.AttributeCollection;
-using Melvolin.Utility.Extensions.Attributes;
-using unRecord = FenlaLin.Domain.Entities.SportsManagement.GamePrizeAward;
 
 
 namespace FenlaLin.Domain.Entities.SportsManagement.Interface;
@@ -35,12 +24,12 @@ public interface IGamePrizeAward :
     , ICorrelation
     , ITrack
     , IMassTransitRoute
-    , ITransactionStatus<byte>
-    , IStateFul<byte>
+    , ITransactionStatus
+    , IStateFul
     , IPrimaryDecisionBox
-    , IApprobationBase<Guid, unRecord, Guid?>
-    , IDataSynchronization<Guid, Guid?>
-    , IVersion<byte[]>
+    , IApprobationBase
+    , IDataSynchronization
+    , IVersion
     , IUserBase
 {
     /// <summary>
@@ -78,7 +67,7 @@ public interface IGamePrizeAward :
     /// Lookup resolved against Award.
     /// </summary>
     [EntityColumn(propertyType: EntityPropertyType.Lookup)]
-    [ParamType(ParameterType.ObjectColumn, typeof(Award))]
+    [ParamType(ParameterType.ObjectColumn, typeof(SportPrizeAwardCommon))]
     Guid? AwardId { get; set; }
 
     /// <summary>

@@ -1,21 +1,11 @@
 using NetTopologySuite.Geometries;
 using NpgsqlTypes;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.Constants;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Foundation;
-using FenlaLin.Domain.Entities.Identity;
-using FenlaLin.Domain.Entities.IntegratedActivityManagement.Interface;
-using FenlaLin.Domain.Entities.Language;
-using FenlaLin.Domain.Entities.LocationManagement;
-using FenlaLin.Domain.Entities.Note;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using Melvolin.Utility.AttributeCollection;
-using Melvolin.Utility.Extensions.Attributes;
-using unRecord = FenlaLin.Domain.Entities.SportsManagement.GameRule;
 
 
 namespace FenlaLin.Domain.Entities.SportsManagement.Interface;
@@ -34,12 +24,12 @@ public interface IGameRule :
     , ICorrelation
     , ITrack
     , IMassTransitRoute
-    , ITransactionStatus<byte>
-    , IStateFul<byte>
+    , ITransactionStatus
+    , IStateFul
     , IPrimaryDecisionBox
-    , IApprobationBase<Guid, unRecord, Guid?>
-    , IDataSynchronization<Guid, Guid?>
-    , IVersion<byte[]>
+    , IApprobationBase
+    , IDataSynchronization
+    , IVersion
     , IUserBase
 {
     /// <summary>

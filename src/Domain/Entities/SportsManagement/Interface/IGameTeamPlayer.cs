@@ -1,28 +1,17 @@
 using NetTopologySuite.Geometries;
 using NpgsqlTypes;
 using FenlaLin.Domain.Attributes;
-using FenlaLin.Domain.Constants;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.Foundation;
-using FenlaLin.Domain.Entities.Identity;
-using FenlaLin.Domain.Entities.IntegratedActivityManagement.Interface;
-using FenlaLin.Domain.Entities.Language;
-using FenlaLin.Domain.Entities.LocationManagement;
-using FenlaLin.Domain.Entities.Note;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;
-using Melvolin.Utility.AttributeCollection;
-using Melvolin.Utility.Extensions.Attributes;
-using unRecord = FenlaLin.Domain.Entities.SportsManagement.GameTeam;
 
 
 namespace FenlaLin.Domain.Entities.SportsManagement.Interface;
 
 /// <summary>
-/// Team-player contract. The unRecord alias points at GameTeam, so the approval contract is closed
-/// over GameTeam, not a team-player type. Unlike its siblings it does not take IUserBase.
+/// Team-player contract. Unlike its siblings it does not take IUserBase.
 /// </summary>
 public interface IGameTeamPlayer :
     IMainSubCategoryBaseEntityBase
@@ -36,11 +25,11 @@ public interface IGameTeamPlayer :
     , ICorrelation
     , ITrack
     , IMassTransitRoute
-    , ITransactionStatus<byte>
-    , IStateFul<byte>
-    , IApprobationBase<Guid, unRecord, Guid?>
-    , IDataSynchronization<Guid, Guid?>
-    , IVersion<byte[]>
+    , ITransactionStatus
+    , IStateFul
+    , IApprobationBase
+    , IDataSynchronization
+    , IVersion
 {
     /// <summary>
     /// Subcategory lookup keyed by long.

@@ -1,8 +1,4 @@
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.SportsManagement.InboundEvents;
-using FenlaLin.Domain.Entities.SportsManagement.IntegrationEvents;
-using FenlaLin.Domain.Entities.SportsManagement.MassTransit;
-using FenlaLin.Domain.Entities.SportsManagement.OutboundEvents;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;

@@ -1,9 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.StateManagement.InboundEvents;
-using FenlaLin.Domain.Entities.StateManagement.IntegrationEvents;
-using FenlaLin.Domain.Entities.StateManagement.MassTransit;
-using FenlaLin.Domain.Entities.StateManagement.OutboundEvents;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.ModelCollection;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Base;
-using FenlaLin.Domain.Entities.ModelManagement.Abstract;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models.ModelCollection;

@@ -6,7 +6,6 @@ namespace FenlaLin.Domain.Entities.WebComponentManagement.Interface;
     using FenlaLin.Domain.Interfaces;
     using FenlaLin.Domain.Contracts;
     using FenlaLin.Domain.Models.ModelCollection;
-    using global::FenlaLin.Domain.Entities.AddressBook.Interface;
     using global::FenlaLin.Domain.Entities.WebComponentManagement.Interface;
     
     /// <summary>

@@ -1,7 +1,5 @@
 using System.Text.Json;
-using Localize;
 using FenlaLin.Domain.Entities.BucketManager;
-using FenlaLin.Domain.Entities.Odoo;
 
 namespace FenlaLin.Domain.Services.Google.Models;
 public class LingoTransferConfig

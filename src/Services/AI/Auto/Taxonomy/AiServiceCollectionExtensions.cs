@@ -1,5 +1,6 @@
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using FenlaLin.Domain.Entities.CategoryManagement;
 
 namespace FenlaLin.Services.AI.Auto.Taxonomy;
 

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
+using FenlaLin.Domain.Entities.CategoryManagement;
 
 namespace FenlaLin.Services.AI.Auto.Taxonomy;
 

@@ -2,6 +2,7 @@ using System;
 using Microsoft.EntityFrameworkCore;
 using System.Threading;
 using System.Threading.Tasks;
+using FenlaLin.Domain.Entities.CategoryManagement;
 
 namespace FenlaLin.Services.AI.Auto.Taxonomy;
 
@@ -11,7 +12,7 @@ public sealed class PromptResolver : IPromptResolver
 
     public PromptResolver(DbContext db) => _db = db;
 
-    public async Task<(string prompt, int promptType, string providerName)> ResolveAsync(
+    public async Task<(string Text, int PromptType, string Provider)> ResolveAsync(
       PromptOperation op, string providerName, CancellationToken ct)
     {
         // Rows must store the enum member name, so renaming a PromptOperation member orphans its
