@@ -28,6 +28,7 @@ using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.JobManagement;
 using FenlaLin.Domain.Entities.StateManagement;
 using FenlaLin.Domain.Enums;
+using FenlaLin.Domain.Extensions;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models.Core;
 using FenlaLin.Domain.Models.Google;

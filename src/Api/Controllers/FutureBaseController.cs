@@ -372,7 +372,7 @@ public abstract partial class
         else if (requestFrom == RequestFrom.Communication)
         {
             if (_commStatusCode(first.CurrentCommStatus) != StateCode.Any)//allow status to be any without verification
-                jsonEntity.Filter.Add(new FilterColumn("CurrentCommStatusId", first.CurrentCommStatus.ToString(), stringType, RelationalOperator.EqualTo, LogicalOperator.And));
+                jsonEntity.Filter.Add(new FilterColumn("CurrentCommStatusId", first.CurrentCommStatusId.ToString(), stringType, RelationalOperator.EqualTo, LogicalOperator.And));
             ignore = _commStatusCode(first.TransitionToCommStatus) == StateCode.Ignore;
         }
 

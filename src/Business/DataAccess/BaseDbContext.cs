@@ -4,7 +4,6 @@ using Microsoft.EntityFrameworkCore;
 using FenlaLin.Business.Attributes;
 using FenlaLin.Domain.Contracts.DataSync;
 using FenlaLin.Domain.Entities.Ai;
-using FenlaLin.Domain.Entities.Base;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.Common;
 using FenlaLin.Domain.Entities.Common.MobilityDb;
@@ -57,7 +56,6 @@ public class BaseDbContext : DbContext, IDbSyncContext
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
         base.OnModelCreating(modelBuilder);
-        modelBuilder.HasPostgresExtension("postgis");
         modelBuilder.Entity<AppSetting>().HasKey(s => s.Key);
 
         foreach (var entityType in modelBuilder.Model.GetEntityTypes().ToList())
@@ -71,6 +69,21 @@ public class BaseDbContext : DbContext, IDbSyncContext
                 {
                     builder.Ignore(property.Name);
                 }
+                // Each [ForeignKey] navigation is a one-way link of its own, as BuilderExtensions
+                // configures them; one whose key type differs from the target's Id links nothing.
+                else if (property.GetCustomAttribute<ForeignKeyAttribute>() is { } foreignKey && property.PropertyType.IsClass)
+                {
+                    var keyType = entityType.ClrType.GetProperty(foreignKey.Name)?.PropertyType;
+                    if (keyType != null && (Nullable.GetUnderlyingType(keyType) ?? keyType) == property.PropertyType.GetProperty("Id")?.PropertyType)
+                        builder.HasOne(property.PropertyType, property.Name).WithMany().HasForeignKey(foreignKey.Name);
+                    else
+                        builder.Ignore(property.Name);
+                }
+                // Dictionaries (ExtendedData) are JSON documents, not entities.
+                else if (property.PropertyType.IsGenericType && property.PropertyType.GetGenericTypeDefinition() == typeof(Dictionary<,>))
+                {
+                    builder.Property(property.PropertyType, property.Name).HasColumnType("jsonb");
+                }
                 else if (property.GetCustomAttribute<AutoIncrementSequenceAttribute>() is { } sequence)
                 {
                     var name = $"{entityType.GetTableName()}_{property.Name}_seq";
@@ -82,10 +95,10 @@ public class BaseDbContext : DbContext, IDbSyncContext
             // ObjectKey is computed by the database from the type's EntityKey and SeqNo, as
             // ObjectKeyEntity computes it in code.
             var objectKey = entityType.ClrType.GetProperty("ObjectKey");
-            if (objectKey?.GetCustomAttribute<DatabaseGeneratedAttribute>()?.DatabaseGeneratedOption == DatabaseGeneratedOption.Computed
-                && !entityType.ClrType.IsAbstract && Activator.CreateInstance(entityType.ClrType) is BaseEntity<Guid> entity)
+            if (objectKey?.GetCustomAttribute<DatabaseGeneratedAttribute>()?.DatabaseGeneratedOption == DatabaseGeneratedOption.Computed && !entityType.ClrType.IsAbstract)
             {
-                builder.Property("ObjectKey").HasComputedColumnSql($"{entity.EntityKey}::bigint * 100000000 + \"SeqNo\"", stored: true);
+                var entityKey = entityType.ClrType.GetProperty("EntityKey")!.GetValue(Activator.CreateInstance(entityType.ClrType));
+                builder.Property("ObjectKey").HasComputedColumnSql($"{entityKey}::bigint * 100000000 + \"SeqNo\"", stored: true);
             }
         }
     }

@@ -256,7 +256,7 @@ public class EfRepository : IRepository
                     // The queried records come from a query without AsNoTracking, so they are
                     // tracked; copying the incoming values onto them lets change tracking emit
                     // updates for just this batch.
-                    exist.CopyProperties(newEntity);
+                    newEntity.CopyProperties(exist);
                 }
                 else
                 {

@@ -96,7 +96,7 @@ namespace FenlaLin.Api.Services.Controller
         public async Task<IMessage> HandlePutAsync<TModel>([FromBody] TModel model, ModelConfiguration cfgModel)
            where TModel : class, IKey<TKey>
         {
-            var entity = await _repository.GetByIdAsync(model.Id, allRecords: true);
+            var entity = await _repository.GetByIdAsync(model.Id);
 
             await _repository.UpdateAsync(_mapper.Map(model, entity));
 
@@ -136,7 +136,7 @@ namespace FenlaLin.Api.Services.Controller
                 return Message;
             }
 
-            var entity = await _repository.GetByIdAsync(id.ToString().ConvertTo<TKey>(), allRecords: true);
+            var entity = await _repository.GetByIdAsync(id.ToString().ConvertTo<TKey>());
             if (entity == null)
             {
                 Message.IsSuccessfullyCompleted = false;
@@ -158,7 +158,7 @@ namespace FenlaLin.Api.Services.Controller
             if (model.TryGetValue("IsBroadcast", out object isBroadcast) &&
                 (bool)isBroadcast == true)
             {
-                var jsonStore = model.ToJsonStoreObject<TEntity>(publishRelatedEntities: true, includeBlobData: false, "NewProvider") ;
+                var jsonStore = model.ToJsonStoreObject<TEntity>(true, false, "NewProvider") ;
                 jsonStore.OperationType = DBOperationType.Patch;
 
                 await _publish.Publish(jsonStore, context => { context.SetRoutingKey(consent.ToString()); });
@@ -346,7 +346,7 @@ namespace FenlaLin.Api.Services.Controller
             {
                 if (mod.IsBroadcast)
                 {
-                    var jsonStore = model.ToJsonStoreObject<TEntity>(publishRelatedEntities: true, includeBlobData: false);
+                    var jsonStore = model.ToJsonStoreObject<TEntity>(true, false);
                     jsonStore.OperationType = operationType;
                     jsonStore.ProcessPropertyTransformation = true;
                     await _publish.Publish(jsonStore, context => { context.SetRoutingKey(((IBaseEntity<TKey>)model).EntityKey.ToString()); });
@@ -358,7 +358,7 @@ namespace FenlaLin.Api.Services.Controller
         {
             var jobService = _provider.GetService<IBackgroundJobService>();
 
-            var entityData = await _repository.GetByIdAsync(id, allRecords: true);
+            var entityData = await _repository.GetByIdAsync(id);
             var ent = entityData as IMainBaseEntity<TKey>;
 
             Console.WriteLine("Executing Embedding Job");

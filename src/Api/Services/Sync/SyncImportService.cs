@@ -110,7 +110,7 @@ public class SyncImportService : ISyncImportService
 
                 if (!string.IsNullOrEmpty(syncInfo.Filter))
                 {
-                    filter.AddRange(syncInfo.Filter.Deserialize<List<FilterColumn>>(reportErrors: true)!);
+                    filter.AddRange(syncInfo.Filter.Deserialize<List<FilterColumn>>()!);
                 }
 
                 string baseUrl = syncInfo.ApiEndpoint.ToCompleteApiEndpoint(syncInfo.DevelopmentPort, syncInfo.ProjectName);
@@ -129,7 +129,7 @@ public class SyncImportService : ISyncImportService
                     {
                         string responseContent = await response.Content.ReadAsStringAsync(cancellationToken);
 
-                        SyncResultModel result = responseContent.Deserialize<SyncResultModel>(reportErrors: true);
+                        SyncResultModel result = responseContent.Deserialize<SyncResultModel>();
                         Type listType2 = listType.MakeGenericType(entityType);
 
                         if (!request.FetchDeleteRecords)
@@ -143,7 +143,7 @@ public class SyncImportService : ISyncImportService
                                 continue;
                             }
 
-                            object? data = await result.Records.EntityData.DeserializeAsync(listType2, reportErrors: true);
+                            object? data = await result.Records.EntityData.DeserializeAsync(listType2);
 
                             // Sync times advance in memory per page and are written only by the
                             // save after the loop.
@@ -184,7 +184,7 @@ public class SyncImportService : ISyncImportService
                                 break;
                             }
 
-                            var deleteRecords = await result.DeleteRecords.EntityData.DeserializeAsync<string[]>(reportErrors: true);
+                            var deleteRecords = await result.DeleteRecords.EntityData.DeserializeAsync<string[]>();
 
                             if (result.ServerLastDeleteTransactionTime != null)
                             {
