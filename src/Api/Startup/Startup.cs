@@ -34,6 +34,7 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models;
 using FenlaLin.Domain.Models.Google;
+using FenlaLin.Domain.Services.Clients;
 using FenlaLin.Domain.Services.Google;
 using FenlaLin.Infrastructure.AiEmbedding;
 using FenlaLin.Infrastructure.AiEmbedding.Jobs;
@@ -179,6 +180,7 @@ public class Startup
             });
 
         // Services of the program's parts
+        services.AddSingleton<IMelvolinApiClientFactory, MelvolinApiClientFactory>();
         services.AddCodeGenerationServices();
         services.AddCodeModelMapperServices();
         services.AddAiSuggestions(Configuration);
