@@ -1,4 +1,7 @@
 using System.Net;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using FenlaLin.Domain.Interfaces;
 
 namespace FenlaLin.Tests;
 
@@ -17,5 +20,20 @@ public class StartupTests(ProgramFixture program)
         var metadata = await client.GetAsync("/api/$metadata");
         Assert.Equal(HttpStatusCode.OK, metadata.StatusCode);
         Assert.Contains("TrajectoryPoint", await metadata.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public async Task Settings_written_through_the_provider_are_stored_and_read_through_the_configuration()
+    {
+        var provider = program.Services.GetRequiredService<IAppSettingProvider>();
+        var configuration = program.Services.GetRequiredService<IConfiguration>();
+        var key = "StartupTests:" + Guid.NewGuid().ToString("N");
+
+        await provider.SetValueAsync(key, 42, "a test setting");
+        await provider.ReLoadAsync();
+
+        Assert.Equal(42, provider.GetValue<int>(key));
+        Assert.Equal("42", provider.GetString(key, forceRefresh: true));
+        Assert.Equal("42", configuration[key]);
     }
 }

@@ -424,10 +424,10 @@ public abstract class EntityBaseController<TKey, TEntity, TCommonEntity, TPostMo
     {
         try
         {
-            _ = Provider.GetService<IRawSqlService>();
+            var sqlService = Provider.GetService<IRawSqlService>();
 
             var tableName = Provider.GetService<BaseDbContext>()!.GetTableName(typeof(TEntity));
-            var result = Ok();
+            var result = Ok(await sqlService!.AggregateAsync(aggregationFunction, targetModelField, tableName));
             return result;
         }
         catch (Exception ex)

@@ -85,7 +85,7 @@ namespace FenlaLin.Api.Controllers
                 cp.EarlyFinishDuration = cp.EarlyStartDuration;
                 return;
             }
-            var td = cp.Duration / serviceHours;
+            var td = TimeSpan.FromDays(cp.Duration.TotalHours / serviceHours);
             cp.EarlyFinishDuration = (cp.EarlyStartDuration + td);
         }
 
@@ -323,7 +323,7 @@ namespace FenlaLin.Api.Controllers
                     ParentEntityId = k => ((ItineraryActivityCommonDto)k).ParentActivityId,
                     EntityId = k => ((ItineraryActivityCommonDto)k).ActivityId!.Value,
                     CorrelationId = k => correlationId,
-                    GetItems = (items, k) => ((ItineraryActivityCommonDto)k).Itinerary.ItineraryActivities.ToList<IKey>(),
+                    GetItems = (items, k) => ((RoutingSlipDetailCommonDto)k).Itinerary.ItineraryActivities.ToList<IKey>(),
                     TimeDuration = k => ((ItineraryActivityCommonDto)k).Activity,
                     NodeType = NodeType.Activity,
                     SetNode = k =>
@@ -406,7 +406,7 @@ namespace FenlaLin.Api.Controllers
             var client = Http.CreateClient("statem");
 
             #region Routing Slip Detail
-            var dUrl = $"RoutingSlipDetail?$filter=Deleted ne true and ParentItineraryId eq {itineraryId} or ItineraryId eq {itineraryId} &$expand=Itinerary($expand=ItineraryActivities($expand=Activity))";
+            var dUrl = $"RoutingSlipDetail?$filter=Deleted ne true and ParentItineraryId eq {itineraryId} or ItineraryId eq {itineraryId} &$expand=Itinerary($expand=ItineraryActivities($expand=Activity), Activity)";
             var rsd = await client.GetFromJsonAsync<List<RoutingSlipDetailCommonDto>>(dUrl);
 
             _ = rsd.Select(s => new Node(s)).ToList();
@@ -422,7 +422,7 @@ namespace FenlaLin.Api.Controllers
                 NodeType = NodeType.Itinerary,
                 SetNode = k =>
                 {
-                    var dto = (ItineraryActivityCommonDto)k;
+                    var dto = ((RoutingSlipDetailCommonDto)k).Itinerary;
                     var node = new Node
                     {
                         Id = NewId.NextGuid(),
@@ -546,7 +546,7 @@ namespace FenlaLin.Api.Controllers
             #region RoutingSlipDetail Node
             criticalPathFinder.CalculateDuration = (k) =>
             {
-                k.EarlyFinishDuration = TimeSpan.FromDays(k.Duration.TotalHours / serviceHours);
+                k.EarlyFinishDuration = k.EarlyStartDuration + TimeSpan.FromDays(k.Duration.TotalHours / serviceHours);
             };
             var ev = await GetItinerary(client, itineraryId);
 
@@ -584,7 +584,7 @@ namespace FenlaLin.Api.Controllers
             if (model.ParentCorrelationId != null)
             {
                 var uc = Provider.GetService<IRequestClient<IInitializeChildState>>() ?? throw new Exception("IRequestClient is failed to resolve");
-                await uc.GetResponse<RequestStatus>(new { model.ParentCorrelationId, model.CorrelationId, model.State, IsCompleted = false });
+                await uc.GetResponse<RequestStatus>(new { model.ParentCorrelationId, model.CorrelationId, State = (int)model.State, IsCompleted = false });
             }
             return Ok();
         }

@@ -412,10 +412,10 @@ namespace FenlaLin.Api.Services
             var contractKey = value.ToString().ConvertToInt();
             var cMeta = this[contractKey];
             var properties = cMeta.Contract.GetAllInterfaceProperties()!;
-            // This sets ContractProperties on the shared static metadata entry each time it runs,
-            // and it keeps "Id". ProcessContractData only fills the list when it is null, so if
-            // this method ran first, the later copy includes Id.
-            cMeta.ContractProperties = properties.Select(s => s.Name).ToArray();
+            // This sets ContractProperties on the shared static metadata entry each time it runs;
+            // like ProcessContractData, it leaves out "Id" so that copying a contract onto a
+            // stored entity never overwrites the entity's key.
+            cMeta.ContractProperties = properties.Where(f => f.Name != "Id").Select(s => s.Name).ToArray();
             // 使用反射獲取屬性並設置值
             foreach (var property in properties)
             {
@@ -452,10 +452,8 @@ namespace FenlaLin.Api.Services
                 // The runtime type is used, so a derived message is published under its own type.
                 // If no matching overload was found, PublishMethod is null and this line throws.
                 var publishGenericMethod = PublishMethod!.MakeGenericMethod(messageType);
-                // Invoke returns the Task from Publish, and that Task is neither awaited nor
-                // observed. The scope is disposed in the finally block while the publish may still
-                // be running, and a failure in the publish does not reach this caller.
-                publishGenericMethod.Invoke(publishEndpoint, [message, CancellationToken.None]);
+                // Invoke returns the Task from Publish, awaited before the scope is disposed.
+                await (Task)publishGenericMethod.Invoke(publishEndpoint, [message, CancellationToken.None])!;
             }
             finally
             {

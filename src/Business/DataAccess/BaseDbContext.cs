@@ -34,6 +34,7 @@ public class BaseDbContext : DbContext, IDbSyncContext
     public DbSet<ObjectData> ObjectData { get; set; }
     public DbSet<ConsentCommon> Consents { get; set; }
     public DbSet<ActionCommon> Actions { get; set; }
+    public DbSet<FenlaLin.Domain.Entities.JobManagement.JobCommon> Jobs { get; set; }
     public DbSet<AiPrompt> AiPrompts { get; set; }
     public DbSet<PromptRow> PromptRows { get; set; }
 

@@ -330,9 +330,8 @@ namespace FenlaLin.Business.DataAccess
         }
 
         /// <summary>
-        /// Builds p =&gt; p.CompanyId == value at runtime so EF can translate it to SQL.
-        /// Expression.Equal throws if the property type differs from the constant's type, for
-        /// example a nullable Guid compared with a Guid.
+        /// Builds p =&gt; p.CompanyId == value at runtime so EF can translate it to SQL; the constant
+        /// takes the property's type, so a nullable Guid property compares with a Guid value.
         /// </summary>
         private static Expression<Func<T, bool>> MakeCurrentUserCompanyFilter(string propertyName, object value)
         {
@@ -340,7 +339,7 @@ namespace FenlaLin.Business.DataAccess
             var property = type.GetProperty(propertyName);
             var parameter = Expression.Parameter(type, "p");
             var propertyAccess = Expression.MakeMemberAccess(parameter, property);
-            var equalsExpression = Expression.Constant(value);
+            var equalsExpression = Expression.Constant(value, property.PropertyType);
             var lambda = Expression.Lambda<Func<T, bool>>(
                 Expression.Equal(propertyAccess, equalsExpression), parameter);
 

@@ -214,10 +214,11 @@ public class EfRepository : IRepository
         List<Guid> idsToSync = new(list.GetCountIfEnumerable() ?? 10);
         Type entityType = null;
         bool isFirst = true;
-        // Items that are not BaseEntity are skipped both here and in the merge loop below.
+        // Items that are not Guid-keyed entities (BaseEntity<Guid>, which every BaseEntity and MainBaseEntity is) are
+        // skipped both here and in the merge loop below.
         foreach (var entity in list)
         {
-            if (entity is BaseEntity be)
+            if (entity is BaseEntity<Guid> be)
             {
                 idsToSync.Add(be.Id);
                 // The entity type used for the query is taken from the first BaseEntity only, so
@@ -245,11 +246,11 @@ public class EfRepository : IRepository
         if (queriedEntities == null) { return 0; }
         // Existing records keyed by Id so each incoming record is matched once; a repeated Id in
         // the query result would make ToDictionary throw.
-        var existingEntityMap = ((IEnumerable<BaseEntity>)queriedEntities).ToDictionary(e => e.Id);
+        var existingEntityMap = ((IEnumerable<BaseEntity<Guid>>)queriedEntities).ToDictionary(e => e.Id);
 
         foreach (var entity in list)
         {
-            if (entity is BaseEntity newEntity)
+            if (entity is BaseEntity<Guid> newEntity)
             {
                 if (existingEntityMap.TryGetValue(newEntity.Id, out var exist))
                 {
@@ -291,7 +292,7 @@ public class EfRepository : IRepository
             var val = FindBy(predicate, true);
             if (val != null)
             {
-                if (val is BaseEntity be)
+                if (val is BaseEntity<Guid> be)
                 {
                     // The flags are set before the entry is marked Deleted.
                     be.IsBin = true;

@@ -5,13 +5,20 @@ using System.Text.RegularExpressions;
 using Dapper;
 using Microsoft.Extensions.Configuration;
 using Npgsql;
+using NpgsqlTypes;
 using FenlaLin.Business.Services.Interfaces;
+using FenlaLin.Common.Extensions;
 
 namespace FenlaLin.Business.Services;
 
 public class PostgresRawSqlService : IRawSqlService
 {
     private readonly string _connectionString;
+
+    static PostgresRawSqlService()
+    {
+        SqlMapper.AddTypeHandler(new JsonDictionaryTypeHandler());
+    }
 
     public PostgresRawSqlService(IConfiguration configuration)
     {
@@ -475,4 +482,19 @@ public class PostgresRawSqlService : IRawSqlService
     }
 
     #endregion
+}
+
+/// <summary>
+/// Dapper handler for jsonb columns held as Dictionary&lt;string, object&gt; (e.g. "Actions"."ExtendedData"), which
+/// Dapper cannot convert from the column's text by itself.
+/// </summary>
+public class JsonDictionaryTypeHandler : SqlMapper.TypeHandler<Dictionary<string, object>>
+{
+    public override void SetValue(IDbDataParameter parameter, Dictionary<string, object> value)
+    {
+        parameter.Value = value.Serialize();
+        ((NpgsqlParameter)parameter).NpgsqlDbType = NpgsqlDbType.Jsonb;
+    }
+
+    public override Dictionary<string, object> Parse(object value) => value.ToString().Deserialize<Dictionary<string, object>>();
 }

@@ -292,7 +292,7 @@ public class CustomStateMachine : StateMachineBase<CustomState>
             // leaves it in place.
             if (code == StateCode.FinalState)
             {
-                ctx.SetCompleted();
+                await ctx.SetCompleted();
             }
             else if (code == StateCode.Completed)
             {

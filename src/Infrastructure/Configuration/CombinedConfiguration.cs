@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Primitives;
+using FenlaLin.Domain.Entities.Common.Interfaces;
 using FenlaLin.Domain.Interfaces;
 
 namespace FenlaLin.Infrastructure.Configuration;
@@ -282,13 +283,13 @@ public sealed class CombinedConfiguration : IConfiguration
                 if (row == null) continue;
                 var t = row.GetType();
                 // Rows are read by reflection, so any row type with Key or Name plus Value works;
-                // rows lacking either are skipped.
+                // rows lacking either are skipped. A Value that is an IAppSetting gives its own Value.
                 var keyProp = t.GetProperty("Key") ?? t.GetProperty("Name");
                 var valProp = t.GetProperty("Value");
                 if (keyProp == null || valProp == null) continue;
 
                 var k = keyProp.GetValue(row)?.ToString();
-                var v = valProp.GetValue(row)?.ToString();
+                var v = valProp.GetValue(row) is IAppSetting setting ? setting.Value : valProp.GetValue(row)?.ToString();
                 // Rows with a null key are dropped, while a null value is kept as null.
                 if (k != null) yield return (k, v!);
             }

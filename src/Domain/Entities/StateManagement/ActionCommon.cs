@@ -25,7 +25,7 @@ namespace FenlaLin.Domain.Entities.StateManagement
     /// but no ModelCode or date range and no user audit ids, and it adds ForceRefresh. Entity and
     /// transfer classes inherit it, so additions here reach all of them.
     /// </summary>
-    public abstract class ActionCommonBase: MainSubCategoryBaseEntity, IAction
+    public abstract class ActionCommonBase: MainSubCategoryBaseEntity, IAction, IMassTransitRoute
     {
         /// <summary>
         /// This number identifies this entity kind through the base class override. It must stay

@@ -31,7 +31,7 @@ public class ProjectInformation
     /// </summary>
     public string Name { get => _name; set { _name = value; _hashCode = CalculateHashCode(_name); } }
 
-    public List<string> Entities = new List<string>();
+    public List<string> Entities { get; set; } = new List<string>();
 
     public override int GetHashCode() => _hashCode;
 

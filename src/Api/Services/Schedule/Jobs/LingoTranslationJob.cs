@@ -113,7 +113,8 @@ namespace FenlaLin.Api.Services.Schedule.Jobs {
                     var r = await this._requestClient.GetResponse<FenlaLin.Component.Models.BucketManager.LingoTranslationConsumerResponse>(model);
                     if (r.Message.IsSuccessfullyCompleted)
                         lingoKey = r.Message.LingoKey;
-                }
+                } else
+                    lingoKey = data.LingoKey;
             } else
                 lingoKey = data.LingoKey;
             isDone = true;
