@@ -9,7 +9,7 @@ namespace FenlaLin.Tests;
 public class StartupTests(ProgramFixture program)
 {
     [Fact]
-    public async Task Program_starts_and_answers_health_and_odata_metadata()
+    public async Task Program_starts_and_answers_health_odata_metadata_and_its_listings()
     {
         var client = program.CreateClient();
 
@@ -20,6 +20,9 @@ public class StartupTests(ProgramFixture program)
         var metadata = await client.GetAsync("/api/$metadata");
         Assert.Equal(HttpStatusCode.OK, metadata.StatusCode);
         Assert.Contains("TrajectoryPoint", await metadata.Content.ReadAsStringAsync());
+
+        Assert.Contains("<li>ObjectData</li>", await client.GetStringAsync("/endpoints"));
+        Assert.Contains("<li>StoreConsumer</li>", await client.GetStringAsync("/handlers"));
     }
 
     [Fact]

@@ -219,5 +219,6 @@ public class Startup
         app.UseEndpoints(endpoints => endpoints.MapControllers());
         app.UseCommonHealthChecks();
         app.UseApiEndpointListing<Startup>();
+        app.UseIEHandlerListing<Startup, IConsumer>();
     }
 }
