@@ -104,7 +104,7 @@ public class Startup
         });
         services.AddHttpContextAccessor();
         services.AddHttpClient();
-        services.AddHttpClient("statem", client => client.BaseAddress = new Uri(Configuration["ApiURLs:StateManagement"] ?? "http://127.0.0.1:5081/"));
+        services.AddHttpClient("statem", client => client.BaseAddress = new Uri(Configuration["ApiURLs:StateManagement"]));
 
         // AutoMapper
         services.AddAutoMapper(config =>
