@@ -158,7 +158,7 @@ public class AppGuardAndSyncTests(ProgramFixture program)
     {
         var (key, deleted) = await SeedSyncInformationAsync(program.Services, MigrationType.Export, 0);
         var client = program.CreateClient();
-        var request = new SyncRequestModel { EntityConsentKey = key, FetchDeleteRecords = true, LastDeleteTransactionTime = Utc(2025, 1, 1) };
+        var request = new SyncRequestModel { EntityConsentKey = key, FetchDeleteRecords = true, LastDeleteTransactionTime = Utc(2025, 1, 1), Take = 100 };
 
         var since = await SyncAsync(client, request);
         Assert.True(since.HasDeletedRecords);

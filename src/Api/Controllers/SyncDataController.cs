@@ -134,7 +134,7 @@ public class SyncDataController(
 					}
 				}
 				Expression<Func<SyncDeleteInformation, bool>> predicate = IFilterBuilder.GetPredicate<SyncDeleteInformation>(filterColumns);
-				var records = _dbContext.SyncDeleteInformation!.Where(predicate).ToList();
+				var records = _dbContext.SyncDeleteInformation!.Where(predicate).Skip(model.Skip).Take(model.Take).ToList();
 				if (records == null || records.Count == 0)
 				{
 					syncModel.ServerLastDeleteTransactionTime = syncInformationDetail.LastDeleteTransactionTime;
