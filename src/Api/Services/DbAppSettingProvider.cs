@@ -122,14 +122,13 @@ public class DbAppSettingProvider : IAppSettingProvider, IAppSettingsChangeNotif
     public IAppSetting CreateSetting<T>(string key, T value, string? descriptions = null)
     {
         var type = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+        var isText = type == typeof(string) || type.IsPrimitive || type.IsEnum || type == typeof(decimal) || type == typeof(Guid) || type == typeof(DateTime);
         var text = value is null ? null
-            : type == typeof(string) || type.IsPrimitive || type.IsEnum || type == typeof(decimal) || type == typeof(Guid) || type == typeof(DateTime)
-                ? Convert.ToString(value, CultureInfo.InvariantCulture)
-                : JsonConvert.SerializeObject(value);
+            : isText ? Convert.ToString(value, CultureInfo.InvariantCulture) : JsonConvert.SerializeObject(value);
         var typeName = type == typeof(string) ? "String"
             : type == typeof(int) || type == typeof(long) ? "Int"
             : type == typeof(bool) ? "Boolean"
-            : type.IsPrimitive || type.IsEnum || type == typeof(decimal) || type == typeof(Guid) || type == typeof(DateTime) ? type.Name
+            : isText ? type.Name
             : "Json";
         return new AppSetting { Key = key, Value = text, Descriptions = descriptions, Type = typeName };
     }

@@ -1,5 +1,3 @@
-using System.Text;
-using AutoMapper;
 using MassTransit;
 using Quartz;
 using Microsoft.AspNetCore.Authentication.JwtBearer;
@@ -28,10 +26,8 @@ using FenlaLin.Component.Mapping;
 using FenlaLin.Component.Models.StateMachine;
 using FenlaLin.Component.Services;
 using FenlaLin.Component.StateMachines;
-using FenlaLin.Domain.Entities.BucketManager;
 using FenlaLin.Domain.Models.ModelCollection;
 using FenlaLin.Domain.Contracts;
-using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models;
 using FenlaLin.Domain.Models.Google;
 using FenlaLin.Domain.Services.Clients;
