@@ -1,6 +1,6 @@
 // Stand-in for the platform's sign-in service (not part of this repository): a plain token issuer for runs and tests.
-// It reads JWT_API_KEY, JWT_ISSUER and JWT_AUDIENCE from its settings (the program's appsettings.json when started from
-// the repository root, or the command line / environment; give it its own --urls) and answers one endpoint:
+// It reads JWT_API_KEY, JWT_ISSUER and JWT_AUDIENCE from its settings (the program's appsettings.json, as `dotnet run`
+// starts it in the repository root; the command line / environment win; give it its own --urls) and answers one endpoint:
 //   POST /token   { "sub": "...", "emp_id": "...", "CompanyId": "...", "Permissions": [ ... ] }
 //                 -> the signed JWT (HS256) as plain text, carrying the posted claims as strings (a JSON value such
 //                    as Permissions as its JSON text, which the program parses).
