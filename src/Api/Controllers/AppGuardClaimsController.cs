@@ -38,6 +38,7 @@ public class AppGuardClaimsController : BaseController
 
 
     [HttpPost]
+    [Authorize]
     public async Task<ActionResult> PostAsync(AppGuardClaimModel appGuard)
     {
         try
@@ -75,11 +76,13 @@ public class AppGuardClaimsController : BaseController
     /// <param name="appGuard"></param>
     /// <returns></returns>
     [HttpPut]
+    [Authorize]
     public async Task<ActionResult> PutAsync(AppGuardClaimModel appGuard)
         => await PatchAsync(appGuard);
 
 
     [HttpPatch]
+    [Authorize]
     public async Task<ActionResult> PatchAsync(AppGuardClaimModel appGuard)
     {
         try
