@@ -47,10 +47,12 @@ public class AppGuardsController : BaseController
     /// </summary>
     /// <param name="appGuard"></param>
     /// <returns></returns>
+    [Authorize]
     [HttpPut]
     public async Task<ActionResult> PutAsync(AppGuardModel appGuard)
         => await PatchAsync(appGuard);
 
+    [Authorize]
     [HttpPost]
     public async Task<ActionResult> TestConsumer()
     {
@@ -61,6 +63,7 @@ public class AppGuardsController : BaseController
         return Ok();
     }
 
+    [Authorize]
     [HttpPatch]
     public async Task<ActionResult> PatchAsync(AppGuardModel appGuard)
     {
