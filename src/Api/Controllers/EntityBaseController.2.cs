@@ -433,7 +433,7 @@ public abstract class EntityBaseController<TKey, TEntity, TCommonEntity, TPostMo
         catch (Exception ex)
         {
             Logger.LogError(ex, ex.Message);
-            return BadRequest(ex.ToException());
+            return BadRequest(ex.Message);
         }
     }
     /// <summary>

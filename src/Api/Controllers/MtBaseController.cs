@@ -168,6 +168,10 @@ namespace FenlaLin.Api.Controllers
             {
                 if (!ModelState.IsValid) return BadRequest(SerializedModelState);
 
+                model.DbEntityType = typeof(TEntity).AssemblyQualifiedNameWithNoVersion();
+                model.RoutingKey = RoutingKey;
+                model.Uri = null;
+
                 var response = await RequestClient.GetResponse<IDataBaseSyncStatus>(model, ctx =>
                 {
                     ctx.UseExecute(e =>
@@ -186,7 +190,7 @@ namespace FenlaLin.Api.Controllers
             {
                 Logger.LogError(ex, "Insert operation is failed for entity:TEntity and model: TPutModel");
 
-                return BadRequest(ex);
+                return BadRequest("Operation is failed");
             }
         }
 
@@ -221,7 +225,7 @@ namespace FenlaLin.Api.Controllers
             {
                 Logger.LogError(ex, "Insert operation is failed for entity:TEntity and model: TPutModel");
 
-                return BadRequest(ex);
+                return BadRequest("Operation is failed");
             }
         }
 
@@ -261,7 +265,7 @@ namespace FenlaLin.Api.Controllers
             {
                 Logger.LogError(ex, "Update operation is failed for entity:TEntity and model: TPutModel");
 
-                return BadRequest(ex);
+                return BadRequest("Operation is failed");
             }
         }
 
@@ -301,7 +305,7 @@ namespace FenlaLin.Api.Controllers
             {
                 Logger.LogError(ex, "Patch operation is failed for entity:TEntity and model: TPutModel");
 
-                return BadRequest(ex);
+                return BadRequest("Operation is failed");
             }
         }
 
@@ -339,7 +343,7 @@ namespace FenlaLin.Api.Controllers
             {
                 Logger.LogError(ex, "Delete operation is failed for entity:TEntity and model: TPutModel");
 
-                return BadRequest(ex);
+                return BadRequest("Operation is failed");
             }
         }
 
@@ -398,7 +402,7 @@ namespace FenlaLin.Api.Controllers
             catch (Exception ex)
             {
                 Logger.LogError(ex, "Patch entity operation is failed for entity:TEntity and model: BaseTrackerModel");
-                return BadRequest(ex);
+                return BadRequest("Operation is failed");
             }
         }
         #endregion
