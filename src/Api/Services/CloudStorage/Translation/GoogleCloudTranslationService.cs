@@ -119,8 +119,7 @@ public class GoogleCloudTranslationService : ITranslationService
             Parent = project,
             TargetLanguageCodes = { targetLanguageCodes },
             InputConfigs = { new InputConfig() { GcsSource = new GcsSource() { InputUri = inputPath } } },
-            OutputConfig = new OutputConfig() { GcsDestination = new GcsDestination() { OutputUriPrefix = outputPath } },
-            ParentAsLocationName = new LocationName("zennovik", "global")
+            OutputConfig = new OutputConfig() { GcsDestination = new GcsDestination() { OutputUriPrefix = outputPath } }
         };
         // A source code that is also a target is left out so the service detects the source
         // instead.
