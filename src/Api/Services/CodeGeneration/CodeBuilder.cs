@@ -132,7 +132,7 @@ namespace FenlaLin.Api.Services.CodeGeneration
             }
             else
             {
-                _code.Append(";");
+                _code.Append(string.Empty);
             }
 
             _code.AppendLine();
