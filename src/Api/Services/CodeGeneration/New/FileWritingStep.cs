@@ -98,7 +98,9 @@ public class FileWritingStep : IGenerationStep
                             Directory.CreateDirectory(backupDir);
                         }
                         var backupPath = Path.Combine(backupDir, Path.GetFileName(fullPath) + ".bak");
-                        File.Copy(fullPath, backupPath, true);
+                        if (File.Exists(backupPath))
+                            backupPath = Path.Combine(backupDir, Path.GetFileName(fullPath) + "." + Guid.NewGuid().ToString("N") + ".bak");
+                        File.Copy(fullPath, backupPath, false);
                         Console.WriteLine($"Backed up existing file to: {backupPath}");
                     }
                     await File.WriteAllTextAsync(fullPath, content, cancellationToken);
