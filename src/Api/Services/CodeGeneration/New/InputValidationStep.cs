@@ -50,7 +50,7 @@ public class InputValidationStep : IGenerationStep
                     // Basic type check
                     if (varDef.Type == "string" && value is not string)
                     {
-                        errors.Add($"Variable '{varName}' for template '{template.Name}' expects type string but received {value.GetType().Name}.");
+                        errors.Add($"Variable '{varName}' for template '{template.Name}' expects type string but received {value?.GetType().Name ?? "null"}.");
                     }
                 }
             }
