@@ -359,7 +359,7 @@ public class {{ model.name }}Dto
     /// <summary>
     /// Gets or sets the {{ property.name }}
     /// </summary>
-    public {{ property.data_type }}{{~ if property.is_nullable ~}}?{{~ end ~}} {{ property.name }} { get; set; }
+    public {{ property.data_type }}{{~ if property.is_nullable ~}}?{{~ end }} {{ property.name }} { get; set; }
 {{~ end ~}}
 }
 ",
@@ -433,7 +433,7 @@ public class {{ model.name }}Model
     /// <summary>
     /// Gets or sets the {{ property.name }}
     /// </summary>
-    public {{ property.data_type }}{{~ if property.is_nullable ~}}?{{~ end ~}} {{ property.name }} { get; set; }
+    public {{ property.data_type }}{{~ if property.is_nullable ~}}?{{~ end }} {{ property.name }} { get; set; }
 {{~ end ~}}
 }
 ",
@@ -505,7 +505,7 @@ public interface I{{ model.entity_name }}Repository : IBaseRepository<{{ model.e
     /// <summary>
     /// {{ method.description }}
     /// </summary>
-    Task<{{ method.return_type }}> {{ method.name }}({{~ for param in method.parameters ~}}{{ param.type }} {{ param.name }}{{~ unless for.last ~}}, {{~ end ~}}{{~ end ~}}CancellationToken cancellationToken = default);
+    Task<{{ method.return_type }}> {{ method.name }}({{~ for param in method.parameters ~}}{{ param.type }} {{ param.name }}{{ ', ' }}{{~ end ~}}CancellationToken cancellationToken = default);
     
 {{~ end ~}}
 }",
