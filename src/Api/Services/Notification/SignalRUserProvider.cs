@@ -41,7 +41,12 @@ namespace FenlaLin.Api.Services.Notification
         {
             if (_userStore.TryGetValue(userId, out var connections))
             {
-                connections.Add(connectionId);
+                lock (connections)
+                {
+                    connections.Add(connectionId);
+                    // A set emptied and dropped by RemoveByConnection meanwhile is stored again.
+                    _userStore.TryAdd(userId, connections);
+                }
             }
             else
             {
@@ -59,7 +64,13 @@ namespace FenlaLin.Api.Services.Notification
         public string GetUserId(string connectionId)
         {
             // Scans every user's set, so the cost grows with the total number of connections.
-            var match = _userStore.FirstOrDefault(f => f.Value.Any(a => a == connectionId));
+            var match = _userStore.FirstOrDefault(f =>
+            {
+                lock (f.Value)
+                {
+                    return f.Value.Contains(connectionId);
+                }
+            });
 
             return match.Key;
         }
@@ -76,7 +87,10 @@ namespace FenlaLin.Api.Services.Notification
                 return false;
             }
 
-            connections.Remove(connectionId);
+            lock (connections)
+            {
+                connections.Remove(connectionId);
+            }
             return true;
         }
 
@@ -89,9 +103,19 @@ namespace FenlaLin.Api.Services.Notification
                 return default;
             }
 
-            // Removes the whole user entry, including the user's other connections, not just this
-            // one.
-            RemoveUser(userId);
+            // Removes only this connection; the user's other connections stay registered, and the
+            // entry goes with the last one.
+            if (_userStore.TryGetValue(userId, out var connections))
+            {
+                lock (connections)
+                {
+                    connections.Remove(connectionId);
+                    if (connections.Count == 0)
+                    {
+                        _userStore.TryRemove(new KeyValuePair<string, HashSet<string>>(userId, connections));
+                    }
+                }
+            }
 
             return userId;
         }
@@ -101,7 +125,15 @@ namespace FenlaLin.Api.Services.Notification
             // Returns null when the user is unknown.
             _ = _userStore.TryGetValue(userId, out var connections);
 
-            return connections;
+            if (connections == null)
+            {
+                return null;
+            }
+
+            lock (connections)
+            {
+                return new HashSet<string>(connections);
+            }
         }
     }
 }
