@@ -108,7 +108,7 @@ namespace FenlaLin.Api.Services.Schedule.Jobs {
                     // Add relation to record
                     model.LingoTranslationConsents.Add(new LingoTranslationConsent() {
                         EntityConsentKey = obj.EntityKey,
-                        LingoTranslationId = obj.Id
+                        LingoTranslationId = model.Id
                     });
                     var r = await this._requestClient.GetResponse<FenlaLin.Component.Models.BucketManager.LingoTranslationConsumerResponse>(model);
                     if (r.Message.IsSuccessfullyCompleted)
