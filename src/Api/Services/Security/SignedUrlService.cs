@@ -47,7 +47,7 @@ public class SignedUrlService : ISignedUrlService
         var computedSignature = GenerateSignature(decodedMessage);
 
         // Validate signature
-        if (expectedSignature != computedSignature)
+        if (!CryptographicOperations.FixedTimeEquals(Encoding.UTF8.GetBytes(expectedSignature), Encoding.UTF8.GetBytes(computedSignature)))
         {
             return false;
         }
