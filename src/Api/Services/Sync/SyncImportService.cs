@@ -115,6 +115,7 @@ public class SyncImportService : ISyncImportService
 
                 string baseUrl = syncInfo.ApiEndpoint.ToCompleteApiEndpoint(syncInfo.DevelopmentPort, syncInfo.ProjectName);
                 request.FilterColumns = filter;
+                DateTime? pendingTransactionTime = null;
 
                 // Each pass fetches one page. Changed records come first, and a short or empty
                 // page switches to deleted records. A short or empty delete page, or any failed
@@ -138,6 +139,12 @@ public class SyncImportService : ISyncImportService
                             // anything.
                             if (!result.HasUpdatedRecords || result.TotalUpdatedRecords == 0)
                             {
+                                if (pendingTransactionTime != null)
+                                {
+                                    syncDetail.LastTransactionTime = pendingTransactionTime.Value;
+                                    syncDetail.UpdateLastTransactionTime = false;
+                                }
+
                                 request.Skip = 0;
                                 request.FetchDeleteRecords = true;
                                 continue;
@@ -145,12 +152,11 @@ public class SyncImportService : ISyncImportService
 
                             object? data = await result.Records.EntityData.DeserializeAsync(listType2);
 
-                            // Sync times advance in memory per page and are written only by the
-                            // save after the loop.
+                            // The change time is held until the last changed page arrives, and sync
+                            // times are written only by the save after the loop.
                             if (result.ServerLastTransactionTime != null)
                             {
-                                syncDetail.LastTransactionTime = result.ServerLastTransactionTime.Value;
-                                syncDetail.UpdateLastTransactionTime = false;
+                                pendingTransactionTime = result.ServerLastTransactionTime.Value;
                             }
 
                             if (result.ServerVersion != null)
@@ -166,6 +172,12 @@ public class SyncImportService : ISyncImportService
 
                             if (result.TotalUpdatedRecords < 100)
                             {
+                                if (pendingTransactionTime != null)
+                                {
+                                    syncDetail.LastTransactionTime = pendingTransactionTime.Value;
+                                    syncDetail.UpdateLastTransactionTime = false;
+                                }
+
                                 request.Skip = 0;
                                 request.FetchDeleteRecords = true;
                             }
@@ -186,7 +198,9 @@ public class SyncImportService : ISyncImportService
 
                             var deleteRecords = await result.DeleteRecords.EntityData.DeserializeAsync<string[]>();
 
-                            if (result.ServerLastDeleteTransactionTime != null)
+                            // The delete time is taken only from the last delete page, so a later
+                            // page that fails leaves it where it was.
+                            if (result.ServerLastDeleteTransactionTime != null && result.TotalDeletedRecords < 100)
                             {
                                 syncDetail.LastDeleteTransactionTime = result.ServerLastDeleteTransactionTime.Value;
                                 syncDetail.UpdateLastDeleteTransactionTime = false;
@@ -212,8 +226,8 @@ public class SyncImportService : ISyncImportService
                     }
                     else
                     {
-                        // A failed response ends this entry quietly. Progress from earlier pages
-                        // is still saved below.
+                        // A failed response ends this entry quietly. Records from earlier pages
+                        // stay imported, but a sync time not yet taken from a last page stays as it was.
                         break;
                     }
                 }
