@@ -363,7 +363,7 @@ namespace FenlaLin.Business.DataAccess
                 Entities.AddAsync(entity);
 
             }
-            else if (operationType is DBOperationType.Update)
+            else if (operationType is DBOperationType.Update || operationType is DBOperationType.Patch)
             {
                 Entities.Update(entity);
             }
