@@ -146,6 +146,7 @@ public class EfRepository : IRepository
 
         // Apply where clause
         object filteredQuery = null;
+        var resultType = entityType;
         // Without a predicate the whole set is used.
         if (predicate != null)
             filteredQuery = whereMethodInfo.Invoke(null, new[] { queryable, predicate });
@@ -158,12 +159,13 @@ public class EfRepository : IRepository
 
             filteredQuery = _select.MakeGenericMethod(entityType, getById.ReturnType)
             .Invoke(null, new[] { filteredQuery, selectExpression }); // note order of objects
+            resultType = getById.ReturnType;
         }
         // Apply sorting
         if (!string.IsNullOrEmpty(orderBy))
         {
-            var parameter = Expression.Parameter(entityType, "x");
-            // orderBy must name a property on the entity type; Expression.Property throws
+            var parameter = Expression.Parameter(resultType, "x");
+            // orderBy must name a property on the queried type; Expression.Property throws
             // otherwise.
             var property = Expression.Property(parameter, orderBy);
             var lambda = Expression.Lambda(property, parameter);
@@ -171,14 +173,14 @@ public class EfRepository : IRepository
             var orderByMethod = typeof(Queryable).GetMethods()
                 .First(m => m.Name == (isDescending ? "OrderByDescending" : "OrderBy") && m.GetParameters().Length == 2);
 
-            filteredQuery = orderByMethod.MakeGenericMethod(entityType, property.Type)
+            filteredQuery = orderByMethod.MakeGenericMethod(resultType, property.Type)
                 .Invoke(null, new[] { filteredQuery, lambda });
         }
 
         // Apply skip
         if (skip.HasValue)
         {
-            filteredQuery = typeof(Queryable).GetMethod("Skip").MakeGenericMethod(entityType)
+            filteredQuery = typeof(Queryable).GetMethod("Skip").MakeGenericMethod(resultType)
                 .Invoke(null, new object[] { filteredQuery, skip.Value });
         }
 
@@ -187,11 +189,11 @@ public class EfRepository : IRepository
         {
             var takeMethod = typeof(Queryable).GetMethods()
                 .First(m => m.Name == "Take" && m.GetParameters().Length == 2);
-            filteredQuery = takeMethod.MakeGenericMethod(entityType).Invoke(null, new[] { filteredQuery, take.Value });
+            filteredQuery = takeMethod.MakeGenericMethod(resultType).Invoke(null, new[] { filteredQuery, take.Value });
         }
 
         // To list
-        var listExecutor = typeof(Enumerable).GetMethod("ToList").MakeGenericMethod(entityType);
+        var listExecutor = typeof(Enumerable).GetMethod("ToList").MakeGenericMethod(resultType);
         return listExecutor.Invoke(null, new[] { filteredQuery });
     }
 
@@ -230,6 +232,7 @@ public class EfRepository : IRepository
                 }
             }
         }
+        if (entityType == null) { return 0; }
         // All ids go into one serialized In filter, so the stored records are loaded in a single
         // query instead of one per id.
         columns.Add(new FilterColumn
