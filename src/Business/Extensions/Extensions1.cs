@@ -37,7 +37,7 @@ namespace FenlaLin.Business.Extensions
                 OperationType = operationType,
                 DbEntityType = entityType.AssemblyQualifiedNameWithNoVersion(),
                 Entity = await entity.SerializeAsync(ReferenceLoopHandling.Ignore, true),
-                IsEntityList = true,
+                IsEntityList = entity.IsList() || entity.IsGenericIEnumerableType(),
                 ObjectType = entity.GetType().AssemblyQualifiedNameWithNoVersion()
             };
         }
