@@ -36,15 +36,21 @@ namespace FenlaLin.Business.Mapping
         }
 
         /// <summary>
-        /// Returns the live set, not a copy, and reads without the outer lock; a missing key gives
+        /// Returns a copy of the set, read under the locks; a missing key gives
         /// an empty sequence.
         /// </summary>
         public IEnumerable<string> GetConnections(T key)
         {
-            HashSet<string> connections;
-            if (_connections.TryGetValue(key, out connections))
+            lock (_connections)
             {
-                return connections;
+                HashSet<string> connections;
+                if (_connections.TryGetValue(key, out connections))
+                {
+                    lock (connections)
+                    {
+                        return new List<string>(connections);
+                    }
+                }
             }
 
             return Enumerable.Empty<string>();
