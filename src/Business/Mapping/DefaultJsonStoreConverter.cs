@@ -49,9 +49,9 @@ namespace FenlaLin.Business.Mapping
                     // no key keep their defaults.
                     if (jsonObject.TryGetValue(property.Name, out var value))
                     {
-                        // Convert.ChangeType needs IConvertible, so nested objects, enums or
-                        // nullable targets fail and are wrapped below.
-                        property.SetValue(entity, Convert.ChangeType(value, property.PropertyType));
+                        // Convert.ChangeType needs IConvertible, so nested objects fail and are
+                        // wrapped below.
+                        property.SetValue(entity, ConvertValue(value, property.PropertyType));
                     }
                 }
 
@@ -102,7 +102,7 @@ namespace FenlaLin.Business.Mapping
                 {
                     if (jsonObject.TryGetValue(property.Name, out var value))
                     {
-                        property.SetValue(entity, Convert.ChangeType(value, property.PropertyType));
+                        property.SetValue(entity, ConvertValue(value, property.PropertyType));
                     }
                 }
 
@@ -112,6 +112,23 @@ namespace FenlaLin.Business.Mapping
             {
                 throw new InvalidOperationException("Error deserializing or mapping JSON", ex);
             }
+        }
+
+        private static object ConvertValue(object value, Type targetType)
+        {
+            var underlying = Nullable.GetUnderlyingType(targetType);
+            if (value == null)
+            {
+                return targetType.IsValueType && underlying == null ? Activator.CreateInstance(targetType) : null;
+            }
+
+            var type = underlying ?? targetType;
+            if (type.IsEnum)
+            {
+                return value is string s ? Enum.Parse(type, s, true) : Enum.ToObject(type, value);
+            }
+
+            return Convert.ChangeType(value, type);
         }
     }
 }
