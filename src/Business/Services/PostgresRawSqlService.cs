@@ -244,9 +244,9 @@ public class PostgresRawSqlService : IRawSqlService
     /// </summary>
     public async Task<T> AggregateAsync<T>(string functionName, Expression<Func<T, object>> propertySelector, string tableName, object filter = null)
     {
-        // Only a plain member access such as x => x.Amount is accepted; a selector whose body is a
-        // conversion or a method call fails this cast with InvalidCastException.
-        string propertyName = ((MemberExpression)propertySelector.Body).Member.Name;
+        // Only a member access such as x => x.Amount is accepted, with any boxing conversion
+        // unwrapped; a selector whose body is a method call fails this cast with InvalidCastException.
+        string propertyName = ((MemberExpression)(propertySelector.Body is UnaryExpression unary ? unary.Operand : propertySelector.Body)).Member.Name;
         return await AggregateAsync<T>(functionName, propertyName, tableName, filter);
     }
 
