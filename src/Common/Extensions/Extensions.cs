@@ -120,7 +120,7 @@ public static class ObjectExtensions {
                     // If the converter accepts the runtime type, the value is passed as is.
                     // Otherwise it goes through ToString, so the int 5 can fill a string property
                     // as "5", and the string "5" can fill an int.
-                    destVal = converter.ConvertFrom(converter.CanConvertFrom(destVal.GetType()) ? destVal : destVal.ToString()!);
+                    destVal = sourceProperty.PropertyType.IsInstanceOfType(destVal) ? destVal : converter.ConvertFrom(converter.CanConvertFrom(destVal.GetType()) ? destVal : destVal.ToString()!);
                     // The converter reads a date as local time; timestamptz columns take UTC only.
                     if (destVal is DateTime dateTime)
                         destVal = dateTime.ToUniversalTime();
