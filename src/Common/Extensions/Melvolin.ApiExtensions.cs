@@ -362,7 +362,7 @@ namespace FenlaLin.Common.Extensions
             number = number.Trim();
             if (!number.StartsWith("+44") && !number.StartsWith("0044"))
             {
-                number = "+44" + number;
+                number = "+44" + (number.StartsWith("0") ? number.Substring(1) : number);
             }
 
             return number.Replace("(0", "").Replace(")", "").Replace(" ", "").Replace("-", "");
