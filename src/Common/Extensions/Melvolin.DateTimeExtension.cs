@@ -20,7 +20,7 @@ namespace FenlaLin.Common.Extensions
 
         public static string ToFiscalYearShort(this DateTime dateTime)
         {
-            return dateTime.ToFiscalYearShort(dateTime.Month, "-");
+            return dateTime.ToFiscalYearShort(6, "-");
         }
 
         public static string ToFiscalYearShort(this DateTime dateTime, int month = 6, string separater = "-")
@@ -50,8 +50,8 @@ namespace FenlaLin.Common.Extensions
         public static DateTime ToFiscalEndDate(this DateTime dateTime, int endMonth = 6)
         {
             if (dateTime.Month <= endMonth)
-                return new DateTime(dateTime.Year, endMonth, 30);
-            return new DateTime(dateTime.Year + 1, endMonth, 30);
+                return new DateTime(dateTime.Year, endMonth, DateTime.DaysInMonth(dateTime.Year, endMonth));
+            return new DateTime(dateTime.Year + 1, endMonth, DateTime.DaysInMonth(dateTime.Year + 1, endMonth));
         }
 
         public static int GetMonths(this DateTime from, DateTime to)
