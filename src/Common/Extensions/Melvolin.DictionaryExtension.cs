@@ -9,7 +9,7 @@ namespace FenlaLin.Common.Extensions
         {
             if (dictionary.TryGetValue(key, out var obj))
             {
-                value = StringExtensions.ConvertTo<T>(obj.ToString());
+                value = obj == null ? default(T) : StringExtensions.ConvertTo<T>(obj.ToString());
                 return true;
             }
 
@@ -21,7 +21,7 @@ namespace FenlaLin.Common.Extensions
         {
             if (dictionary.TryGetValue(key, out var obj))
             {
-                value = StringExtensions.ConvertTo(obj.ToString(), type);
+                value = StringExtensions.ConvertTo(obj?.ToString(), type);
                 return true;
             }
 
