@@ -40,7 +40,7 @@ namespace FenlaLin.Common.Extensions
                         var enumerable = (IEnumerable)pi.GetValue(objSource, null);
                         if ((enumerable != null))
                         {
-                            pi.SetValue(objDest, enumerable.Clone());
+                            pi.SetValue(objDest, JsonSerializer.Deserialize(JsonSerializer.Serialize(enumerable, enumerable.GetType()), enumerable.GetType()));
                         }
                     }
                     else
@@ -52,7 +52,7 @@ namespace FenlaLin.Common.Extensions
                         }
                         else
                         {
-                            pi.SetValue(objDest, obj1.Clone(), null);
+                            pi.SetValue(objDest, JsonSerializer.Deserialize(JsonSerializer.Serialize(obj1, obj1.GetType()), obj1.GetType()), null);
                         }
                     }
                 }
