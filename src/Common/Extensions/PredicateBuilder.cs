@@ -16,8 +16,7 @@ namespace FenlaLin.Common.Extensions
         }
 
         /// <summary>
-        /// GreaterThan and LessThan share the branches of their "or equal" versions. Operators not
-        /// listed throw NotImplementedException.
+        /// Operators not listed throw NotImplementedException.
         /// </summary>
         public static Expression<Func<T, bool>> StartPredicate<T>(string property, object value, RelationalOperator opertor)
         {
@@ -28,9 +27,11 @@ namespace FenlaLin.Common.Extensions
                 case RelationalOperator.NotEqualTo:
                     return StartNotEqual<T>(property, value);
                 case RelationalOperator.GreaterThan:
+                    return True<T>().GreaterOrLessThan<T>(property, value, isGreaterThan: true);
                 case RelationalOperator.GreaterThanEqualTo:
                     return StartGreaterThanOrEqual<T>(property, value);
                 case RelationalOperator.LessThan:
+                    return True<T>().GreaterOrLessThan<T>(property, value, isGreaterThan: false);
                 case RelationalOperator.LessThanEqualTo:
                     return StartLessThanOrEqual<T>(property, value);
             }
@@ -98,9 +99,11 @@ namespace FenlaLin.Common.Extensions
                 case RelationalOperator.NotEqualTo:
                     return predicate.AndNotEqual<T>(property, value);
                 case RelationalOperator.GreaterThan:
+                    return predicate.AndGreaterThan<T>(property, value);
                 case RelationalOperator.GreaterThanEqualTo:
                     return predicate.AndGreaterThanOrEqual<T>(property, value);
                 case RelationalOperator.LessThan:
+                    return Expression.Lambda<Func<T, bool>>(Expression.And(predicate.Body, predicate.GreaterOrLessThan(property, value, isGreaterThan: false).Body), predicate.Parameters.Single());
                 case RelationalOperator.LessThanEqualTo:
                     return predicate.AndLessThanOrEqual<T>(property, value);
             }
@@ -116,9 +119,11 @@ namespace FenlaLin.Common.Extensions
                 case RelationalOperator.NotEqualTo:
                     return predicate.OrNotEqual<T>(property, value);
                 case RelationalOperator.GreaterThan:
+                    return Expression.Lambda<Func<T, bool>>(Expression.Or(predicate.Body, predicate.GreaterOrLessThan(property, value, isGreaterThan: true).Body), predicate.Parameters.Single());
                 case RelationalOperator.GreaterThanEqualTo:
                     return predicate.OrGreaterThanOrEqual<T>(property, value);
                 case RelationalOperator.LessThan:
+                    return Expression.Lambda<Func<T, bool>>(Expression.Or(predicate.Body, predicate.GreaterOrLessThan(property, value, isGreaterThan: false).Body), predicate.Parameters.Single());
                 case RelationalOperator.LessThanEqualTo:
                     return predicate.OrLessThanOrEqual<T>(property, value);
             }
@@ -226,7 +231,7 @@ namespace FenlaLin.Common.Extensions
 
         public static Expression<Func<T, bool>> StartGreaterThanOrEqual<T>(Expression<Func<T, object>> propertyName, object propertyValue)
         {
-            var x = Expression.Parameter(typeof(T));
+            var x = propertyName.Parameters.FirstOrDefault();
             var expressionLeft = propertyName.GetMemberExpression();
             var expressionRight = Expression.Constant(propertyValue);
 
@@ -243,7 +248,7 @@ namespace FenlaLin.Common.Extensions
 
         public static Expression<Func<T, bool>> StartLessThanOrEqual<T>(Expression<Func<T, object>> propertyName, object propertyValue)
         {
-            var x = Expression.Parameter(typeof(T));
+            var x = propertyName.Parameters.FirstOrDefault();
             var expressionLeft = propertyName.GetMemberExpression();
             var expressionRight = Expression.Constant(propertyValue);
 
@@ -944,7 +949,7 @@ namespace FenlaLin.Common.Extensions
 
         public static Expression<Func<T, bool>> AndGreaterThan<T>(this Expression<Func<T, bool>> predicate, string propertyName, object propertyValue)
         {
-            // Strict greater-than exists only for string member names.
+            // Strict greater-than on a member given by name.
             return Expression.Lambda<Func<T, bool>>(Expression.And(predicate.Body, predicate.GreaterOrLessThan(propertyName, propertyValue, isGreaterThan: true).Body)
                                                     , predicate.Parameters.Single());
         }
@@ -952,8 +957,8 @@ namespace FenlaLin.Common.Extensions
         //overload
         public static Expression<Func<T, bool>> AndGreaterThan<T>(this Expression<Func<T, bool>> predicate, Expression<Func<T, object>> propertyName, object propertyValue)
         {
-            // This overload builds a greater-or-equal comparison from the selector.
-            return Expression.Lambda<Func<T, bool>>(Expression.And(predicate.Body, predicate.GreaterOrLessThanOrEqual(propertyName, propertyValue, isGreaterThan: true).Body), predicate.Parameters.Single());
+            // This overload builds a strict greater-than comparison from the selector.
+            return Expression.Lambda<Func<T, bool>>(Expression.And(predicate.Body, predicate.GreaterOrLessThan(propertyName, propertyValue, isGreaterThan: true).Body), predicate.Parameters.Single());
         }
 
         public static Expression<Func<T, bool>> AndGreaterThanOrEqual<T>(this Expression<Func<T, bool>> predicate, string propertyName, object propertyValue)
@@ -995,7 +1000,7 @@ namespace FenlaLin.Common.Extensions
         public static Expression<Func<T, bool>> OrEqual<T>(this Expression<Func<T, bool>> predicate, object val1, object val2)
         {
             var x = predicate.Parameters.Single();
-            return Expression.Lambda<Func<T, bool>>(Expression.Or(predicate.Body, predicate.Equal(Expression.Constant(val1), Expression.Constant(val2)).Body), x);
+            return Expression.Lambda<Func<T, bool>>(Expression.Or(predicate.Body, predicate.Equal(val1, val2).Body), x);
         }
 
         public static Expression<Func<T, bool>> And<T>(this Expression<Func<T, bool>> predicate, object val)
@@ -1028,7 +1033,7 @@ namespace FenlaLin.Common.Extensions
         public static Expression<Func<T, bool>> AndEqual<T>(this Expression<Func<T, bool>> predicate, object val1, object val2)
         {
             var x = predicate.Parameters.Single();
-            return Expression.Lambda<Func<T, bool>>(Expression.And(predicate.Body, predicate.Equal(Expression.Constant(val1), Expression.Constant(val2)).Body), x);
+            return Expression.Lambda<Func<T, bool>>(Expression.And(predicate.Body, predicate.Equal(val1, val2).Body), x);
         }
 
         public static Expression<Func<T, bool>> Equal<T>(this Expression<Func<T, bool>> predicate, object val1, object val2)
@@ -1044,13 +1049,13 @@ namespace FenlaLin.Common.Extensions
         public static Expression<Func<T, bool>> OrNotEqual<T>(this Expression<Func<T, bool>> predicate, object val1, object val2)
         {
             var x = predicate.Parameters.Single();
-            return Expression.Lambda<Func<T, bool>>(Expression.Or(predicate.Body, predicate.Equal(Expression.Constant(val1), Expression.Constant(val2)).Body), x);
+            return Expression.Lambda<Func<T, bool>>(Expression.Or(predicate.Body, predicate.NotEqual(val1, val2).Body), x);
         }
 
         public static Expression<Func<T, bool>> AndNotEqual<T>(this Expression<Func<T, bool>> predicate, object val1, object val2)
         {
             var x = predicate.Parameters.Single();
-            return Expression.Lambda<Func<T, bool>>(Expression.And(predicate.Body, predicate.Equal(Expression.Constant(val1), Expression.Constant(val2)).Body), x);
+            return Expression.Lambda<Func<T, bool>>(Expression.And(predicate.Body, predicate.NotEqual(val1, val2).Body), x);
         }
 
         public static Expression<Func<T, bool>> NotEqual<T>(this Expression<Func<T, bool>> predicate, object val1, object val2)
@@ -1625,9 +1630,9 @@ namespace FenlaLin.Common.Extensions
             // calls pass through as they print.
             StringBuilder builder = new StringBuilder(predicate.Body.ToString());
             ParameterExpression singleParam = predicate.Parameters.First();
-            // The parameter prefix is stripped by name, so every member access on the lambda
-            // parameter loses its "x." qualifier.
-            builder.Replace(singleParam.Name + ".", "");
+            // The parameter prefix is stripped as the parameter prints (its name, or Param_0 when
+            // unnamed), so every member access on the lambda parameter loses its "x." qualifier.
+            builder.Replace(singleParam.ToString() + ".", "");
             builder.Replace("==", "=");
             builder.Replace("AndAlso", "and");
             builder.Replace("OrElse", "or");
