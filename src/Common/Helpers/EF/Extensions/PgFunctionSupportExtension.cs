@@ -25,8 +25,8 @@ public static class PgFunctionSupportExtension
         return command;
     }
     /// <summary>
-    /// Runs the DDL text for the given function and closes the connection afterwards, even if EF
-    /// Core had opened it. The result is true only when ExecuteNonQuery reports affected rows, and
+    /// Runs the DDL text for the given function and closes the connection afterwards only when it
+    /// opened it here. The result is true only when ExecuteNonQuery reports affected rows, and
     /// the caller ignores it.
     /// </summary>
     private static bool AddFunctionPg(DbContext context, PostgresFunctionEnum functionName)
@@ -36,12 +36,16 @@ public static class PgFunctionSupportExtension
         command.CommandType = CommandType.Text;
         // Opens only a closed connection so an already-open EF connection is reused rather than
         // reopened, which would throw.
-        if (command.Connection.State == ConnectionState.Closed)
+        var wasClosed = command.Connection.State == ConnectionState.Closed;
+        if (wasClosed)
         {
             command.Connection.Open();
         }
         var result = command.ExecuteNonQuery();
-        command.Connection.Close();
+        if (wasClosed)
+        {
+            command.Connection.Close();
+        }
         return result > 0;
     }
 
@@ -64,12 +68,16 @@ public static class PgFunctionSupportExtension
         command.CommandText = "select exists(select * from pg_proc where proname = @functionName)";
         command.CommandType = CommandType.Text;
         command.AddSQlParameter("@functionName", functionName);
-        if (command.Connection.State == ConnectionState.Closed)
+        var wasClosed = command.Connection.State == ConnectionState.Closed;
+        if (wasClosed)
         {
             command.Connection.Open();
         }
         object? result = command.ExecuteScalar();
-        command.Connection.Close();
+        if (wasClosed)
+        {
+            command.Connection.Close();
+        }
         // exists() always returns one boolean row, so the null check only guards a provider
         // returning no value.
         return result != null && (bool)result;
@@ -87,13 +95,17 @@ public static class PgFunctionSupportExtension
         // Returns false when the command has no connection instead of throwing.
         if (command.Connection != null)
         {
-            if (command.Connection.State == ConnectionState.Closed)
+            var wasClosed = command.Connection.State == ConnectionState.Closed;
+            if (wasClosed)
             {
                 await command.Connection.OpenAsync();
             }
 
             object? result = await command.ExecuteScalarAsync();
-            await command.Connection.CloseAsync();
+            if (wasClosed)
+            {
+                await command.Connection.CloseAsync();
+            }
             return result != null && (bool)result;
         }
 
@@ -258,17 +270,21 @@ public static class PgFunctionSupportExtension
         var dt = new DataTable();
         if (command.Connection != null)
         {
-            if (command.Connection.State == ConnectionState.Closed)
+            var wasClosed = command.Connection.State == ConnectionState.Closed;
+            if (wasClosed)
             {
                 await command.Connection.OpenAsync();
             }
             var rd = await command.ExecuteReaderAsync();
             dt.Load(rd);
             await rd.CloseAsync();
-            await command.Connection.CloseAsync();
+            if (wasClosed)
+            {
+                await command.Connection.CloseAsync();
+            }
         }
-        // No matching index leaves the table empty, so Rows[0] throws instead of returning null.
-        return dt.Rows[0].ItemArray[0]?.ToString();
+        // No matching index leaves the table empty, so null is returned.
+        return dt.Rows.Count > 0 ? dt.Rows[0].ItemArray[0]?.ToString() : null;
     }
     /// <summary>
     /// Drops the primary key constraint from the specified table.
@@ -288,12 +304,16 @@ public static class PgFunctionSupportExtension
         int result = -1;
         if (command.Connection != null)
         {
-            if (command.Connection.State == ConnectionState.Closed)
+            var wasClosed = command.Connection.State == ConnectionState.Closed;
+            if (wasClosed)
             {
                 await command.Connection.OpenAsync();
             }
             result = await command.ExecuteNonQueryAsync();
-            await command.Connection.CloseAsync();
+            if (wasClosed)
+            {
+                await command.Connection.CloseAsync();
+            }
         }
         return result;
     }
