@@ -34,10 +34,17 @@ public static class FilterBuilderExtensions
         if (startPr != null)
             query.Append($"{alias}\"{startPr.Name}\"{startPr.Operator.ToRelationalOperator()}@{startPr.Name}");
 
+        bool first = startPr == null;
+
         foreach (var item in columns)
         {
             if (startPr == null || item != startPr)
+            {
+                if (!first)
+                    query.Append(item.JoiningOperator == LogicalOperator.And ? " and " : " or ");
                 query.Append($"{alias}\"{item.Name}\"{item.Operator.ToRelationalOperator()}@{item.Name}");
+                first = false;
+            }
         }
 
         return query.ToString();
