@@ -21,9 +21,9 @@ namespace FenlaLin.Component.Extensions
             
             
             // Queue and Exchange use info.Uri, or alternateName when Uri is empty; any other type
-            // routes to an exchange named by RoutingKey, which adds another "?" in front of param.
+            // routes to an exchange named by RoutingKey.
             return info.UriType == UriType.Queue ? new Uri($"queue:{(string.IsNullOrEmpty(info.Uri) ? alternateName : info.Uri)}{param}") :info.UriType == UriType.Exchange?
-                new Uri($"exchange:{(string.IsNullOrEmpty(info.Uri) ? alternateName : info.Uri)}{param}") : new Uri($"exchange:{info.RoutingKey}?{param}");
+                new Uri($"exchange:{(string.IsNullOrEmpty(info.Uri) ? alternateName : info.Uri)}{param}") : new Uri($"exchange:{info.RoutingKey}{param}");
         }
 
         /// <summary>
