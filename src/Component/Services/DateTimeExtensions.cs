@@ -27,7 +27,7 @@ namespace FenlaLin.Component.Services
         }
         /// <summary>
         /// Example: from a Wednesday to Monday, (1 - 3 + 7) % 7 = 5 days. When includeCurrent is
-        /// false and the day already matches, the result is 0 days, the same date.
+        /// false and the day already matches, the result is 7 days, the following week.
         /// </summary>
         public static DateTime GetNextWeekday(this DateTime currentDate, DayOfWeek targetDay, bool includeCurrent = true)
         {
@@ -38,6 +38,10 @@ namespace FenlaLin.Component.Services
             }
 
             int daysUntilTarget = ((int)targetDay - (int)currentDate.DayOfWeek + 7) % 7;
+            if (daysUntilTarget == 0)
+            {
+                daysUntilTarget = 7;
+            }
             return currentDate.AddDays(daysUntilTarget);
         }
     }
