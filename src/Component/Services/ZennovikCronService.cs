@@ -83,8 +83,8 @@ namespace FenlaLin.Component.Services
                     else
                     {
                         startMonth = CYear.GetMonthFromDayOfYear(StartDayOfYear);
-                        // This converts StartDayOfMonth, not StartDayOfYear, into a day.
-                        startDay = CYear.GetDayOfMonthFromDayOfYear(StartDayOfMonth);
+                        // This converts StartDayOfYear into a day of its month.
+                        startDay = CYear.GetDayOfMonthFromDayOfYear(StartDayOfYear);
                     }
                     // Start
 
@@ -184,11 +184,10 @@ namespace FenlaLin.Component.Services
                                 ToDate = EndDateOfMonth.GetNextWeekday(day),
                                 DayOfWeek = day
                             });
-                            // The start moves ahead one day per weekday entry, so with seven
-                            // weekdays each pass of the while loop covers a week.
-                            StartDateOfMonth = StartDateOfMonth.AddDays(1);
-                            EndDateOfMonth = EndDateOfMonth.AddDays(1);
                         }
+                        // The start moves ahead one week per pass of the while loop.
+                        StartDateOfMonth = StartDateOfMonth.AddDays(7);
+                        EndDateOfMonth = EndDateOfMonth.AddDays(7);
                     }
                 }
             }
