@@ -59,8 +59,8 @@ namespace FenlaLin.Component.Services
         {
 
             FromDate = fromDate;
-            // All month-day validation below uses the current year and the starting month, so day
-            // 31 is dropped when the starting month is shorter.
+            // Month-day validation below uses January of the current year, so any day up to 31 is
+            // accepted whatever the starting month.
             now = DateTime.Now;
             StartingMonth = fromDate.HasValue ? fromDate.Value.Month : now.Month;
             CurrentMonth = now.Month;
@@ -171,7 +171,7 @@ namespace FenlaLin.Component.Services
                 else
                     endMonthDay = lastDayStr.ConvertToInt();
                 // An invalid start or end leaves both at -1, yet the option is still set to Range.
-                if (startMonthDay.IsValidDayOfMonth(now.Year, StartingMonth) && endMonthDay.IsValidDayOfMonth(now.Year, StartingMonth))
+                if (startMonthDay.IsValidDayOfMonth(now.Year, 1) && endMonthDay.IsValidDayOfMonth(now.Year, 1))
                 {
                     StartDayOfMonth = startMonthDay;
                     EndDayOfMonth = endMonthDay;
@@ -185,7 +185,7 @@ namespace FenlaLin.Component.Services
                 foreach (var day in monthDays)
                 {
                     var mDay = day.ConvertToInt();
-                    if (mDay.IsValidDayOfMonth(now.Year, StartingMonth))
+                    if (mDay.IsValidDayOfMonth(now.Year, 1))
                         MonthDays.Add(mDay);
                 }
             }
@@ -235,8 +235,8 @@ namespace FenlaLin.Component.Services
         }
 
         /// <summary>
-        /// A weekday range follows the DayOfWeek numbering where Sunday is 0, so a range ending on
-        /// Sunday, such as Monday to Sunday, adds nothing.
+        /// A weekday range follows the DayOfWeek numbering, except that a range ending on Sunday,
+        /// such as Monday to Sunday, treats Sunday as the last day of the week.
         /// </summary>
         private void GetWeekDays()
         {
@@ -252,9 +252,10 @@ namespace FenlaLin.Component.Services
                 {
                     var start = startDayOfWeek.ConvertToWeekDay();
                     var end = endDayOfWeek.ConvertToWeekDay();
-                    for (var day = (int)start; day <= (int)end; day++)
+                    var endDay = end == DayOfWeek.Sunday && start != DayOfWeek.Sunday ? 7 : (int)end;
+                    for (var day = (int)start; day <= endDay; day++)
                     {
-                        DayOfWeeks.Add((DayOfWeek)day);
+                        DayOfWeeks.Add((DayOfWeek)(day % 7));
                     }
                 }
                 return;
