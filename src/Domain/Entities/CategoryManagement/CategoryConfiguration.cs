@@ -132,6 +132,12 @@ namespace FenlaLin.Domain.Entities.CategoryManagement
              .IsUnique()
              .HasDatabaseName("UX_Category_Type_Slug");
 
+            // Slug uniqueness among categories without a type
+            b.HasIndex(x => x.Slug)
+             .IsUnique()
+             .HasFilter("\"CategoryTypeId\" IS NULL")
+             .HasDatabaseName("UX_Category_NoType_Slug");
+
             // DB-level: prevent self-parent
             b.HasCheckConstraint("CK_Category_NotSelfParent", "\"ParentId\" IS NULL OR \"ParentId\" <> \"Id\"");
 
