@@ -30,8 +30,8 @@ public static class FullTextDbBuilder
     public static void HasFullTextDbFunctions(this ModelBuilder modelBuilder)
     {
         // Map EF functions to PostgreSQL
-        modelBuilder.HasDbFunction(() => FullTextDbFunctions.ToTsVector(default!, default!));
-        modelBuilder.HasDbFunction(() => FullTextDbFunctions.WebSearchToTsQuery(default!, default!));
-        modelBuilder.HasDbFunction(() => FullTextDbFunctions.TsRank(default!, default!));
+        modelBuilder.HasDbFunction(() => FullTextDbFunctions.ToTsVector(default!, default!)).HasName("to_tsvector");
+        modelBuilder.HasDbFunction(() => FullTextDbFunctions.WebSearchToTsQuery(default!, default!)).HasName("websearch_to_tsquery");
+        modelBuilder.HasDbFunction(() => FullTextDbFunctions.TsRank(default!, default!)).HasName("ts_rank");
     }
 }
