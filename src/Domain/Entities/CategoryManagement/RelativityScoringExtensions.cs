@@ -54,7 +54,7 @@ namespace FenlaLin.Domain.Entities.CategoryManagement
                 {
                     x.Entity,
                     Score =
-                      (x.Dist != null ? w.Distance * DistanceScore(x.Dist!.Value, w.DistanceScaleMeters) : 0.0) +
+                      (x.Dist != null ? w.Distance * (1.0 / (1.0 + x.Dist!.Value / Math.Max(1.0, w.DistanceScaleMeters))) : 0.0) +
                       (x.Text != null ? w.Text * x.Text!.Value : 0.0) +
                       w.Weight * x.W
                 })
@@ -90,7 +90,7 @@ namespace FenlaLin.Domain.Entities.CategoryManagement
                 {
                     x.Entity,
                     Score =
-                      (x.Dist != null ? w.Distance * DistanceScore(x.Dist!.Value, w.DistanceScaleMeters) : 0.0) +
+                      (x.Dist != null ? w.Distance * (1.0 / (1.0 + x.Dist!.Value / Math.Max(1.0, w.DistanceScaleMeters))) : 0.0) +
                       (x.Text != null ? w.Text * x.Text!.Value : 0.0) +
                       w.Weight * x.W
                 })
@@ -128,7 +128,7 @@ namespace FenlaLin.Domain.Entities.CategoryManagement
                 {
                     x.Entity,
                     Score =
-                      (x.Dist != null ? w.Distance * DistanceScore(x.Dist!.Value, w.DistanceScaleMeters) : 0.0) +
+                      (x.Dist != null ? w.Distance * (1.0 / (1.0 + x.Dist!.Value / Math.Max(1.0, w.DistanceScaleMeters))) : 0.0) +
                       (x.Text != null ? w.Text * x.Text!.Value : 0.0) +
                       w.Weight * x.W
                 })
