@@ -15,7 +15,7 @@ public class GeneralModelBase<TKey> : MainBaseEntity<TKey>, IExtendObject
     public override int EntityKey => -1;
 
     public virtual string Type { get; set; }
-    public Guid? ParentId { get; set; }
+    public long? ParentId { get; set; }
     public bool HasChildren { get; set; }
     public string Description { get; set; }
     /// <summary>
