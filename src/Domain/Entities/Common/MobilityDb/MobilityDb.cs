@@ -67,13 +67,14 @@ public class TGeomPointSeqSet
     }
 
     /// <summary>
-    /// Splits on ']' and then appends ']' to each piece, so every piece handed to
-    /// TGeomPointSeq.Parse ends with a closing bracket.
+    /// Splits on ']', trims the separating comma and then appends ']' to each piece, so every piece
+    /// handed to TGeomPointSeq.Parse ends with a closing bracket.
     /// </summary>
     public static TGeomPointSeqSet Parse(string dbValue)
     {
         var sequences = dbValue.Replace("tgeompointseqset('{", "").Replace("}')", "")
                                .Split(']')
+                               .Select(s => s.Trim(',', ' ', '{', '}'))
                                .Where(s => !string.IsNullOrEmpty(s))
                                .Select(s => TGeomPointSeq.Parse(s + "]"))
                                .ToList();
