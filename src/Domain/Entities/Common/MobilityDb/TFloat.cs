@@ -89,7 +89,7 @@ public class TFloatSeqSet
     {
         // Splits on ']' and re-adds it to each piece. Empty pieces are dropped, so a trailing ']'
         // does not yield an empty sequence.
-        return new TFloatSeqSet(dbValue.Replace("tfloatseqset('{", "").Replace("}')", "").Split(']').Where(s=>!string.IsNullOrEmpty(s)).Select(s=>TFloatSeq.Parse(s+"]")).ToList());
+        return new TFloatSeqSet(dbValue.Replace("tfloatseqset('{", "").Replace("}')", "").Split(']').Select(s=>s.Trim(',', ' ', '{', '}')).Where(s=>!string.IsNullOrEmpty(s)).Select(s=>TFloatSeq.Parse(s+"]")).ToList());
     }
 }
 
@@ -113,8 +113,8 @@ public class TGeomPoint
 
     public override string ToString()
     {
-        // X and Y use the current culture here, unlike TFloat's invariant formatting.
-        return $"POINT({X} {Y})@{Timestamp:yyyy-MM-dd HH:mm:ss}";
+        // X and Y use invariant formatting, like TFloat.
+        return $"POINT({X.ToString(CultureInfo.InvariantCulture)} {Y.ToString(CultureInfo.InvariantCulture)})@{Timestamp:yyyy-MM-dd HH:mm:ss}";
     }
 
     public static TGeomPoint Parse(string dbValue)
