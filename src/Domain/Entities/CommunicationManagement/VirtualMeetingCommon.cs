@@ -168,11 +168,13 @@ namespace FenlaLin.Domain.Entities.CommunicationManagement
         #region Contact
 
         /// <summary>
-        /// These names differ from the entity navigations VirtualMeetingHostContact and
-        /// VirtualMeetingAttendeeContact.
+        /// VirtualMeetingHostContact and VirtualMeetingAttendeeContact match the entity navigations.
+        /// The older names below read and write the same values.
         /// </summary>
-        public ContactCommonShortDto VirtuaMeetingHostContact { get; set; }
-        public ContactCommonShortDto VirtuaMeetingAttendeeContact { get; set; }
+        public ContactCommonShortDto VirtualMeetingHostContact { get; set; }
+        public ContactCommonShortDto VirtualMeetingAttendeeContact { get; set; }
+        public ContactCommonShortDto VirtuaMeetingHostContact { get => VirtualMeetingHostContact; set => VirtualMeetingHostContact = value; }
+        public ContactCommonShortDto VirtuaMeetingAttendeeContact { get => VirtualMeetingAttendeeContact; set => VirtualMeetingAttendeeContact = value; }
         #endregion Contact
 
         #region Consent
