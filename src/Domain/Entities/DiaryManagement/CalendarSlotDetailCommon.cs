@@ -50,11 +50,11 @@ public abstract class CalendarSlotDetailCommonBase : MainSubCategoryBaseEntity, 
     public Guid? SlotOwnerId { get; set; }
 
     /// <summary>
-    /// Unlike the other flags, these two start as true. A slot built without setting them counts as
-    /// a shift slot and a holiday.
+    /// Like the other flags, these two start as false. A slot built without setting them is neither
+    /// a shift slot nor a holiday.
     /// </summary>
-    public bool? IsShiftSlot { get; set; } = true;
-    public bool? IsHoliday { get; set; } = true;
+    public bool? IsShiftSlot { get; set; } = false;
+    public bool? IsHoliday { get; set; } = false;
 
     [DataType("timestamptz")]
     public DateTimeOffset? TimeFloat { get; set; }
