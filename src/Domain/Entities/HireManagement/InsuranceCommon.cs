@@ -195,13 +195,13 @@ namespace FenlaLin.Domain.Entities.HireManagement
         /// IsApproved has the same Order, 108, as Certification, so the relative position of these
         /// two in the output is not fixed.
         /// </summary>
-        [JsonProperty(Order = 108, PropertyName = "IsApproved", Required = Required.Always), Label("Is Approved?")]
+        [JsonProperty(Order = 108, PropertyName = "IsApproved", Required = Required.AllowNull), Label("Is Approved?")]
         public bool? IsApproved { get; set; }
-        [JsonProperty(Order = 109, PropertyName = "ApprovedOn", Required = Required.Always), Label("Approved On"), DataType("timestamptz"), JsonConverter(typeof(ConvertorDateTimeToUTC))]
+        [JsonProperty(Order = 109, PropertyName = "ApprovedOn", Required = Required.AllowNull), Label("Approved On"), DataType("timestamptz"), JsonConverter(typeof(ConvertorDateTimeToUTC))]
         public DateTime? ApprovedOn { get; set; }
-        [JsonProperty(Order = 110, PropertyName = "ApprovedByEmployeeId", Required = Required.Always), Label("Approved By Employee Identifier")]
+        [JsonProperty(Order = 110, PropertyName = "ApprovedByEmployeeId", Required = Required.AllowNull), Label("Approved By Employee Identifier")]
         public Guid? ApprovedByEmployeeId { get; set; }
-        [JsonProperty(Order = 111, PropertyName = "ApprovedByEmployerId", Required = Required.Always), Label("Approved By Employer Identifier")]
+        [JsonProperty(Order = 111, PropertyName = "ApprovedByEmployerId", Required = Required.AllowNull), Label("Approved By Employer Identifier")]
         public Guid? ApprovedByEmployerId { get; set; }
 
         // Record Tracking - Synchronization Properties
@@ -235,15 +235,15 @@ namespace FenlaLin.Domain.Entities.HireManagement
         /// Audit fields pair a user with an employee and an employer reference for both creation
         /// and modification; each maps to its own navigation in InsuranceCommon.
         /// </summary>
-        [JsonProperty(Order = 113, PropertyName = "ModifiedByUserId", Required = Required.Always), Label("Modified By User Identifier")]
+        [JsonProperty(Order = 113, PropertyName = "ModifiedByUserId", Required = Required.AllowNull), Label("Modified By User Identifier")]
         public Guid? ModifiedByUserId { get; set; }
         [JsonProperty(Order = 122, PropertyName = "CreatedByEmployeeId", Required = Required.Always), Label("Created By Employee Identifier")]
         public Guid? CreatedByEmployeeId { get; set; }
         [JsonProperty(Order = 123, PropertyName = "CreatedByEmployerId", Required = Required.Always), Label("Created By Employer Identifier")]
         public Guid? CreatedByEmployerId { get; set; }
-        [JsonProperty(Order = 124, PropertyName = "ModifiedByEmployeeId", Required = Required.Always), Label("Modified By Employee Identifier")]
+        [JsonProperty(Order = 124, PropertyName = "ModifiedByEmployeeId", Required = Required.AllowNull), Label("Modified By Employee Identifier")]
         public Guid? ModifiedByEmployeeId { get; set; }
-        [JsonProperty(Order = 125, PropertyName = "ModifiedByEmployerId", Required = Required.Always), Label("Modified By Employer Identifier")]
+        [JsonProperty(Order = 125, PropertyName = "ModifiedByEmployerId", Required = Required.AllowNull), Label("Modified By Employer Identifier")]
         public Guid? ModifiedByEmployerId { get; set; }
 
     }
@@ -355,25 +355,25 @@ namespace FenlaLin.Domain.Entities.HireManagement
         public StatusCommonShortDto CurrentStatus { get; set; }
         [JsonProperty(Order = 28, PropertyName = "CurrentCommStatus", Required = Required.Always), Label("Current Communication Status")]
         public CommStatusCommonShortDto CurrentCommStatus { get; set; }
-        [JsonProperty(Order = 110, PropertyName = "ApprovedByEmployee", Required = Required.Always), Label("Approved By Employee")]
+        [JsonProperty(Order = 110, PropertyName = "ApprovedByEmployee", Required = Required.AllowNull), Label("Approved By Employee")]
         public EmployeeCommonShortDto ApprovedByEmployee { get; set; }
-        [JsonProperty(Order = 111, PropertyName = "ApprovedByEmployer", Required = Required.Always), Label("Approved By Employer")]
+        [JsonProperty(Order = 111, PropertyName = "ApprovedByEmployer", Required = Required.AllowNull), Label("Approved By Employer")]
         public EmployerCommonShortDto ApprovedByEmployer { get; set; }
-        [JsonProperty(Order = 112, PropertyName = "CreatedByUser", Required = Required.Always), Label("Created By User")]
+        [JsonProperty(Order = 112, PropertyName = "CreatedByUser", Required = Required.AllowNull), Label("Created By User")]
         public UserCommonShortDto CreatedByUser { get; set; }
-        [JsonProperty(Order = 113, PropertyName = "ModifiedByUser", Required = Required.Always), Label("Modified By User")]
+        [JsonProperty(Order = 113, PropertyName = "ModifiedByUser", Required = Required.AllowNull), Label("Modified By User")]
         public UserCommonShortDto ModifiedByUser { get; set; }
         /// <summary>
         /// Created and modified employee and employer objects use Orders 114 to 117, while their Id
         /// fields use 122 to 125, so these objects appear ahead of their identifiers.
         /// </summary>
-        [JsonProperty(Order = 114, PropertyName = "CreatedByEmployee", Required = Required.Always), Label("Created By Employee")]
+        [JsonProperty(Order = 114, PropertyName = "CreatedByEmployee", Required = Required.AllowNull), Label("Created By Employee")]
         public EmployeeCommonShortDto CreatedByEmployee { get; set; }
-        [JsonProperty(Order = 115, PropertyName = "CreatedByEmployer", Required = Required.Always), Label("Created By Employer")]
+        [JsonProperty(Order = 115, PropertyName = "CreatedByEmployer", Required = Required.AllowNull), Label("Created By Employer")]
         public EmployerCommonShortDto CreatedByEmployer { get; set; }
-        [JsonProperty(Order = 116, PropertyName = "ModifiedByEmployee", Required = Required.Always), Label("Modified By Employee")]
+        [JsonProperty(Order = 116, PropertyName = "ModifiedByEmployee", Required = Required.AllowNull), Label("Modified By Employee")]
         public EmployeeCommonShortDto ModifiedByEmployee { get; set; }
-        [JsonProperty(Order = 117, PropertyName = "ModifiedByEmployer", Required = Required.Always), Label("Modified By Employer")]
+        [JsonProperty(Order = 117, PropertyName = "ModifiedByEmployer", Required = Required.AllowNull), Label("Modified By Employer")]
         public EmployerCommonShortDto ModifiedByEmployer { get; set; }
 
     }

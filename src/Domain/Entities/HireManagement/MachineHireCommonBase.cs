@@ -310,13 +310,13 @@ namespace FenlaLin.Domain.Entities.HireManagement
         /// IsApproved and Certification both use Order 108, so their relative JSON position is not
         /// fixed.
         /// </summary>
-        [JsonProperty(Order = 108, PropertyName = "IsApproved", Required = Required.Always), Label("Is Approved?")]
+        [JsonProperty(Order = 108, PropertyName = "IsApproved", Required = Required.AllowNull), Label("Is Approved?")]
         public bool? IsApproved { get; set; }
-        [JsonProperty(Order = 109, PropertyName = "ApprovedOn", Required = Required.Always), Label("Approved On"), DataType("timestamptz"), JsonConverter(typeof(ConvertorDateTimeToUTC))]
+        [JsonProperty(Order = 109, PropertyName = "ApprovedOn", Required = Required.AllowNull), Label("Approved On"), DataType("timestamptz"), JsonConverter(typeof(ConvertorDateTimeToUTC))]
         public DateTime? ApprovedOn { get; set; }
-        [JsonProperty(Order = 110, PropertyName = "ApprovedByEmployeeId", Required = Required.Always), Label("Approved By Employee Identifier")]
+        [JsonProperty(Order = 110, PropertyName = "ApprovedByEmployeeId", Required = Required.AllowNull), Label("Approved By Employee Identifier")]
         public Guid? ApprovedByEmployeeId { get; set; }
-        [JsonProperty(Order = 111, PropertyName = "ApprovedByEmployerId", Required = Required.Always), Label("Approved By Employer Identifier")]
+        [JsonProperty(Order = 111, PropertyName = "ApprovedByEmployerId", Required = Required.AllowNull), Label("Approved By Employer Identifier")]
         public Guid? ApprovedByEmployerId { get; set; }
 
         // Record Tracking - Synchronization Properties
@@ -345,15 +345,15 @@ namespace FenlaLin.Domain.Entities.HireManagement
 
         [JsonProperty(Order = 112, PropertyName = "CreatedByUserId", Required = Required.Always), Label("Created By User Identifier")]
         public Guid? CreatedByUserId { get; set; }
-        [JsonProperty(Order = 113, PropertyName = "ModifiedByUserId", Required = Required.Always), Label("Modified By User Identifier")]
+        [JsonProperty(Order = 113, PropertyName = "ModifiedByUserId", Required = Required.AllowNull), Label("Modified By User Identifier")]
         public Guid? ModifiedByUserId { get; set; }
         [JsonProperty(Order = 122, PropertyName = "CreatedByEmployeeId", Required = Required.Always), Label("Created By Employee Identifier")]
         public Guid? CreatedByEmployeeId { get; set; }
         [JsonProperty(Order = 123, PropertyName = "CreatedByEmployerId", Required = Required.Always), Label("Created By Employer Identifier")]
         public Guid? CreatedByEmployerId { get; set; }
-        [JsonProperty(Order = 124, PropertyName = "ModifiedByEmployeeId", Required = Required.Always), Label("Modified By Employee Identifier")]
+        [JsonProperty(Order = 124, PropertyName = "ModifiedByEmployeeId", Required = Required.AllowNull), Label("Modified By Employee Identifier")]
         public Guid? ModifiedByEmployeeId { get; set; }
-        [JsonProperty(Order = 125, PropertyName = "ModifiedByEmployerId", Required = Required.Always), Label("Modified By Employer Identifier")]
+        [JsonProperty(Order = 125, PropertyName = "ModifiedByEmployerId", Required = Required.AllowNull), Label("Modified By Employer Identifier")]
         public Guid? ModifiedByEmployerId { get; set; }
 
     }
