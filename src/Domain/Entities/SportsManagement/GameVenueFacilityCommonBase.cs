@@ -145,7 +145,7 @@ public abstract class GameVenueFacilityCommonBase : MainSubCategoryBaseEntity, I
     /// You can check the list of time zone ID at 
     /// https://www.iana.org/time-zones
     /// </summary>
-    public string TimeZoneId { get; set; } = TimeZoneInfo.Local.StandardName;
+    public string TimeZoneId { get; set; } = TimeZoneInfo.Local.Id;
 
     /// <summary>
     /// Determines if the event spans the entire day.
