@@ -40,11 +40,11 @@ public interface IGameRule :
     long? SubcategoryTypeId { get; set; }
 
     /// <summary>
-    /// These attributes name the privacy policy type as the target although the property is
+    /// These attributes name the sport type as the target of
     /// SportId; they govern how this column is resolved.
     /// </summary>
     [EntityColumn(propertyType: EntityPropertyType.ForeignKey)]
-    [ParamType(ParameterType.ObjectColumn, null, operandType: ParameterOperand.Relative | ParameterOperand.Inverse, typeof(ConsentCollection.PrivacyPolicy))]
+    [ParamType(ParameterType.ObjectColumn, null, operandType: ParameterOperand.Relative | ParameterOperand.Inverse, typeof(SportCommon))]
     Guid? SportId { get; set; }
 
     /// <summary>
