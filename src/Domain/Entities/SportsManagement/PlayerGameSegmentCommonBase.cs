@@ -201,6 +201,7 @@ namespace FenlaLin.Domain.Entities.SportsManagement
         /// Distinct from SubcategoryTypeId above despite the near-identical name. This one is a
         /// Guid, the other a long.
         /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("subCategoryTypeGuid")]
         public Guid? SubCategoryTypeId { get; set; }
     }
 }

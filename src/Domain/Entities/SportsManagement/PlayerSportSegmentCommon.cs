@@ -193,6 +193,7 @@ namespace FenlaLin.Domain.Entities.SportsManagement
         /// Differs from SubcategoryTypeId above only in letter case; the SubcategoryType navigation
         /// in the entity class binds to this Guid one by name.
         /// </summary>
+        [System.Text.Json.Serialization.JsonPropertyName("subCategoryTypeGuid")]
         public Guid? SubCategoryTypeId { get; set; }
     }
 

@@ -1,4 +1,5 @@
 using System.Text.Json;
+using System.Text.Json.Serialization;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Interfaces;
 using System.ComponentModel.DataAnnotations;
@@ -153,5 +154,6 @@ public abstract class SportTeamScoreboardCommonBase : MainSubCategoryBaseEntity,
 	/// Nullable Guid here, while SubcategoryTypeId above is a long. The names differ only in the
 	/// case of one letter, so each one maps to its own column.
 	/// </summary>
+	[JsonPropertyName("subCategoryTypeGuid")]
 	public System.Nullable<Guid> SubCategoryTypeId { get; set; }
 }

@@ -165,6 +165,7 @@ public abstract class TeamScoreboardCommonBase: Entities.Base.MainSubCategoryBas
   public Guid? ModifiedByEmployeeId { get; set; }
   public Guid? ModifiedByEmployerId { get; set; }
 
+  [System.Text.Json.Serialization.JsonPropertyName("subCategoryTypeGuid")]
   public Guid? SubCategoryTypeId { get; set; }
 }
 
