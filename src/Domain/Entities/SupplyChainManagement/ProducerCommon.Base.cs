@@ -88,7 +88,7 @@ public abstract class ProducerCommonBase : MainSubCategoryBaseEntity,
     /// </summary>
     public string? ExchangeName { get; set; } = MelvolinMassTransitRouteHelper.DefaultExchangeName;
     public string? RoutingKey { get; set; } = MelvolinMassTransitRouteHelper.DefaultRoutingKey;
-    public string? Headers { get; set; } = MelvolinMassTransitRouteHelper.DefaultRoutingKey;
+    public string? Headers { get; set; } = null;
     public string? MessageType { get; set; } = MelvolinMassTransitRouteHelper.UrnMessageType;
     public int? Priority { get; set; } = MelvolinMassTransitRouteHelper.DefaultPriority;
     public string? ReplyToQueue { get; set; } = null;
