@@ -67,7 +67,7 @@ public interface IPassengerRouteTransport : IMainSubCategoryBaseEntityBase<Guid>
 
     string? EmergencyServices { get; set; }
     /// <summary>
-    /// SOSLocationPoint is an Npgsql point, while SpaceDesign3D uses a NetTopologySuite
+    /// SOSLocationPoint is an Npgsql point, while SpaceDesign3D uses a Microsoft.Spatial
     /// GeometryCollection, so the two need different spatial handling.
     /// </summary>
     NpgsqlPoint? SOSLocationPoint { get; set; }
