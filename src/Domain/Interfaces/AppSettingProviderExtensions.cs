@@ -29,7 +29,11 @@ public static class AppSettingProviderExtensions
                     var targetType = Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
                     // Runs under the current culture, so "1.5" may fail to parse where the decimal
                     // separator is a comma.
-                    var converted = System.Convert.ChangeType(value, targetType);
+                    var converted = targetType.IsEnum
+                        ? Enum.Parse(targetType, value.ToString()!)
+                        : targetType == typeof(Guid)
+                            ? Guid.Parse(value.ToString()!)
+                            : System.Convert.ChangeType(value, targetType);
                     prop.SetValue(result, converted);
                 }
                 catch
