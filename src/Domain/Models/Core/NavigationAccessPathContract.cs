@@ -21,9 +21,9 @@ public class NavigationAccessPathContract : ContractBase, INavigationAccessPath
     {
         // With EntityKey -1 this gives -100000000 + SeqNo. For example, SeqNo 5 gives -99999995.
         get { return (long)this.EntityKey * 100000000L + this.SeqNo; }
-        // Setter only: C# % keeps the sign, so a negative key gives a negative SeqNo. For example,
-        // -99999995 % 100000000 is -99999995.
-        set { this.SeqNo = (int)(value % 100000000L); }
+        // Setter reverses the getter by subtracting the EntityKey part. For example,
+        // -99999995 - (-100000000) is 5.
+        set { this.SeqNo = (int)(value - (long)this.EntityKey * 100000000L); }
     }
     [NotMapped]
     public string ObjectNo { get { return this.EntityKey.ToString("D5") + "-" + this.SeqNo.ToString("D8"); } }
