@@ -9,7 +9,12 @@ namespace FenlaLin.Domain.Utilities;
 public class UtcDateTimeConverter : JsonConverter<DateTime>
 {
     public override DateTime Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
-        => DateTime.SpecifyKind(reader.GetDateTime(), DateTimeKind.Utc);
+    {
+        var value = reader.GetDateTime();
+        return value.Kind == DateTimeKind.Local
+            ? reader.GetDateTimeOffset().UtcDateTime
+            : DateTime.SpecifyKind(value, DateTimeKind.Utc);
+    }
 
     public override void Write(Utf8JsonWriter writer, DateTime value, JsonSerializerOptions options)
         => writer.WriteStringValue(value.ToUniversalTime().ToString("o"));
