@@ -29,11 +29,11 @@ namespace FenlaLin.Infrastructure.AiEmbedding.Extensions
                 {
                     case EmbeddingMetric.Cosine:
                         if (minDist.HasValue && maxDist.HasValue)
-                            q = q.WhereEmbeddingCosineBetween(req.Vector, minDist.Value, maxDist.Value);
+                            q = q.WhereEmbeddingCosineBetween(req.Vector, 1 - maxDist.Value, 1 - minDist.Value);
                         else if (maxDist.HasValue)
                             q = q.WhereEmbeddingCosineAtMost(req.Vector, maxDist.Value);
                         else if (minDist.HasValue)
-                            q = q.WhereEmbeddingCosineAtLeast(req.Vector, minDist.Value);
+                            q = q.WhereEmbeddingCosineBetween(req.Vector, -1, 1 - minDist.Value);
 
                         if (req.TopK > 0)
                             q = q.OrderByEmbeddingCosine(req.Vector, req.TopK);
