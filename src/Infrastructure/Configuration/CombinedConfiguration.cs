@@ -138,8 +138,7 @@ public sealed class CombinedConfiguration : IConfiguration
     {
         // Keys are merged case-insensitively and sorted with the configuration comparer, so
         // numeric keys order as 2 before 10.
-        var baseKeys = _base.GetSection(parentPath ?? string.Empty)
-                            .GetChildren()
+        var baseKeys = (string.IsNullOrEmpty(parentPath) ? _base.GetChildren() : _base.GetSection(parentPath).GetChildren())
                             .Select(c => c.Key);
 
         // The database child list comes from a snapshot built once; later database rows do not
