@@ -75,12 +75,13 @@ namespace FenlaLin.Infrastructure.Database.Extensions
                     W = 0.0
                 });
 
+            var scale = Math.Max(1.0, w.DistanceScaleMeters);
             return computed
                 .Select(x => new
                 {
                     x.Entity,
                     Score =
-                        ((x.Dist != null) ? w.Distance * DistanceScore(x.Dist.Value, w.DistanceScaleMeters) : 0.0) +
+                        ((x.Dist != null) ? w.Distance * (1.0 / (1.0 + x.Dist.Value / scale)) : 0.0) +
                         ((x.Text != null) ? w.Text * x.Text.Value : 0.0) +
                         w.Weight * x.W
                 })
@@ -126,12 +127,13 @@ namespace FenlaLin.Infrastructure.Database.Extensions
                     W = 0.0
                 });
 
+            var scale = Math.Max(1.0, w.DistanceScaleMeters);
             var scored = computed
                 .Select(x => new
                 {
                     x.Entity,
                     Score =
-                        ((x.Dist != null) ? w.Distance * DistanceScore(x.Dist.Value, w.DistanceScaleMeters) : 0.0) +
+                        ((x.Dist != null) ? w.Distance * (1.0 / (1.0 + x.Dist.Value / scale)) : 0.0) +
                         ((x.Text != null) ? w.Text * x.Text.Value : 0.0) +
                         w.Weight * x.W
                 })
@@ -161,7 +163,7 @@ namespace FenlaLin.Infrastructure.Database.Extensions
 
                 // This cast back to IQueryable<T> relies on the query still producing T elements
                 // underneath the interface view.
-                return (IQueryable<T>)withinQ;
+                return withinQ.Cast<T>();
             }
             return q;
         }
@@ -176,7 +178,7 @@ namespace FenlaLin.Infrastructure.Database.Extensions
                 // A record is kept if either its boundary or its centroid intersects the area. The
                 // null-forgiving operators only silence warnings and do not guard against nulls.
                 var within = ok.Where(c => c.GeoBoundary!.Intersects(area) || c.GeoCentroid!.Intersects(area));
-                return (IQueryable<T>)within;
+                return within.Cast<T>();
             }
             return q;
         }
@@ -189,7 +191,7 @@ namespace FenlaLin.Infrastructure.Database.Extensions
         public static IQueryable<T> ActiveOnly<T, TKey>(this IQueryable<T> q) where T : class
         {
             if (typeof(IMainBaseEntity<TKey>).IsAssignableFrom(typeof(T)))
-                return (IQueryable<T>)((IQueryable<IMainBaseEntity<TKey>>)q).Where(c => c.IsActive);
+                return ((IQueryable<IMainBaseEntity<TKey>>)q).Where(c => c.IsActive).Cast<T>();
             return q;
         }
 
@@ -200,14 +202,14 @@ namespace FenlaLin.Infrastructure.Database.Extensions
         public static IQueryable<T> WhereNameLike<T, TKey>(this IQueryable<T> q, string pattern) where T : class
         {
             if (typeof(IMainBaseEntity<TKey>).IsAssignableFrom(typeof(T)))
-                return (IQueryable<T>)((IQueryable<IMainBaseEntity<TKey>>)q).Where(c => EF.Functions.ILike(c.Name, pattern));
+                return ((IQueryable<IMainBaseEntity<TKey>>)q).Where(c => EF.Functions.ILike(c.Name, pattern)).Cast<T>();
             return q;
         }
 
         public static IQueryable<T> WhereTitleLike<T, TKey>(this IQueryable<T> q, string pattern) where T : class
         {
             if (typeof(IMainBaseEntity<TKey>).IsAssignableFrom(typeof(T)))
-                return (IQueryable<T>)((IQueryable<IMainBaseEntity<TKey>>)q).Where(c => EF.Functions.ILike(c.Title, pattern));
+                return ((IQueryable<IMainBaseEntity<TKey>>)q).Where(c => EF.Functions.ILike(c.Title, pattern)).Cast<T>();
             return q;
         }
 
