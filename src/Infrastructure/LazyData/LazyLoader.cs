@@ -117,7 +117,9 @@ namespace FenlaLin.Infrastructure.LazyData
                 throw new ArgumentNullException(nameof(navigationProperty));
 
             string propertyName = GetPropertyName(navigationProperty);
-            NavigationPropertyConfig? config = _navigationPropertyRegistry.GetConfig(typeof(T), propertyName);
+            NavigationPropertyConfig? config = _navigationConfigs.TryGetValue((typeof(T), propertyName), out var registeredConfig)
+                ? registeredConfig
+                : _navigationPropertyRegistry.GetConfig(typeof(T), propertyName);
 
             if (config == null)
             {
