@@ -133,7 +133,7 @@ namespace FenlaLin.Infrastructure.LazyData.Mapper
             }
 
             // Try finding by normalized key ("TType")
-            string resolvedBase = string.Empty;
+            string resolvedBase = normalized;
 
             // The plain name is tried first, then the name with '?', so "TType?" matches a key of
             // either "TType" or "TType?".
@@ -159,8 +159,8 @@ namespace FenlaLin.Infrastructure.LazyData.Mapper
             if (!hasNullableMarker && resolvedBase.EndsWith("?"))
                 return resolvedBase.Remove(resolvedBase.Length - 1);
 
-            // An unmatched name leaves resolvedBase empty, so the result is "" or "?" rather than
-            // the input type.
+            // An unmatched name leaves resolvedBase as the normalized name, so the result is the
+            // input type.
             return resolvedBase;
         }
 
