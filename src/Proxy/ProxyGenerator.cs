@@ -26,6 +26,13 @@ public class ProxyGenerator
 
     private readonly IInterceptorFactory _interceptorFactory;
 
+    /// <summary>
+    /// Maps each object already copied on this thread to its proxy, so shared or cyclic references
+    /// reuse one proxy.
+    /// </summary>
+    [ThreadStatic]
+    private static Dictionary<object, object> _copiedProxies;
+
     public ProxyGenerator(IInterceptorFactory interceptorFactory)
     {
         _interceptorFactory = interceptorFactory
@@ -53,7 +60,16 @@ public class ProxyGenerator
         var proxyInstance = (T)Activator.CreateInstance(proxyType, target, interceptor);
         // The base constructor ran without the target's values, so the state is copied in here.
         // The interceptor is passed so that navigation values copied now are marked as loaded.
-        CopyPropertiesFromTarget(target, proxyInstance, interceptor);
+        var previousCopiedProxies = _copiedProxies;
+        _copiedProxies = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
+        try
+        {
+            CopyPropertiesFromTarget(target, proxyInstance, interceptor);
+        }
+        finally
+        {
+            _copiedProxies = previousCopiedProxies;
+        }
         return proxyInstance;
 
     }
@@ -364,6 +380,10 @@ public class ProxyGenerator
     private void CopyPropertiesFromTarget<T>(object target, T proxyInstance, IInterceptor proxyInstanceInterceptor) where T : class
     {
         var targetProperties = target.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public);
+        if (_copiedProxies != null)
+        {
+            _copiedProxies[target] = proxyInstance;
+        }
 
         foreach (var targetProp in targetProperties)
         {
@@ -423,6 +443,12 @@ public class ProxyGenerator
                             continue;
                         }
 
+                        if (_copiedProxies != null && _copiedProxies.TryGetValue(item, out var existingItemProxy))
+                        {
+                            proxyList?.Add(existingItemProxy);
+                            continue;
+                        }
+
                         var itemInterceptor = _interceptorFactory.Create(item);
                         // Items are proxied by their runtime type, using the same cache as
                         // CreateClassProxy.
@@ -444,8 +470,14 @@ public class ProxyGenerator
                     continue;
                 }
 
-                if (!targetProp.PropertyType.IsPrimitive && targetProp.PropertyType != typeof(string))
+                if (!targetProp.PropertyType.IsValueType && targetProp.PropertyType != typeof(string))
                 {
+                    if (_copiedProxies != null && _copiedProxies.TryGetValue(value, out var existingProxy))
+                    {
+                        ProxyUtils.SetProxyNavigationProperty(proxyInstance, targetProp.Name, existingProxy, proxyInstanceInterceptor);
+                        continue;
+                    }
+
                     var nestedInterceptor = _interceptorFactory.Create(value);
                     var nestedProxy = Activator.CreateInstance(
                         _proxyTypes.GetOrAdd(value.GetType(), t => CreateProxyType(t)),
