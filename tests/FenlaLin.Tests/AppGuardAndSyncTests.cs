@@ -43,7 +43,9 @@ public class AppGuardAndSyncTests(ProgramFixture program)
 
         var read = await client.GetFromJsonAsync<List<AppGuardDto>>($"/api/AppGuards?$filter=Id eq {guard.Id}");
         Assert.Equal(guard.ApplicationName, Assert.Single(read).ApplicationName);
+        Assert.Equal(HttpStatusCode.Unauthorized, (await client.PutAsJsonAsync("/api/AppGuards", new AppGuardModel { Id = guard.Id, EntityConsentKey = 41 })).StatusCode);
 
+        client.DefaultRequestHeaders.Authorization = Bearer(new Claim("sub", Guid.NewGuid().ToString()));
         var messages = await PublishedAsync(2, async () =>
         {
             Assert.Equal(HttpStatusCode.OK, (await client.PutAsJsonAsync("/api/AppGuards", new AppGuardModel { Id = guard.Id, EntityConsentKey = 42 })).StatusCode);
@@ -59,13 +61,14 @@ public class AppGuardAndSyncTests(ProgramFixture program)
     {
         var client = program.CreateClient();
         var type = "role-" + Guid.NewGuid();
-        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/api/AppGuardClaims", new AppGuardClaimModel { ClaimType = type, ClaimValue = "reader" })).StatusCode);
+        Assert.Equal(HttpStatusCode.Unauthorized, (await client.PostAsJsonAsync("/api/AppGuardClaims", new AppGuardClaimModel { ClaimType = type, ClaimValue = "reader" })).StatusCode);
         Assert.Equal("Post2Async for testing", await (await client.PostAsJsonAsync("/api/AppGuardClaims/Post2Async", new AppGuardClaimModel())).Content.ReadAsStringAsync());
         var query = $"/api/AppGuardClaims?$filter=ClaimType eq '{type}'";
         Assert.Equal(HttpStatusCode.Unauthorized, (await client.GetAsync(query)).StatusCode);
 
         client.DefaultRequestHeaders.Authorization = Bearer(new Claim("sub", Guid.NewGuid().ToString()), new Claim("emp_id", Guid.NewGuid().ToString()),
             new Claim("Permissions", """[{"FieldPermissions":"{}"}]"""));
+        Assert.Equal(HttpStatusCode.OK, (await client.PostAsJsonAsync("/api/AppGuardClaims", new AppGuardClaimModel { ClaimType = type, ClaimValue = "reader" })).StatusCode);
         var claim = Assert.Single(await client.GetFromJsonAsync<List<AppGuardClaimDto>>(query));
         Assert.Equal("reader", claim.ClaimValue);
         Assert.Equal(HttpStatusCode.OK, (await client.PutAsJsonAsync("/api/AppGuardClaims", new AppGuardClaimModel { Id = claim.Id, ClaimType = type, ClaimValue = "writer" })).StatusCode);
@@ -91,6 +94,7 @@ public class AppGuardAndSyncTests(ProgramFixture program)
     public async Task Guard_and_claim_endpoints_answer_400_for_an_invalid_model_or_an_unknown_row()
     {
         var client = program.CreateClient();
+        client.DefaultRequestHeaders.Authorization = Bearer(new Claim("sub", Guid.NewGuid().ToString()));
         Assert.Equal(HttpStatusCode.BadRequest, (await client.PostAsync("/api/AppGuardClaims", Json("""{"AppGuardId":"not-a-guid"}"""))).StatusCode);
         Assert.Equal(HttpStatusCode.BadRequest, (await client.PatchAsync("/api/AppGuards", Json("""{"EntityConsentKey":"many"}"""))).StatusCode);
         Assert.Equal(HttpStatusCode.BadRequest, (await client.PatchAsJsonAsync("/api/AppGuards", new AppGuardModel { Id = Guid.NewGuid() })).StatusCode);
@@ -219,6 +223,42 @@ public class AppGuardAndSyncTests(ProgramFixture program)
         Assert.Equal(DeleteWatermark, detail.LastDeleteTransactionTime);
         Assert.Equal(4, detail.Version);
         await ClearAsync(importer.Services);
+    }
+
+    [Fact]
+    public async Task InitializeSync_keeps_the_sync_time_when_a_later_page_of_changed_records_fails()
+    {
+        var page = new SyncResultModel
+        {
+            HasUpdatedRecords = true, TotalUpdatedRecords = 100, ServerLastTransactionTime = Watermark, ServerVersion = 4,
+            Records = { EntityData = FenlaLin.Common.Extensions.ApiExtensions.Serialize(Enumerable.Range(0, 100).Select(_ => new AppGuard { Id = Guid.NewGuid(), ApplicationName = "paged", WalletPublicKey = "wallet", Timestamp = Utc(2025, 1, 1) }).ToList()) },
+        };
+        await using var importer = program.WithWebHostBuilder(b => b.ConfigureServices(services => services.ConfigureHttpClientDefaults(http =>
+            http.ConfigurePrimaryHttpMessageHandler(() => new FirstSyncPageThenError(FenlaLin.Common.Extensions.ApiExtensions.Serialize(page))))));
+        await ClearAsync(importer.Services);
+        var key = Random.Shared.Next(1_000_000, int.MaxValue);
+        await SeedSyncInformationAsync(importer.Services, MigrationType.Import, 0, key);
+
+        Assert.Equal(HttpStatusCode.OK, (await importer.CreateClient().GetAsync("/api/SyncData")).StatusCode);
+
+        var detail = (await FirstAsync<SyncInformation>(importer.Services, s => s.EntityConsentKey == key && s.MigrationType == MigrationType.Import, "SyncInformationDetails")).SyncInformationDetails.Single();
+        Assert.True(detail.LastTransactionTime < Watermark); // the second page of changed records was never fetched
+        await ClearAsync(importer.Services);
+    }
+
+    /// <summary>A peer answering the first sync request with the given page and every later one with 500; other requests pass.</summary>
+    private sealed class FirstSyncPageThenError(string page) : DelegatingHandler(new HttpClientHandler())
+    {
+        private int _syncRequests;
+
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            if (!request.RequestUri!.AbsolutePath.EndsWith("/SyncData/sync"))
+                return base.SendAsync(request, cancellationToken);
+            return Task.FromResult(Interlocked.Increment(ref _syncRequests) == 1
+                ? new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(page, Encoding.UTF8, "application/json") }
+                : new HttpResponseMessage(HttpStatusCode.InternalServerError));
+        }
     }
 
     /// <summary>The sync peer: a second instance of the program, on its own database.</summary>

@@ -18,6 +18,7 @@ using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.CodeGeneration;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Services.Google;
+using FenlaLin.Infrastructure.LazyData.Mapper;
 using FenlaLin.Stubs.Lingo;
 
 namespace FenlaLin.Tests;
@@ -29,13 +30,13 @@ public class CodeGenerationTests(ProgramFixture program)
     private readonly string _output = Directory.CreateTempSubdirectory("codegen").FullName;
 
     /// <summary>The program's pipeline, given its steps in any order, over an Invoice entity and one template.</summary>
-    private Task<GenerationResult> GenerateAsync(string templateId, bool overwrite = false) =>
+    private Task<GenerationResult> GenerateAsync(string templateId, bool overwrite = false, ICodeModel model = null, string backupDirectory = null) =>
         program.Services.GetRequiredService<IGenerationPipeline>()
             .AddStep<FileWritingStep>().AddStep<CodeGenerationStep>().AddStep<TemplateResolutionStep>()
             .AddStep<InputValidationStep>().AddStep<ModelValidationStep>()
             .ExecuteAsync(new GenerationRequest
             {
-                Model = new EntityCodeGenerationModel
+                Model = model ?? new EntityCodeGenerationModel
                 {
                     Name = "Invoice",
                     Namespace = "Shop.Domain",
@@ -43,7 +44,7 @@ public class CodeGenerationTests(ProgramFixture program)
                     EntityDetails = [new EntityDetailCodeGenerationModel { Name = "Total", DataType = "decimal", FieldSummary = "Amount due" }],
                 }.ToCodeModel(),
                 TemplateBindings = [new TemplateBinding { TemplateId = templateId, OutputPath = "Entities" }],
-                Options = { OutputDirectory = _output, OverwriteExisting = overwrite },
+                Options = { OutputDirectory = _output, OverwriteExisting = overwrite, BackupDirectory = backupDirectory },
             });
 
     [Fact]
@@ -75,6 +76,41 @@ public class CodeGenerationTests(ProgramFixture program)
 
         Assert.True((await GenerateAsync(EntityTemplate, overwrite: true)).Success);
         Assert.Single(Directory.GetFiles(Path.Combine(_output, "Entities", "Backups"), "Invoice.cs.bak", SearchOption.AllDirectories));
+    }
+
+    [Fact]
+    public async Task Each_replacement_into_a_set_backup_directory_keeps_its_own_backup()
+    {
+        var backups = Path.Combine(_output, "Saved");
+        Assert.True((await GenerateAsync(EntityTemplate)).Success);
+        Assert.True((await GenerateAsync(EntityTemplate, overwrite: true, backupDirectory: backups)).Success);
+        Assert.True((await GenerateAsync(EntityTemplate, overwrite: true, backupDirectory: backups)).Success);
+
+        Assert.Equal(2, Directory.GetFiles(backups).Length);
+    }
+
+    [Fact]
+    public async Task The_dto_template_writes_each_property_type_apart_from_its_name()
+    {
+        var model = new FenlaLin.Api.Services.CodeGeneration.New.EntityModel { Name = "Invoice", Namespace = "Shop.Domain", PropertiesDefined = [new PropertyModel { Name = "Total", DataType = "decimal" }] };
+
+        var result = await GenerateAsync(ProfessionalTemplateExamples.EntityDtoTemplate.Id, model: model);
+
+        Assert.True(result.Success, string.Join("; ", result.Errors));
+        Assert.Contains("public decimal Total { get; set; }", await File.ReadAllTextAsync(Path.Combine(_output, "Entities", "InvoiceDto.cs")));
+    }
+
+    [Fact]
+    public async Task A_generic_field_whose_type_is_not_a_type_parameter_keeps_its_type()
+    {
+        var mapped = await program.Services.GetRequiredService<ICodeModelMapper>().MapAsync(new EntityDetailCodeGenerationModel
+        {
+            Name = "Total",
+            DataType = "decimal",
+            ExtendedData = new() { ["IsGenericType"] = true, ["GenericParameters"] = new Dictionary<string, string> { ["TKey"] = "long" } },
+        });
+
+        Assert.Equal("decimal", mapped.Type);
     }
 }
 
@@ -197,6 +233,8 @@ public class LingoTranslationJobTests(LingoFixture lingo) : IClassFixture<LingoF
             // English text goes to French and back (Dog -> Chien -> Dog) before it is looked up and sent.
             var message = Assert.Single(received);
             Assert.Equal(("Dog", "Dog", "en", lingo.English), (message.InputText, message.TranslationText, message.LanguageCode, message.LingoIsoCodeId));
+            // The consent links the new translation.
+            Assert.Equal(message.Id, Assert.Single(message.LingoTranslationConsents).LingoTranslationId);
         }
         finally
         {

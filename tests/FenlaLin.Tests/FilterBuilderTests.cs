@@ -5,6 +5,7 @@ using FenlaLin.Business.DataAccess;
 using FenlaLin.Business.Services.Interfaces;
 using FenlaLin.Common.Enums;
 using FenlaLin.Common.Services;
+using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.CategoryManagement;
 
 namespace FenlaLin.Tests;
@@ -108,6 +109,36 @@ public class FilterBuilderTests(ProgramFixture program)
 
         var consent = Assert.Single(found);
         Assert.Equal((marker + "-a", null), (consent.Name, consent.Title));
+
+        // A projection to another type lists that type.
+        var names = scope.ServiceProvider.GetRequiredService<IRepository>().FindAllBy(
+            (Expression<Func<ConsentCommon, string>>)(c => c.Name), typeof(ConsentCommon),
+            IFilterBuilder.GetPredicate([new FilterColumn("Name", marker, "System.String", RelationalOperator.Contains)], typeof(ConsentCommon)));
+        Assert.Equal(new[] { marker + "-a", marker + "-b" }, ((List<string>)names).Order());
+    }
+
+    [Fact]
+    public async Task The_typed_repository_saves_a_patched_entity()
+    {
+        var consent = new ConsentCommon { Id = Guid.NewGuid(), Name = Guid.NewGuid().ToString("N"), Title = "before" };
+        using (var scope = program.Services.CreateScope())
+        {
+            var db = scope.ServiceProvider.GetRequiredService<BaseDbContext>();
+            db.Add(consent);
+            await db.SaveChangesAsync();
+        }
+
+        consent.Title = "after";
+        using (var scope = program.Services.CreateScope())
+        {
+            await scope.ServiceProvider.GetRequiredService<IRepository<ConsentCommon>>().SyncEntityAsync(consent, DBOperationType.Patch);
+        }
+
+        using (var scope = program.Services.CreateScope())
+        {
+            var db = scope.ServiceProvider.GetRequiredService<BaseDbContext>();
+            Assert.Equal("after", db.Set<ConsentCommon>().Where(c => c.Id == consent.Id).Select(c => c.Title).Single());
+        }
     }
 
     [Fact]
@@ -133,6 +164,9 @@ public class FilterBuilderTests(ProgramFixture program)
             var rows = await sql.QueryAsync<(string Key, string Value)>("select \"Key\", \"Value\" from \"AppSettings\" where \"Value\" = @Value and \"Type\" = @Type",
                 filter.ToDynamicParameters(new Dictionary<string, object> { ["Value"] = text }));
             Assert.Equal([(marker + "1", text)], rows);
+            // The same columns as a where clause, joined by their operators.
+            Assert.Equal(rows, await sql.QueryAsync<(string Key, string Value)>("select \"Key\", \"Value\" from \"AppSettings\"" + filter.ToWhereClause(),
+                filter.ToDynamicParameters(new Dictionary<string, object> { ["Value"] = text })));
             Assert.Equal(2L, await sql.AggregateAsync<long>("count", "Key", "AppSettings", new { Type = marker }));
             Assert.Equal(1L, await sql.AggregateAsync<long>("count", "Key", "AppSettings", new { Key = marker + "2", Descriptions = text }));
             await Assert.ThrowsAsync<ArgumentException>(() => sql.AggregateAsync<long>("count(*) from \"AppSettings\"; --", "Key", "AppSettings"));

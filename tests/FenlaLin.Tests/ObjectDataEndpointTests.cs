@@ -154,6 +154,10 @@ public class ObjectDataEndpointTests(ProgramFixture program)
         var result = await _client.PostAsJsonAsync($"{Api}/query", new { ActionId = action, Id = id }, Pascal);
         Assert.Equal("[{\"Temperature\":\"21.5\"}]", await result.Content.ReadAsStringAsync());
 
+        // A posted null is bound as a null parameter, which matches no row.
+        var empty = await _client.PostAsJsonAsync($"{Api}/query", new { ActionId = action, Id = (Guid?)null }, Pascal);
+        Assert.Equal((HttpStatusCode.OK, "[]"), (empty.StatusCode, await empty.Content.ReadAsStringAsync()));
+
         var missing = await _client.PostAsJsonAsync($"{Api}/query", new { Id = id }, Pascal);
         Assert.Equal(HttpStatusCode.BadRequest, missing.StatusCode);
         Assert.Contains("ActionId is required", await missing.Content.ReadAsStringAsync());

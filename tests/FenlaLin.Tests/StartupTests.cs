@@ -38,5 +38,6 @@ public class StartupTests(ProgramFixture program)
         Assert.Equal(42, provider.GetValue<int>(key));
         Assert.Equal("42", provider.GetString(key, forceRefresh: true));
         Assert.Equal("42", configuration[key]);
+        Assert.Contains(configuration.GetChildren(), section => section.Key == "ApiURLs");
     }
 }
