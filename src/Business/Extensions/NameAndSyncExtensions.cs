@@ -5,7 +5,7 @@ using FenlaLin.Domain.Contracts;
 
 namespace FenlaLin.Business.Extensions
 {
-    public static class Extensions1
+    public static class NameAndSyncExtensions
     {
         /// <summary>
         /// Takes the text before "Controller", ignoring case, so "HomeController" gives "Home".
