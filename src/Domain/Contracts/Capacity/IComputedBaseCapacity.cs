@@ -4,7 +4,7 @@ namespace FenlaLin.Domain.Contracts.Capacity;
 /// <summary>
 /// Same as the base capacity, but AvailableCapacity is read-only.
 /// </summary>
-public interface IBaseCapacity1
+public interface IComputedBaseCapacity
 {
     Guid? UnitOfMeasurementId { get; set; }
     decimal? TotalCapacity { get; set; }
