@@ -217,11 +217,11 @@ public abstract partial class
         if (model.Count == 0)
         {
             //copy rc (main record) and save it in sub
-            var r1o = rc.Clone(true);
+            var mainRecordCopy = rc.Clone(true);
             //we are going to reuse the main entity to make it a child
             rc.Id = NewId.NextSequentialGuid();
-            rc.ParentFutureBuilderId = r1o.Id;
-            futEntity.Future = r1o;
+            rc.ParentFutureBuilderId = mainRecordCopy.Id;
+            futEntity.Future = mainRecordCopy;
             model.Add(rc);
         }
         foreach (var item in model)

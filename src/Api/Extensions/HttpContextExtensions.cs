@@ -167,8 +167,8 @@ public static class HttpContextExtensions
 
     public static T GetItem<T>(this HttpContext context)
     {
-        var tppeName = typeof(T).FullName;
-        if (tppeName != null && context.Items.TryGetValue(tppeName, out var value))
+        var typeName = typeof(T).FullName;
+        if (typeName != null && context.Items.TryGetValue(typeName, out var value))
         {
             return (T)value;
         }

@@ -206,12 +206,12 @@ namespace FenlaLin.Api.Services.Controller
                             }
                         }
 
-                        if (model is MainSubCategoryBaseEntity subcltEntim)
+                        if (model is MainSubCategoryBaseEntity subCategoryEntity)
                         {
 
-                            if (subcltEntim.SubcategoryId.HasValue)
+                            if (subCategoryEntity.SubcategoryId.HasValue)
                             {
-                                filter += $"{sep}SubcategoryId eq {subcltEntim.SubcategoryId}";
+                                filter += $"{sep}SubcategoryId eq {subCategoryEntity.SubcategoryId}";
                                 sep = " and ";
                             }
                         }
