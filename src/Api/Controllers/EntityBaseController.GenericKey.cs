@@ -22,6 +22,7 @@ using FenlaLin.Common.Models;
 using FenlaLin.Common.Services;
 using FenlaLin.Component.Models.StateMachine;
 using FenlaLin.Component.StateMachines;
+using FenlaLin.Domain;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities;
 using FenlaLin.Domain.Entities.Base;
@@ -193,7 +194,7 @@ public abstract class EntityBaseController<TKey, TEntity, TCommonEntity, TPostMo
             var jobJson = job.ToJsonStoreObject<JobCommon>();
 
             jobJson.MappingType = MappingType.CopyProperties;
-            await Publish.Publish(jobJson, c => c.SetRoutingKey(30200.ToString()));
+            await Publish.Publish(jobJson, c => c.SetRoutingKey(ConsentKeys.Job.ToString()));
 
             if (model is ITransitRoute route && route.CorrelationId.HasValue)
             {

@@ -14,6 +14,7 @@ using FenlaLin.Common.Constants;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Component.Models.StateMachine;
 using FenlaLin.Component.StateMachines;
+using FenlaLin.Domain;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities;
 using FenlaLin.Domain.Entities.Base;
@@ -291,7 +292,7 @@ namespace FenlaLin.Api.Services.Controller
                 job.NodeType = Domain.Models.Tree.NodeType.Event;
                 var jobStore = job.ToJsonStoreObject<JobCommon>();
                 jobStore.MappingType = MappingType.CopyProperties;
-                await _publish.Publish(jobStore, context => { context.SetRoutingKey((30200).ToString()); });
+                await _publish.Publish(jobStore, context => { context.SetRoutingKey(ConsentKeys.Job.ToString()); });
 
                 if (model is ITransitRoute transit && transit.CorrelationId != null)
                 {
