@@ -26,7 +26,7 @@ namespace FenlaLin.Api.Services
                 return;
 
             var queryModel = action.ExtendedData.Serialize().Deserialize<SqlQueryModel>();
-            var parameters = queryModel.FilterList.ToDynamicParameters((object)model);
+            var parameters = queryModel.FilterList.ToDynamicParameters(model);
             if (queryModel.QueryType == QueryType.ExecuteQuery)
                 await _sqlService.ExecuteAsync(queryModel.Query, parameters);
             else

@@ -77,7 +77,7 @@ public class OpenAiService : AiServiceBase
             messages = new[]
             {
                 new { role = "system", content = prompt},
-                new { role = "user", content = input == null ? "" : await ((object)input).SerializeAsync(ReferenceLoopHandling.Ignore, true) }
+                new { role = "user", content = input == null ? "" : await input.SerializeAsync(ReferenceLoopHandling.Ignore, true) }
             }
         };
 
