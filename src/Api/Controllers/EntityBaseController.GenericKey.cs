@@ -67,8 +67,7 @@ public abstract class EntityBaseController<TKey, TEntity, TCommonEntity, TPostMo
     [EnableQuery]
     public virtual async Task<IActionResult> Get(TKey id)
     {
-        var result = await Repository.GetByIdAsync(id, true);
-        TEntity entity = result;
+        TEntity entity = await Repository.GetByIdAsync(id, true);
         return Ok(entity);
     }
 
@@ -428,8 +427,7 @@ public abstract class EntityBaseController<TKey, TEntity, TCommonEntity, TPostMo
             var sqlService = Provider.GetService<IRawSqlService>();
 
             var tableName = Provider.GetService<BaseDbContext>()!.GetTableName(typeof(TEntity));
-            var result = Ok(await sqlService!.AggregateAsync(aggregationFunction, targetModelField, tableName));
-            return result;
+            return Ok(await sqlService!.AggregateAsync(aggregationFunction, targetModelField, tableName));
         }
         catch (Exception ex)
         {

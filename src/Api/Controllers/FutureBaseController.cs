@@ -199,9 +199,7 @@ public abstract partial class
     {
         var rclient = Provider.GetService<IRequestClient<Model<TKey>>>() ?? throw new Exception("IRequestClient is failed to resolve");
 
-        var response = await rclient.GetResponse<IRequestStatus>(model, x => x.UseExecute(a => a.SetRoutingKey(model.EntityKey.ToString())));
-
-        return response;
+        return await rclient.GetResponse<IRequestStatus>(model, x => x.UseExecute(a => a.SetRoutingKey(model.EntityKey.ToString())));
     }
 
     protected virtual Task<FutureModel> GetFutureContract(List<FutureBuilderCommonDto> model, Guid? proposerId = null)

@@ -139,8 +139,7 @@ namespace FenlaLin.Api.Services.Schedule.Jobs {
                 Value = value.ToString()
             });
             var filtersExpression = FenlaLin.Common.Services.IFilterBuilder.GetPredicate(filtersIn, entityType, startPredicateWithTrue: true);
-            var result = (IMainBaseEntity)this.repository.FindBy(filtersExpression, track);
-            return result;
+            return (IMainBaseEntity)this.repository.FindBy(filtersExpression, track);
         }
 
     }
