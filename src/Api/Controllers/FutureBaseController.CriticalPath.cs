@@ -172,7 +172,7 @@ namespace FenlaLin.Api.Controllers
             var fUrl = $"FutureBuilder?$filter=Deleted ne true and ParentEventId eq {eventId} or EventId eq {eventId} &$expand=Event($expand=Activity)";
             var rsd = await client.GetFromJsonAsync<List<FutureBuilderCommonDto>>(fUrl);
             _ = rsd.Select(s => new Node(s)).ToList();
-            ChainDag dag1 = new()
+            ChainDag eventDag = new()
             {
                 Id = k => k.Id,
                 ParentEntityId = k => ((FutureBuilderCommonDto)k).ParentEventId,
@@ -227,7 +227,7 @@ namespace FenlaLin.Api.Controllers
 
             var rn = criticalPathFinder.DAG(
                     rsd.Cast<IKey>().ToList(),
-                    rootNode, dag1);
+                    rootNode, eventDag);
 
             var cp = criticalPathFinder.FindDagCriticalPath(
                         rn,
@@ -271,7 +271,7 @@ namespace FenlaLin.Api.Controllers
 
             List<ChainDag> dags = new(2);
 
-            ChainDag d1 = new()
+            ChainDag itineraryDag = new()
             {
                 Id = k => k.Id,
                 ParentEntityId = k => ((RoutingSlipDetailCommonDto)k).ParentItineraryId,
@@ -313,11 +313,11 @@ namespace FenlaLin.Api.Controllers
                     return node;
                 }
             };
-            dags.Add(d1);
+            dags.Add(itineraryDag);
 
             if (addActivitNodes)
             {
-                ChainDag d2 = new()
+                ChainDag activityDag = new()
                 {
                     Id = k => k.Id,
                     ParentEntityId = k => ((ItineraryActivityCommonDto)k).ParentActivityId,
@@ -361,7 +361,7 @@ namespace FenlaLin.Api.Controllers
                         return node;
                     }
                 };
-                dags.Add(d2);
+                dags.Add(activityDag);
             }
             #endregion Routing Slip Detail
             #region RoutingSlipDetail Node
@@ -411,7 +411,7 @@ namespace FenlaLin.Api.Controllers
 
             _ = rsd.Select(s => new Node(s)).ToList();
 
-            ChainDag d1 = new()
+            ChainDag itineraryDag = new()
             {
                 Id = k => k.Id,
                 ParentEntityId = k => ((RoutingSlipDetailCommonDto)k).ParentItineraryId,
@@ -467,7 +467,7 @@ namespace FenlaLin.Api.Controllers
 
             var rn = criticalPathFinder.DAG(
                     rsd.Cast<IKey>().ToList(),
-                    rootNode, d1);
+                    rootNode, itineraryDag);
 
             var cp = criticalPathFinder.FindDagCriticalPath(
                         rn,
@@ -498,7 +498,7 @@ namespace FenlaLin.Api.Controllers
 
             _ = rsd.Select(s => new Node(s)).ToList();
 
-            ChainDag d1 = new()
+            ChainDag activityDag = new()
             {
                 Id = k => k.Id,
                 ParentEntityId = k => ((ItineraryActivityCommonDto)k).ParentActivityId,
@@ -554,7 +554,7 @@ namespace FenlaLin.Api.Controllers
 
             var rn = criticalPathFinder.DAG(
                     rsd.Cast<IKey>().ToList(),
-                    rootNode, d1);
+                    rootNode, activityDag);
 
             var cp = criticalPathFinder.FindDagCriticalPath(
                         rn,

@@ -52,24 +52,24 @@ public class OAuthProviderFactory : IOAuthProviderFactory
     {
         if (_cache.ContainsKey(provider))
             return _cache[provider];
-        var provider2 = new GoogleOAuthProvider(_configuration, _httpContext, _factory, _logger, _appSetting);
-        _cache[provider] = provider2;
-        return provider2;
+        var googleProvider = new GoogleOAuthProvider(_configuration, _httpContext, _factory, _logger, _appSetting);
+        _cache[provider] = googleProvider;
+        return googleProvider;
     }
     IOAuthProvider CreateAzureProvider(StorageProvider provider)
     {
         if (_cache.ContainsKey(provider))
             return _cache[provider];
-        var Provider2 = new AzureOAuthProvider(_configuration, _httpContext, _factory, _logger, _appSetting);
-        _cache[provider] = Provider2;
-        return Provider2;
+        var azureProvider = new AzureOAuthProvider(_configuration, _httpContext, _factory, _logger, _appSetting);
+        _cache[provider] = azureProvider;
+        return azureProvider;
     }
     IOAuthProvider CreateGitHubProvider(StorageProvider provider)
     {
         if (_cache.ContainsKey(provider))
             return _cache[provider];
-        var provider2 = new GitHubOAuthProvider(_configuration, _httpContext, _factory, _logger, _appSetting);
-        _cache[provider] = provider2;
-        return provider2;
+        var gitHubProvider = new GitHubOAuthProvider(_configuration, _httpContext, _factory, _logger, _appSetting);
+        _cache[provider] = gitHubProvider;
+        return gitHubProvider;
     }
 }

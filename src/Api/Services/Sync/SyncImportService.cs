@@ -131,7 +131,7 @@ public class SyncImportService : ISyncImportService
                         string responseContent = await response.Content.ReadAsStringAsync(cancellationToken);
 
                         SyncResultModel result = responseContent.Deserialize<SyncResultModel>();
-                        Type listType2 = listType.MakeGenericType(entityType);
+                        Type entityListType = listType.MakeGenericType(entityType);
 
                         if (!request.FetchDeleteRecords)
                         {
@@ -150,7 +150,7 @@ public class SyncImportService : ISyncImportService
                                 continue;
                             }
 
-                            object? data = await result.Records.EntityData.DeserializeAsync(listType2);
+                            object? data = await result.Records.EntityData.DeserializeAsync(entityListType);
 
                             // The change time is held until the last changed page arrives, and sync
                             // times are written only by the save after the loop.

@@ -128,7 +128,7 @@ public class GeminiAiService : AiServiceBase
     {
         string url = $"{BaseUrl}models/{model ?? "gemini-1.5-flash"}:{operation}?key={_apiKey}";
         var inputJson = await input.SerializeAsync();
-        var prompt2 = prompt + "\n\nInput: " + inputJson;
+        var promptWithInput = prompt + "\n\nInput: " + inputJson;
 
         var requestBody = new
         {
@@ -136,7 +136,7 @@ public class GeminiAiService : AiServiceBase
             {
                 new {
                     parts = new[] {
-                        new { text = prompt2 }
+                        new { text = promptWithInput }
                     }
                 }
             }
