@@ -439,7 +439,7 @@ public class ProxyGenerator
                         if (item == null)
                         {
                             // Null items are kept so that positions match the source collection.
-                            proxyList?.Add((object)null);
+                            proxyList?.Add(null);
                             continue;
                         }
 

@@ -154,7 +154,7 @@ public static class ObjectExtensions {
         PropertyInfo? propertyInfo = obj.GetType().GetProperty(propertyName); 
         if (propertyInfo == null) 
             throw new ArgumentException($"Property '{propertyName}'  not found on type '{obj.GetType()}'");
-        return (object)propertyInfo.GetValue(obj, null);
+        return propertyInfo.GetValue(obj, null);
     }
 
     public static void SetPropertyValue(this object obj, string propertyName, object? value) {

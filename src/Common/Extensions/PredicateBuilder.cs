@@ -1349,7 +1349,7 @@ namespace FenlaLin.Common.Extensions
             // Each dot is one step in the member path. A name without dots is a single member.
             if (propertyName.IndexOf('.') != -1)
             {
-                return (Expression)propertyName.Split('.').Aggregate((Expression)param, Expression.PropertyOrField);
+                return propertyName.Split('.').Aggregate((Expression)param, Expression.PropertyOrField);
             }
             else
             {
@@ -1363,7 +1363,7 @@ namespace FenlaLin.Common.Extensions
             {
                 // Dotted paths are walked one segment at a time. "Address.City" becomes x.Address,
                 // then .City, and each step uses the type of the previous step.
-                return (Expression)propertyName.Split('.').Aggregate((Expression)param, (c, m) =>
+                return propertyName.Split('.').Aggregate((Expression)param, (c, m) =>
                 {                            
                     try
                     {
@@ -1379,7 +1379,7 @@ namespace FenlaLin.Common.Extensions
                         var propertyField = type.GetProperty(m, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.DeclaredOnly);
                         if (propertyField != null)
                         {
-                            return Expression.Property(c, propertyField as PropertyInfo);
+                            return Expression.Property(c, propertyField);
                         }
                         var field = type.GetField(m, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.DeclaredOnly);
                         if (field != null)
@@ -1403,7 +1403,7 @@ namespace FenlaLin.Common.Extensions
             {
                 // The same dotted walk, starting from any expression, with no fallback for hidden
                 // members.
-                return (Expression)propertyName.Split('.').Aggregate((Expression)param, (c, m) => Expression.PropertyOrField(c, m));
+                return propertyName.Split('.').Aggregate(param, (c, m) => Expression.PropertyOrField(c, m));
             }
             else
             {

@@ -24,7 +24,7 @@ public class DictionarySerializer<T> : IBsonSerializer<Dictionary<Guid,T>>
 	{
 		// Reference loops are ignored, so a cyclic value is written with the looping reference
 		// dropped instead of failing.
-		var serializedValue = ApiExtensions.Serialize((object)value, ReferenceLoopHandling.Ignore, true);
+		var serializedValue = ApiExtensions.Serialize(value, ReferenceLoopHandling.Ignore, true);
 		context.Writer.WriteString(serializedValue);
 	}
 

@@ -25,7 +25,7 @@ public class ObjectSerializer<T> : IBsonSerializer<T>
     {
         // A null value is passed on as is; what gets written then depends on
         // ApiExtensions.Serialize.
-        var serializedValue = ApiExtensions.Serialize((object)value!, ReferenceLoopHandling.Ignore, true);
+        var serializedValue = ApiExtensions.Serialize(value!, ReferenceLoopHandling.Ignore, true);
         context.Writer.WriteString(serializedValue);
     }
 
