@@ -75,8 +75,7 @@ namespace FenlaLin.Business.DataAccess
         /// </summary>
         public IQueryable<T> FindAllBy(Expression<Func<T, bool>> predicate)
         {
-            var query = Table.Where(predicate);
-            return query;
+            return Table.Where(predicate);
         }
 
         public virtual int Insert(T entity)
@@ -144,13 +143,11 @@ namespace FenlaLin.Business.DataAccess
         {
             if (track)
             {
-                var w = await Table.FirstOrDefaultAsync(x => x.Id.Equals(id));
-                return w;
+                return await Table.FirstOrDefaultAsync(x => x.Id.Equals(id));
             }
             else
             {
-                var w = await TableNoTracking.FirstOrDefaultAsync(x => x.Id.Equals(id));
-                return w;
+                return await TableNoTracking.FirstOrDefaultAsync(x => x.Id.Equals(id));
             }
 
         }
@@ -340,11 +337,8 @@ namespace FenlaLin.Business.DataAccess
             var parameter = Expression.Parameter(type, "p");
             var propertyAccess = Expression.MakeMemberAccess(parameter, property);
             var equalsExpression = Expression.Constant(value, property.PropertyType);
-            var lambda = Expression.Lambda<Func<T, bool>>(
+            return Expression.Lambda<Func<T, bool>>(
                 Expression.Equal(propertyAccess, equalsExpression), parameter);
-
-
-            return lambda;
         }
 
         public Task<int> SyncEntityAsync(T entity, DBOperationType operationType)
@@ -423,9 +417,7 @@ namespace FenlaLin.Business.DataAccess
                     items = items.Where(f => f.SearchVector.Matches(title));
                 }
 
-                var result = items.Cast<T>();
-
-                return result;
+                return items.Cast<T>();
 
             }
             else if (typeof(IMainBaseEntity).IsAssignableFrom(typeof(T)))
@@ -441,9 +433,7 @@ namespace FenlaLin.Business.DataAccess
                     items = items.Where(f => f.Title.Contains(title));
                 }
 
-                var result = items.Cast<T>();
-
-                return result;
+                return items.Cast<T>();
             }
 
             return Table;

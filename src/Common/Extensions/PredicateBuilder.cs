@@ -1153,8 +1153,7 @@ namespace FenlaLin.Common.Extensions
             // A null source member yields default(target type), for example 0 for Int32, instead
             // of passing null to Convert.ChangeType. The target type name is built as "System."
             // plus the TypeCode name, so it only resolves for TypeCodes that match a System type.
-            Expression conditional = Expression.Condition(Expression.Equal(property, Expression.Constant(null, sourceProperty.PropertyType)), Expression.Default(Type.GetType("System." + typeCode.ToString())), conversion);
-            return conditional;
+            return Expression.Condition(Expression.Equal(property, Expression.Constant(null, sourceProperty.PropertyType)), Expression.Default(Type.GetType("System." + typeCode.ToString())), conversion);
         }
 
         private static Expression<Func<T, bool>> Search<T>(this Expression<Func<T, bool>> predicate, FilterParameter filter)

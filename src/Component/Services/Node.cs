@@ -212,8 +212,7 @@ namespace FenlaLin.Component.Services
         {
             // Convert all the child nodes with their entities first
             ConvertNodeEntityToJson(node);
-            var json = node.Serialize(ReferenceLoopHandling.Ignore, true);
-            return json;
+            return node.Serialize(ReferenceLoopHandling.Ignore, true);
 
 
         }

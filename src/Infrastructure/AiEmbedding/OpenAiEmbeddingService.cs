@@ -50,9 +50,7 @@ namespace FenlaLin.Infrastructure.AiEmbedding
                 var response = await _embeddingClient.GenerateEmbeddingAsync(text, options);
                 
                 // Convert ReadOnlyMemory<float> to float[]
-                var embedding = response.Value.ToFloats().ToArray();
-                
-                return embedding;
+                return response.Value.ToFloats().ToArray();
             }
             catch (Exception ex)
             {

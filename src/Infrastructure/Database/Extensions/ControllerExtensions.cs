@@ -128,7 +128,7 @@ namespace FenlaLin.Infrastructure.Database.Extensions
                 });
 
             var scale = Math.Max(1.0, w.DistanceScaleMeters);
-            var scored = computed
+            return computed
                 .Select(x => new
                 {
                     x.Entity,
@@ -140,8 +140,6 @@ namespace FenlaLin.Infrastructure.Database.Extensions
                 .OrderByDescending(x => x.Score)
                 .ThenBy(x => x.Entity.Id)
                 .Select(x => (T)x.Entity);
-
-            return scored;
         }
 
         public static IQueryable<T> ActiveNear<T, TKey>(

@@ -40,7 +40,6 @@ public static class RelationalExpressionVisitorExtensions
             return expressions;
         }
 
-        var readOnlyList = newExpressions.AsReadOnly();
-        return readOnlyList;
+        return newExpressions.AsReadOnly();
     }
 }
