@@ -8,6 +8,7 @@ using FenlaLin.Component.Models;
 using FenlaLin.Component.Models.StateMachine;
 using FenlaLin.Component.Services;
 using FenlaLin.Component.StateMachines;
+using FenlaLin.Domain.Constants;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.CategoryManagement;
 using FenlaLin.Domain.Entities.JobManagement;
@@ -126,7 +127,7 @@ public class StateMachineTests(ProgramFixture program)
         await program.SeedAsync(set,
             new { Id = NewId.NextGuid(), ProposerId = approver, ActivityId = activity, Result = true, IsApproved = true },
             new { Id = NewId.NextGuid(), ProposerId = decliner, ActivityId = activity, Result = true, IsApproved = false });
-        await program.SeedAsync("ActivityStatus", new { ActivityId = activity, StatusCode = 400001, Message = "declined by the proposer" });
+        await program.SeedAsync("ActivityStatus", new { ActivityId = activity, StatusCode = RequisiteStatusCode.Declined400001, Message = "declined by the proposer" });
 
         async Task<(StateMachineStatus Reply, RequisiteSaga Saga)> Start(Guid proposer, StateCode state)
         {

@@ -18,6 +18,7 @@ using FenlaLin.Common.Extensions;
 using FenlaLin.Component.StateMachines.StateMachineActivities;
 using FenlaLin.Component.Consumers;
 using FenlaLin.Domain.Enums;
+using FenlaLin.Domain;
 
 namespace FenlaLin.Component.StateMachines;
 
@@ -368,7 +369,7 @@ public class CustomStateMachine : StateMachineBase<CustomState>
             };
             await publish.Publish<IJsonStore>(jsonStore, ctx =>
             {
-                ctx.SetRoutingKey(30200.ToString());
+                ctx.SetRoutingKey(ConsentKeys.Job.ToString());
             });
 
         }
