@@ -92,7 +92,7 @@ namespace FenlaLin.Component.Services
             GetMonths();
             GetDayOfMonth();
             GetRangeExecutionType();
-            GetDayOfYear();
+            GetYears();
         }
 
         private void GetRangeExecutionType()
@@ -102,10 +102,10 @@ namespace FenlaLin.Component.Services
             RangeSlotGenerationType = Enum.Parse<RangeSlotGenerationType>(_slotType);
         }
         /// <summary>
-        /// Despite the name, this reads the year segment; "2024-2026" adds 2024, 2025 and 2026,
+        /// Reads the year segment; "2024-2026" adds 2024, 2025 and 2026,
         /// while a range whose start is not below its end adds nothing.
         /// </summary>
-        private void GetDayOfYear()
+        private void GetYears()
         {
             if (string.IsNullOrEmpty(_year))
                 return;
@@ -125,8 +125,8 @@ namespace FenlaLin.Component.Services
                         var endYear = yearParts[1].Trim().ConvertToYear();
                         if (startYear < endYear)
                         {
-                            for (var month = startYear; month <= endYear; month++)
-                                Years.Add(month);
+                            for (var y = startYear; y <= endYear; y++)
+                                Years.Add(y);
                         }
                     }
                     else
@@ -221,13 +221,13 @@ namespace FenlaLin.Component.Services
                     }
                     else
                     {
-                        var y = month.ConvertToInt();
-                        if (y.IsValidMonth())
+                        var m = month.ConvertToInt();
+                        if (m.IsValidMonth())
                         {
                             if (firstPart)
                                 firstPart = false;
 
-                            Months.Add(y);
+                            Months.Add(m);
                         }
                     }
                 }
@@ -323,12 +323,12 @@ namespace FenlaLin.Component.Services
         private Shift ParseShift(string range)
         {
             var parts = range.Split('-');
-            var _time = new Shift();
+            var shift = new Shift();
             if (parts.Length == 0 || parts.Length < 2)
                 throw new Exception("Invalid or empty time. Time segment is required");
-            _time.StartTime = ParseTime(parts[0]);
-            _time.EndTime = ParseTime(parts[1]);
-            return _time;
+            shift.StartTime = ParseTime(parts[0]);
+            shift.EndTime = ParseTime(parts[1]);
+            return shift;
         }
     }
 }
