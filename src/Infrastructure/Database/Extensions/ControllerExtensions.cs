@@ -52,7 +52,7 @@ namespace FenlaLin.Infrastructure.Database.Extensions
         private static double DistanceScore(double meters, double scaleMeters)
             => 1.0 / (1.0 + meters / Math.Max(1.0, scaleMeters));
 
-        public static IQueryable<T> OrderByRelevance1<T, TKey>(
+        public static IQueryable<T> OrderSpatialByRelevance<T, TKey>(
             this IQueryable<T> q,
             Point? center = null,
             string? term = null,
