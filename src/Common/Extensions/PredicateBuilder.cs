@@ -281,9 +281,9 @@ namespace FenlaLin.Common.Extensions
 
         public static Expression<Func<T, bool>> OrAny<T, TSource>(this Expression<Func<T, bool>> predicate, string propertyName, Expression<Func<TSource, bool>> predAny)
         {
-            Expression bodyAndAny = Any<T, TSource>(predicate, propertyName, predAny);
+            Expression bodyOrAny = Any<T, TSource>(predicate, propertyName, predAny);
 
-            return Expression.Lambda<Func<T, bool>>(Expression.Or(predicate.Body, bodyAndAny), predicate.Parameters.First());
+            return Expression.Lambda<Func<T, bool>>(Expression.Or(predicate.Body, bodyOrAny), predicate.Parameters.First());
         }
 
         private static BinaryExpression LessThanEqualTo(Expression property, ConstantExpression propertyValue)
