@@ -7,7 +7,7 @@ namespace FenlaLin.Domain.Contracts;
 /// </summary>
 public interface IEmbeddableBase
 {
-    [StringLength(256)]
+    [StringLength(MaxLength.Range256)]
     string EmbeddingModel { get; set; }
     DateTime? EmbeddingCreatedAt { get; set; }
 
