@@ -55,9 +55,9 @@ public class LingoSettings
         get
         {
             // A missing or zero value falls back to 3, so 0 itself can never be configured.
-            int key = _settingProvider.GetValue<int>("CheckFileTranslationStatusStartAt", false);
+            int startAt = _settingProvider.GetValue<int>("CheckFileTranslationStatusStartAt", false);
 
-            return key == 0? 3: key;
+            return startAt == 0? 3: startAt;
         }
     }
 }
