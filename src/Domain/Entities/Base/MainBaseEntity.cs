@@ -14,11 +14,11 @@ namespace FenlaLin.Domain.Entities.Base
         /// <summary>
         /// Name and Title are limited to 256 characters.
         /// </summary>
-        [StringLength(256)]
+        [StringLength(MaxLength.Range256)]
         public virtual string? Name { get; set; }
         public long? NameLingoKey { get; set; }
 
-        [StringLength(256)]
+        [StringLength(MaxLength.Range256)]
         public virtual string? Title { get; set; }
         public long? TitleLingoKey { get; set; }
 

@@ -59,7 +59,7 @@ namespace FenlaLin.Domain.Entities.EmployeeManagement
 		/// is ever checked.
 		/// </summary>
 		[Display(Order=207, Name=Resources.Entities.EmployeeManagement.Employer.IconProp, ResourceType=typeof(Resources.Entities.EmployeeManagement.Employer))]
-		[StringLength(256)]
+		[StringLength(MaxLength.Range256)]
 		[MinLength(0)]
 		public string Icon { get; set; } 
 

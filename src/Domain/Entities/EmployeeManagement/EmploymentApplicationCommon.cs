@@ -76,7 +76,7 @@ namespace FenlaLin.Domain.Entities.EmployeeManagement
 		/// MinLength(0) places no lower limit, so the effective rule is at most 256 characters.
 		/// </summary>
 		[Display(Order=208, Name=Resources.Entities.EmployeeManagement.EmploymentApplication.IconProp, ResourceType=typeof(Resources.Entities.EmployeeManagement.EmploymentApplication))]
-		[StringLength(256)]
+		[StringLength(MaxLength.Range256)]
 		[MinLength(0)]
 		public string Icon { get; set; } 
 
