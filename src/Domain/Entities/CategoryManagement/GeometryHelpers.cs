@@ -35,9 +35,9 @@ public static class GeometryHelpers
     public static Polygon CreatePolygon(IEnumerable<Wgs84Coordinate> coordinates)
     {
         var listOfCoordinate = new List<Coordinate>();
-        foreach (var i in coordinates)
+        foreach (var coordinate in coordinates)
         {
-            listOfCoordinate.Add(new Coordinate(i.Longitude, i.Latitude));
+            listOfCoordinate.Add(new Coordinate(coordinate.Longitude, coordinate.Latitude));
         }
 
         // The count is taken before closing and duplicates are not removed, so three identical
