@@ -23,12 +23,12 @@ namespace FenlaLin.Domain.Entities.CategoryManagement
             if (db is null) throw new ArgumentNullException(nameof(db));
 
             // Build is a lazy iterator, so the rows are produced while the loop runs.
-            var q = Build();
+            var seedRows = Build();
             var table = db.Set<AiPrompt>();
 
 
             {
-                foreach (var s in q)
+                foreach (var s in seedRows)
                 {
                     // This lookup hits the database, not rows added earlier in this loop. Two seed
                     // rows with the same key would both be inserted. IsActive is part of the key,
