@@ -130,10 +130,6 @@ namespace FenlaLin.Api.Services.CodeGeneration
             {
                 _code.Append($" = {defaultValue};");
             }
-            else
-            {
-                _code.Append(string.Empty);
-            }
 
             _code.AppendLine();
             return this;

@@ -7,15 +7,6 @@ namespace FenlaLin.Domain.Entities.CategoryManagement
     public static class RelativityScoringExtensions
     {
         /// <summary>
-        /// Maps a distance in meters to a score in (0, 1]: 0 m gives 1.0, and a distance equal to
-        /// the scale gives 0.5. With a scale of 1000, 3000 m gives 1 / (1 + 3) = 0.25. The scale is
-        /// clamped to at least 1 so a zero or negative scale cannot divide by zero or flip the
-        /// sign.
-        /// </summary>
-        private static double DistanceScore(double meters, double scaleMeters)
-            => 1.0 / (1.0 + meters / Math.Max(1.0, scaleMeters));
-
-        /// <summary>
         /// Builds the score inside the query without running it. The expression must stay
         /// translatable to SQL, so only provider-mapped functions can appear inside the lambdas.
         /// </summary>

@@ -44,14 +44,6 @@ namespace FenlaLin.Infrastructure.Database.Extensions
             return ordered;
         }
 
-        /// <summary>
-        /// Maps a distance to a score in (0, 1]: 0 m gives 1.0 and a distance equal to the scale
-        /// gives 0.5, e.g. 2000 m at scale 2000 gives 1 / (1 + 1) = 0.5. Clamping the scale to at
-        /// least 1 keeps a zero or negative scale from dividing by zero.
-        /// </summary>
-        private static double DistanceScore(double meters, double scaleMeters)
-            => 1.0 / (1.0 + meters / Math.Max(1.0, scaleMeters));
-
         public static IQueryable<T> OrderSpatialByRelevance<T, TKey>(
             this IQueryable<T> q,
             Point? center = null,
