@@ -41,11 +41,7 @@ public abstract class PhoneNumberCommonBase : MainSubCategoryBaseEntity, IPhoneN
     public Guid? CourtesyTitleId { get; set; }
     public Guid? OwnerConsentId { get; set; }
     public Guid? OwnerId { get; set; }
-    /// <summary>
-    /// Phone number stored as an int, so leading zeros and a plus sign are not kept, and numbers
-    /// beyond Int32.MaxValue, 2147483647, cannot be held.
-    /// </summary>
-    public int Phone { get; set; }
+    public string Phone { get; set; }
     /// <summary>
     /// Token issued for checking the number; IsPhoneVerified records the outcome, with null meaning
     /// no check recorded.

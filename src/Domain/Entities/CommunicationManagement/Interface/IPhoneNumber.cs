@@ -35,7 +35,7 @@ namespace FenlaLin.Domain.Entities.CommunicationManagement.Interface
         /// <summary>
         /// Phone 
         /// </summary>
-        public int Phone { get; set; }
+        public string? Phone { get; set; }
         /// <summary>
         /// PhoneVerificationToken 
         /// </summary>

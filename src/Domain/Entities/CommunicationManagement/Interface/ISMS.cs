@@ -4,8 +4,8 @@ using FenlaLin.Domain.Enums;
 namespace FenlaLin.Domain.Entities.CommunicationManagement.Interface
 {
     /// <summary>
-    /// SMS record contract keyed by Guid. Sender and receiver numbers are strings, while
-    /// IPhoneNumber stores Phone as an int. SMSMedia is paired with an SMSMediaKey string. The
+    /// SMS record contract keyed by Guid. Sender and receiver numbers are strings, as is
+    /// IPhoneNumber's Phone. SMSMedia is paired with an SMSMediaKey string. The
     /// read, view and attachment flags and the sent and delivered dates are nullable, so null means
     /// unknown. Comment has an integer lingo key companion. Subject matter and dispatcher
     /// references each carry a consent id.
