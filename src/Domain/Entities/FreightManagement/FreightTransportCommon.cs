@@ -152,7 +152,7 @@ namespace FenlaLin.Domain.Entities.FreightManagement
 
         public SubCategoryCoreShortDto? SubCategory { get; set; }
 
-        SubCategoryCoreShortDto? Transport { get; set; }
+        public TransportCommonShortDto? Transport { get; set; }
 
         public ConsentCommonShortDto? CarrierConsent { get; set; }
 
