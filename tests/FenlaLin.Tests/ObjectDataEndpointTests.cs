@@ -4,12 +4,17 @@ using System.Text.Json;
 using MassTransit;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
+using Quartz;
+using Quartz.Impl.Matchers;
+using FenlaLin.Api.Middleware;
+using FenlaLin.Api.Services.Controller;
 using FenlaLin.Api.Services.Schedule;
 using FenlaLin.Api.Services.Schedule.Jobs;
 using FenlaLin.Business.DataAccess;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Common.Services;
 using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Ai;
 using FenlaLin.Domain.Entities.Common.MobilityDb;
 using FenlaLin.Domain.Entities.StateManagement;
 
@@ -217,6 +222,30 @@ public class ObjectDataEndpointTests(ProgramFixture program)
         Assert.Null(await Row(unknown));
     }
 
+    [Fact]
+    public async Task A_put_that_changes_the_name_queues_the_translation_of_the_entity()
+    {
+        var prompt = new AiPrompt { Id = NewId.NextGuid(), Name = "Morning summary", Title = "Summary" };
+        await Db(db => { db.AiPrompts.Add(prompt); return db.SaveChangesAsync(); });
+
+        var scheduler = await program.Services.GetRequiredService<ISchedulerFactory>().GetScheduler();
+        var queued = new TranslationQueued(prompt.Id.ToString());
+        scheduler.ListenerManager.AddTriggerListener(queued, GroupMatcher<TriggerKey>.AnyGroup());
+        try
+        {
+            using var scope = program.Services.CreateScope();
+            var service = ActivatorUtilities.CreateInstance<EntityActionService<AiPrompt, Guid>>(scope.ServiceProvider);
+            var put = await service.HandlePutAsync(new AiPromptModel { Id = prompt.Id, Name = "Evening summary", Title = "Summary" }, new ModelConfiguration());
+
+            Assert.True(put.IsSuccessfullyCompleted);
+            Assert.Equal(typeof(LingoTranslationJob), await queued.Job.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+        }
+        finally
+        {
+            scheduler.ListenerManager.RemoveTriggerListener(queued.Name);
+        }
+    }
+
     private class StoreObserver(Guid id) : IConsumeMessageObserver<IJsonStore>
     {
         public TaskCompletionSource<IJsonStore> Consumed { get; } = new(TaskCreationOptions.RunContinuationsAsynchronously);
@@ -235,6 +264,24 @@ public class ObjectDataEndpointTests(ProgramFixture program)
             if (context.Message.EntityData?.Contains(id.ToString()) == true)
                 Consumed.TrySetException(exception);
             return Task.CompletedTask;
+        }
+    }
+
+    /// <summary>Catches the job queued for the entity and keeps it from running; other jobs run as usual.</summary>
+    private class TranslationQueued(string entityId) : ITriggerListener
+    {
+        public TaskCompletionSource<Type> Job { get; } = new(TaskCreationOptions.RunContinuationsAsynchronously);
+        public string Name => entityId;
+        public Task TriggerFired(ITrigger trigger, IJobExecutionContext context, CancellationToken cancellationToken = default) => Task.CompletedTask;
+        public Task TriggerMisfired(ITrigger trigger, CancellationToken cancellationToken = default) => Task.CompletedTask;
+        public Task TriggerComplete(ITrigger trigger, IJobExecutionContext context, SchedulerInstruction triggerInstructionCode, CancellationToken cancellationToken = default) => Task.CompletedTask;
+
+        public Task<bool> VetoJobExecution(ITrigger trigger, IJobExecutionContext context, CancellationToken cancellationToken = default)
+        {
+            var mine = context.JobDetail.JobDataMap.GetString("Entity")?.Contains(entityId) == true;
+            if (mine)
+                Job.TrySetResult(context.JobDetail.JobType);
+            return Task.FromResult(mine);
         }
     }
 }

@@ -312,14 +312,15 @@ public abstract class EntityBaseController<TKey, TEntity, TCommonEntity, TPostMo
                 return BadRequest(SerializedModelState);
             }
             TEntity entity = Repository.GetById(model.Id, true);
+            var (name, title) = entity is IMainBaseEntity tempEntity ? (tempEntity.Name, tempEntity.Title) : (null, null);
 
             var mapperModel = Mapper.Map<TPutModel, TEntity>(model, entity);
 
             await Repository.UpdateAsync(mapperModel);
 
-            if (model is IMainBaseEntity tempModel && entity is IMainBaseEntity tempEntity)
+            if (model is IMainBaseEntity tempModel && entity is IMainBaseEntity)
             {
-                if (tempModel.Name != tempEntity.Name || tempModel.Title != tempEntity.Title)
+                if (tempModel.Name != name || tempModel.Title != title)
                 {
                     await TranslateEntity(entity);
                 }

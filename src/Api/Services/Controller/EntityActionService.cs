@@ -98,14 +98,15 @@ namespace FenlaLin.Api.Services.Controller
            where TModel : class, IKey<TKey>
         {
             var entity = await _repository.GetByIdAsync(model.Id);
+            var (name, title) = entity is IMainBaseEntity stored ? (stored.Name, stored.Title) : (null, null);
 
             await _repository.UpdateAsync(_mapper.Map(model, entity));
 
             if (model is IMainBaseEntity modelTmp)
             {
-                if (entity is IMainBaseEntity mainEntity)
+                if (entity is IMainBaseEntity)
                 {
-                    if (modelTmp.Name != mainEntity.Name || modelTmp.Title != mainEntity.Title)
+                    if (modelTmp.Name != name || modelTmp.Title != title)
                     {
                         await TranslateEntity(entity);
                     }
