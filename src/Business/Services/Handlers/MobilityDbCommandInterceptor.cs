@@ -128,8 +128,6 @@ public class MobilityDbCommandInterceptor : DbCommandInterceptor
     {
         // Override the Npgsql type: send the value as text
         param.NpgsqlDbType = NpgsqlTypes.NpgsqlDbType.Text;
-        // Set DataTypeName to the target type (helpful for diagnostics).
-        param.DataTypeName = typeName;
 
         // Replace occurrences of the parameter placeholder with a cast.
         command.CommandText = Regex.Replace(
