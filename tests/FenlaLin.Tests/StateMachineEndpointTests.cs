@@ -16,6 +16,7 @@ using FenlaLin.Domain.Entities.JobManagement;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models;
 using FenlaLin.Domain.Models.ModelCollection;
+using FenlaLin.Stubs.StateManagement;
 
 namespace FenlaLin.Tests;
 
@@ -198,5 +199,15 @@ public class StateMachineEndpointTests(ProgramFixture program)
         var ts = await _client.PatchAsJsonAsync("/api/ObjectData/ts", new TransactionStatusModel { CorrelationId = NewId.NextGuid() });
         Assert.Equal(HttpStatusCode.BadRequest, ts.StatusCode);
         Assert.Contains("ActivityId or EventId must be supplied", await ts.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public async Task Gm_post_to_endpoint_refuses_an_address_outside_the_configured_service_urls()
+    {
+        await using var other = StateManagementServer.Build("--urls", "http://127.0.0.1:0");
+        await other.StartAsync();
+        var model = new SubModel<Guid> { Id = NewId.NextGuid(), ExecutionType = ModelExecutionType.PostToEndpoint, ModelData = "{}", ModelAPI = other.Urls.First() + "/Posted" };
+
+        Assert.Equal(HttpStatusCode.BadRequest, (await _client.PostAsJsonAsync("/api/ObjectData/gm", model)).StatusCode);
     }
 }

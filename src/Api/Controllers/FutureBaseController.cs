@@ -13,6 +13,7 @@ using FenlaLin.Common.Extensions;
 using FenlaLin.Common.Services;
 using FenlaLin.Common.Enums;
 using Microsoft.AspNetCore.Mvc;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using System.Net.Http.Json;
@@ -86,7 +87,11 @@ public abstract partial class
             }
             else if (model.ExecutionType == ModelExecutionType.PostToEndpoint)
             {
-                await Http.CreateClient().PostAsJsonAsync(model.ModelAPI, model.ModelData);
+                var apiUrls = Provider.GetRequiredService<IConfiguration>().GetSection("ApiURLs").GetChildren().Select(c => c.Value);
+                if (!Uri.TryCreate(model.ModelAPI, UriKind.Absolute, out var modelApi)
+                    || !apiUrls.Any(u => Uri.TryCreate(u, UriKind.Absolute, out var apiUrl) && apiUrl.IsBaseOf(modelApi)))
+                    throw new InvalidOperationException($"ModelAPI {model.ModelAPI} is not under one of the service addresses in ApiURLs");
+                await Http.CreateClient().PostAsJsonAsync(modelApi, model.ModelData);
                 return Ok();
             }
             else if (model.ExecutionType == ModelExecutionType.ConsumerBackgroundRequest
