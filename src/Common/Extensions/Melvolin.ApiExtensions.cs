@@ -348,7 +348,7 @@ namespace FenlaLin.Common.Extensions
 
         public static bool IsAuthenticated(this HttpContext context)
         {
-            return context.Request.Headers["Authorization"].Count > 0;
+            return context.User.Identity?.IsAuthenticated == true;
         }
 
         public static async Task Unauthorized(this HttpContext context)
