@@ -5,21 +5,29 @@ using System.Security.Claims;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Text.Json;
 using MassTransit;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Hosting.Server;
 using Microsoft.AspNetCore.Hosting.Server.Features;
+using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using FenlaLin.Api.Models;
+using FenlaLin.Api.Services.OAuth;
+using FenlaLin.Api.Services.OAuth.Google;
 using FenlaLin.Business.DataAccess;
 using FenlaLin.Business.Services.Interfaces;
+using FenlaLin.Common.Extensions;
 using FenlaLin.Common.Services;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Common;
 using FenlaLin.Domain.Entities.SyncData;
 using FenlaLin.Domain.Entities.SyncData.Enums;
+using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models;
 using FenlaLin.Stubs.TokenIssuer;
 
@@ -27,7 +35,8 @@ namespace FenlaLin.Tests;
 
 /// <summary>
 /// api/AppGuards, api/AppGuardClaims (JWT from the stand-in issuer), api/SyncData (the sync endpoint and the import from a
-/// peer: a second instance of the program on loopback https) and the rules of AppGuardService.
+/// peer: a second instance of the program on loopback https), the rules of AppGuardService and the sign-in helpers
+/// (IsAuthenticated, the OAuth state).
 /// </summary>
 [Collection("program")]
 public class AppGuardAndSyncTests(ProgramFixture program)
@@ -88,6 +97,42 @@ public class AppGuardAndSyncTests(ProgramFixture program)
         var claims = await client.GetFromJsonAsync<List<AppGuardClaimDto>>($"/api/AppGuardClaims?$filter=ClaimType eq '{type}'");
 
         Assert.Equal("own", Assert.Single(claims).ClaimValue);
+    }
+
+    [Fact]
+    public async Task IsAuthenticated_holds_for_a_token_the_jwt_middleware_accepted_and_not_for_any_other_credential()
+    {
+        var signedIn = await program.Server.SendAsync(c =>
+        {
+            c.Request.Path = "/health";
+            c.Request.Headers.Authorization = Bearer(new Claim("sub", Guid.NewGuid().ToString())).ToString();
+        });
+        var basic = await program.Server.SendAsync(c =>
+        {
+            c.Request.Path = "/health";
+            c.Request.Headers.Authorization = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes("reader:secret"));
+        });
+
+        Assert.True(signedIn.IsAuthenticated());
+        Assert.False(basic.IsAuthenticated());
+    }
+
+    [Fact]
+    public async Task The_OAuth_callback_reads_only_a_state_that_the_authorization_url_issued()
+    {
+        using var scope = program.Services.CreateScope();
+        var services = scope.ServiceProvider;
+        var google = new GoogleOAuthProvider(services.GetRequiredService<IConfiguration>(), new HttpContextAccessor { HttpContext = new DefaultHttpContext { RequestServices = services } },
+            services.GetRequiredService<IHttpClientFactory>(), services.GetRequiredService<ILogger<OAuthProviderBase>>(), services.GetRequiredService<IAppSettingProvider>());
+        var userId = Guid.NewGuid().ToString();
+        var url = google.AuthorizationUrl("drive", "https://app.example/done", new("userId", userId), new("provider", "GoogleDrive"));
+        var issued = Uri.UnescapeDataString(url[(url.IndexOf("&state=") + "&state=".Length)..]);
+
+        Assert.Equal($"https://app.example/done?fetchToken=true&provider=GoogleDrive&userId={userId}&tokenUser=", google.ApplicationReturnUrl(new ExternalTokenResponse { State = issued }));
+
+        var notIssued = JsonSerializer.Serialize(new Dictionary<string, string> { ["userId"] = userId, ["returnUrl"] = "https://app.example/done", ["provider"] = "GoogleDrive" });
+        Assert.ThrowsAny<CryptographicException>(() => google.ApplicationReturnUrl(new ExternalTokenResponse { State = notIssued }));
+        await Assert.ThrowsAnyAsync<CryptographicException>(() => google.GetAccessToken("code", notIssued));
     }
 
     [Fact]

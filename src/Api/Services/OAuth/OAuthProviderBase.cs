@@ -1,5 +1,7 @@
+using Microsoft.AspNetCore.DataProtection;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
@@ -34,6 +36,7 @@ public abstract class OAuthProviderBase
     protected abstract void SetConfigurations();
     static string _callbackKey = "OAuthCallbackUrl";
     protected virtual string CallbackUrl => AppSetting[_callbackKey];
+    protected IDataProtector StateProtector => HttpContext.HttpContext.RequestServices.GetRequiredService<IDataProtectionProvider>().CreateProtector("OAuthState");
     public OAuthProviderBase(IConfiguration configuration, IHttpContextAccessor httpContext, IHttpClientFactory factory, ILogger<OAuthProviderBase> logger, IAppSettingProvider appSetting)
     {
         Configuration = configuration;
@@ -51,7 +54,7 @@ public abstract class OAuthProviderBase
         if (!returnUrl.IsNullOrEmpty())
             stateValues.Add("returnUrl", returnUrl);
         var state = stateValues.Serialize(ReferenceLoopHandling.Ignore);
-        return state;
+        return StateProtector.Protect(state);
     }
     protected virtual string AuthorizationUrlDefault(string authority, string scopes, string returnUrl, params KeyValuePair<string, string>[] stateParameters)
     {
@@ -71,7 +74,7 @@ public abstract class OAuthProviderBase
 
     public string ApplicationReturnUrlDefault(ExternalTokenResponse model)
     {
-        var stateValues = model.State.Deserialize<Dictionary<string, string>>(true);
+        var stateValues = StateProtector.Unprotect(model.State).Deserialize<Dictionary<string, string>>(true);
         var userId = stateValues["userId"];
         var returnUrl = stateValues["returnUrl"]; // application callback return url
         var provider = stateValues["provider"];
@@ -81,7 +84,7 @@ public abstract class OAuthProviderBase
     protected virtual async Task<ExternalTokenResponse> GetAccessTokenDefault(string tokenEndpoint, string code, string state)
     {
         var now = DateTime.UtcNow;
-        var stateValues = state.Deserialize<Dictionary<string, string>>(true);
+        var stateValues = StateProtector.Unprotect(state).Deserialize<Dictionary<string, string>>(true);
         var userId = stateValues["userId"];
         var returnUrl = stateValues["returnUrl"]; // application callback return url
         var provider = stateValues["provider"];
