@@ -1,9 +1,11 @@
 using MassTransit;
+using MassTransit.Testing;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using FenlaLin.Business.DataAccess;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Component.Contracts;
+using FenlaLin.Component.Future;
 using FenlaLin.Component.Models;
 using FenlaLin.Component.Models.StateMachine;
 using FenlaLin.Component.Services;
@@ -147,6 +149,32 @@ public class StateMachineTests(ProgramFixture program)
         Assert.False(declined.Reply.IsSuccessfullyCompleted);
         Assert.Equal("declined by the proposer", declined.Reply.Message);
         Assert.Equal((int)StateCode.InProgress, declined.Saga.CurrentState);
+    }
+
+    /// <summary>Answers each sub-future request of the main future with a fault.</summary>
+    private class FaultingSubFuture : IConsumer<SubFutureModel>
+    {
+        public Task Consume(ConsumeContext<SubFutureModel> context) => throw new InvalidOperationException("job group failed");
+    }
+
+    /// <summary>The main future is not on the program's bus; it runs on a test harness of its own.</summary>
+    [Fact]
+    public async Task Main_future_faults_with_its_message_when_a_sub_future_faults()
+    {
+        await using var provider = new ServiceCollection()
+            .AddMassTransitTestHarness(x =>
+            {
+                x.AddFuture<MainFuture>();
+                x.AddConsumer<FaultingSubFuture>();
+            })
+            .BuildServiceProvider(true);
+        var harness = provider.GetRequiredService<ITestHarness>();
+        await harness.Start();
+
+        var fault = await Assert.ThrowsAsync<RequestFaultException>(() => harness.GetRequestClient<FutureModel>()
+            .GetResponse<FutureResult>(new FutureModel { CorrelationId = NewId.NextGuid(), SubFutures = [new SubFutureModel()] }));
+
+        Assert.Equal(["Routing Slip execution failed"], fault.Fault.Exceptions.Select(e => e.Message));
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 namespace FenlaLin.Component.Future
 {
     using MassTransit;
+    using MassTransit.Events;
     using FenlaLin.Domain.Contracts;
     using FenlaLin.Domain.Models;
 
@@ -48,7 +49,7 @@ namespace FenlaLin.Component.Future
             WhenAnyFaulted(x =>
             {
                 // A single faulted sub-future fails the whole future with this fixed message.
-                x.SetFaultedUsingInitializer(a => (true, 1, $"Routing Slip execution failed"));
+                x.SetFaultedUsingInitializer(a => new { Exceptions = new[] { new FaultExceptionInfo(new Exception("Routing Slip execution failed")) } });
             });
         }
 
