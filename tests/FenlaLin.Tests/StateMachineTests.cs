@@ -60,6 +60,13 @@ public class StateMachineTests(ProgramFixture program)
         var saga = await Saga<CustomState>(id, StateCode.Pending);
         Assert.Equal((int)StateCode.Pending, saga.CurrentState);
         Assert.Equal(saga.JobStates[first.Id].EarlyFinish, saga.JobStates[second.Id].EarlyStart);
+
+        // A timer of the second node fires (ActivityJob names the node by its Id); its dependency is looked up by tree id.
+        await program.Services.GetRequiredService<IBus>().Publish<IScheduleTriggered>(new { CorrelationId = id, ActivityId = second.Id, Id = NewId.NextGuid() });
+        for (var i = 0; i < 50 && saga.JobStates[second.Id].ScheduleTriggerCount == 0; i++, await Task.Delay(100))
+            saga = await Saga<CustomState>(id);
+        Assert.Equal(1, saga.JobStates[second.Id].ScheduleTriggerCount);
+        Assert.False(saga.JobStates[second.Id].IsActive);
     }
 
     [Fact]
