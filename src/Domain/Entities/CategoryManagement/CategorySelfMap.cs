@@ -77,6 +77,7 @@ public class CategorySelfMapConfiguration : IEntityTypeConfiguration<CategorySel
         // Unique per neighbor/link/profession
         b.HasIndex(x => new { x.SourceId, x.TargetId, x.LinkingKeyId, x.ProfessionId })
          .IsUnique()
+         .AreNullsDistinct(false)
          .HasDatabaseName("UX_CategorySelfMap_Source_Target_LinkingKey_Profession");
 
         // Source and target each get an index so neighbour lookups in either direction avoid a
