@@ -499,7 +499,7 @@ public class CustomStateMachine : StateMachineBase<CustomState>
     {
         var node = new SagaNode()
         {
-            Id = NewId.NextSequentialGuid(),
+            Id = child.Id,
             AutoRun = child.Activity.AutoRun.GetValueOrDefault(),
             TemplateId = child.Id,
             CorrelationId = correlationId,
@@ -612,8 +612,8 @@ public class CustomStateMachine : StateMachineBase<CustomState>
     }
 
     /// <summary>
-    /// The check uses TemplateId but the store uses Activity.Id. If a template already exists, that
-    /// subtree node is skipped but its children are still visited.
+    /// Nodes are checked and stored under their tree id (TemplateId), which is what Children and
+    /// Dependencies hold. If a node already exists, it is skipped but its children are still visited.
     /// </summary>
     private async Task SetChildActivities(BehaviorContext<CustomState> ctx, TreeModel tree)
     {
@@ -623,7 +623,7 @@ public class CustomStateMachine : StateMachineBase<CustomState>
             var node = SetActivityProperties(state.CorrelationId, child);
             if (!state.JobStates.ContainsKey(node.TemplateId))
             {
-                state.JobStates[child.Activity.Id] = node;
+                state.JobStates[node.TemplateId] = node;
             }
             await SetChildActivities(ctx, child);
         }
