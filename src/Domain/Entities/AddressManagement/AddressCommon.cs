@@ -38,7 +38,7 @@ namespace FenlaLin.Domain.Entities.AddressManagement
         /// Nullable, so an address can be saved without this reference, unlike AlphaNumericCode,
         /// which is a plain int and reads 0 when unset.
         /// </summary>
-        public Nullable<int> UPRN { get; set; }
+        public Nullable<long> UPRN { get; set; }
 
         public string Alpha3Code { get; set; }
 

@@ -130,7 +130,7 @@ public abstract class BuiltAssetCommonBase : MainSubCategoryBaseEntity, IBuiltAs
     /// <summary>
     /// Nullable, so a building with no UPRN is kept as null rather than zero.
     /// </summary>
-    public int? UPRN { get; set; }
+    public long? UPRN { get; set; }
     public string? Alpha3Code { get; set; }
     /// <summary>
     /// Not nullable, so a row saved without a value stores zero.

@@ -25,7 +25,7 @@ namespace FenlaLin.Domain.Entities.PropertyManagement
         /// <summary>
         /// Nullable, so a property can be stored without this reference number.
         /// </summary>
-        public int? UPRN { get; set; }
+        public long? UPRN { get; set; }
         public string? Alpha3Code { get; set; }
         /// <summary>
         /// Not nullable, so 0 is stored when no code is given.

@@ -35,11 +35,7 @@ public abstract class PropertyDetailCommonBase   :  MainSubCategoryBaseEntity, I
     public override int EntityKey => 60005;
 
     public long? SubcategoryTypeId { get; set; }
-    /// <summary>
-    /// Twelve digits do not fit in an int, whose largest value is 2,147,483,647, so a full-length
-    /// code needs a wider type.
-    /// </summary>
-    public int? UPRN { get; set; } // 12-Digit Global Code
+    public long? UPRN { get; set; } // 12-Digit Global Code
     public string Alpha3Code      { get; set; }
     public int    AlphaNumericCode   { get; set; }
     public Guid? LocalAuthorityId   { get; set; }   // Local authorities are responsible for the areas in which it is located.

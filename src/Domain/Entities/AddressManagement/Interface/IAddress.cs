@@ -14,9 +14,9 @@ namespace FenlaLin.Domain.Entities.AddressManagement.Interface
     {
         long? SubcategoryTypeId { get; set; }
         /// <summary>
-        /// Nullable int, so an address without this identifier stores null rather than 0.
+        /// Nullable, so an address without this identifier stores null rather than 0.
         /// </summary>
-        int? UPRN { get; set; }
+        long? UPRN { get; set; }
         string Alpha3Code { get; set; }
         /// <summary>
         /// Non-nullable, so an unset record holds 0 here rather than null.

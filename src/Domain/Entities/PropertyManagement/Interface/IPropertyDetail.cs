@@ -13,7 +13,7 @@ public interface IPropertyDetail : IMainSubCategoryBaseEntityBase, IUserBase
 {
     long? SubcategoryTypeId { get; set; }
 
-    int? UPRN { get; set; }
+    long? UPRN { get; set; }
     string Alpha3Code { get; set; }
     int AlphaNumericCode { get; set; }
     Guid? LocalAuthorityId { get; set; }
