@@ -37,11 +37,7 @@ namespace FenlaLin.Domain.Entities.WorldAtlas
 
         public long? SubcategoryTypeId { get; set; }
 
-        /// <summary>
-        /// Held as a 32-bit int, so it accepts at most 2,147,483,647. Larger reference numbers
-        /// would overflow.
-        /// </summary>
-        public int? UPRN { get; set; }  /* Unique Property Reference Number (UPRN) */
+        public long? UPRN { get; set; }  /* Unique Property Reference Number (UPRN) */
 
         /// <summary>
         /// ISOA3 is a string while ISON3 is a numeric int. A numeric code with leading zeros, such

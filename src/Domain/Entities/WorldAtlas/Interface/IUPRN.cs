@@ -7,11 +7,7 @@ public partial interface IUPRN : IMainSubCategoryBaseEntityBase<Guid>
 {
     #region Property
     public long? SubcategoryTypeId { get; set; }
-    /// <summary>
-    /// Held as a nullable int, so any reference number above int max cannot be stored without
-    /// widening the type.
-    /// </summary>
-    public int? UPRN { get; set; }
+    public long? UPRN { get; set; }
     /// <summary>
     /// ISOA3 is text and ISON3 is numeric, so the two country codes use different column types.
     /// </summary>
