@@ -26,11 +26,11 @@ namespace FenlaLin.Domain.Entities.UserManagement
 		public int SeqNo { get; set; }
 
 		/// <summary>
-		/// Derived from EntityKey and SeqNo, not stored on its own. Example: with EntityKey 10770
-		/// and SeqNo 42, ObjectKey is 1077000000042. The setter keeps only the low eight digits, so
-		/// SeqNo must stay below 100000000 to round-trip.
+		/// Derived from EntityKey and SeqNo; the database computes the stored column. Example: with
+		/// EntityKey 10770 and SeqNo 42, ObjectKey is 1077000000042. The setter keeps only the low
+		/// eight digits, so SeqNo must stay below 100000000 to round-trip.
 		/// </summary>
-		[DatabaseGenerated(DatabaseGeneratedOption.None)]
+		[DatabaseGenerated(DatabaseGeneratedOption.Computed)]
 		public long ObjectKey { get => EntityKey * 100_000_000L + SeqNo; set => SeqNo = (int)(value % 100_000_000L); }
 		/// <summary>
 		/// Display form of the same pair, padded to five and eight digits, for example

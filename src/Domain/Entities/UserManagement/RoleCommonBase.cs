@@ -32,7 +32,7 @@ namespace FenlaLin.Domain.Entities.UserManagement
         /// is 1076400000007 and ObjectNo is "10764-00000007". The setter keeps only the low eight
         /// digits of the value.
         /// </summary>
-        [DatabaseGenerated(DatabaseGeneratedOption.None)]
+        [DatabaseGenerated(DatabaseGeneratedOption.Computed)]
         public long ObjectKey { get => EntityKey * 100_000_000L + SeqNo; set => SeqNo = (int)(value % 100_000_000L); }
         [NotMapped]
         public string ObjectNo { get => $"{EntityKey:D5}-{SeqNo:D8}"; }
