@@ -27,6 +27,7 @@ using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.Common;
 using FenlaLin.Domain.Entities.SyncData;
 using FenlaLin.Domain.Entities.SyncData.Enums;
+using FenlaLin.Domain.Entities.UserManagement;
 using FenlaLin.Domain.Interfaces;
 using FenlaLin.Domain.Models;
 using FenlaLin.Stubs.TokenIssuer;
@@ -289,6 +290,47 @@ public class AppGuardAndSyncTests(ProgramFixture program)
         var detail = (await FirstAsync<SyncInformation>(importer.Services, s => s.EntityConsentKey == key && s.MigrationType == MigrationType.Import, "SyncInformationDetails")).SyncInformationDetails.Single();
         Assert.True(detail.LastTransactionTime < Watermark); // the second page of changed records was never fetched
         await ClearAsync(importer.Services);
+    }
+
+    [Fact]
+    public async Task Identity_rows_store_ObjectKey_from_EntityKey_and_the_SeqNo_the_database_assigns()
+    {
+        using var scope = program.Services.CreateScope();
+        await using var db = new UserManagementContext(scope.ServiceProvider.GetRequiredService<DbContextOptions<BaseDbContext>>());
+        // A database of its own, as EnsureCreated only creates the tables of an empty one.
+        var configuration = scope.ServiceProvider.GetRequiredService<IConfiguration>();
+        db.Database.SetConnectionString(new Npgsql.NpgsqlConnectionStringBuilder(scope.ServiceProvider.GetRequiredService<BaseDbContext>().Database.GetConnectionString())
+            { Database = configuration["PG_MICROSERVICE_DB_NAME"] + "_identity", Password = configuration["PG_MICROSERVICE_DB_PASS"] }.ConnectionString);
+        await db.Database.EnsureDeletedAsync();
+        await db.Database.EnsureCreatedAsync();
+
+        IQueryable<long> StoredKeys<T>() where T : class => db.Set<T>().OrderBy(r => EF.Property<int>(r, "SeqNo")).Select(r => EF.Property<long>(r, "ObjectKey"));
+        (object[] rows, long entityKey, IQueryable<long> stored)[] cases =
+        [
+            ([new RoleCommon(), new RoleCommon()], 10764, StoredKeys<RoleCommon>()),
+            ([new RoleClaimCommon(), new RoleClaimCommon()], 10770, StoredKeys<RoleClaimCommon>()),
+            ([new UserClaimCommon(), new UserClaimCommon()], 10709, StoredKeys<UserClaimCommon>()),
+            ([new UserTokenCommon { Id = Guid.NewGuid(), LoginProvider = "p", Name = "n" }, new UserTokenCommon { Id = Guid.NewGuid(), LoginProvider = "p", Name = "n" }], 10766, StoredKeys<UserTokenCommon>()),
+            ([new UserRoleCommon { Id = Guid.NewGuid() }, new UserRoleCommon { Id = Guid.NewGuid() }], 10766, StoredKeys<UserRoleCommon>()),
+            ([new UserCommon(), new UserCommon()], 10700, StoredKeys<UserCommon>()),
+        ];
+        foreach (var (rows, _, _) in cases)
+            db.AddRange(rows);
+        await db.SaveChangesAsync();
+
+        foreach (var (_, entityKey, stored) in cases)
+            Assert.Equal([entityKey * 100000000 + 1, entityKey * 100000000 + 2], await stored.ToListAsync());
+    }
+
+    /// <summary>The program's context with the Identity-based user management records added to its model.</summary>
+    private sealed class UserManagementContext(DbContextOptions<BaseDbContext> options) : BaseDbContext(options)
+    {
+        public DbSet<RoleCommon> Roles { get; set; }
+        public DbSet<RoleClaimCommon> RoleClaims { get; set; }
+        public DbSet<UserClaimCommon> UserClaims { get; set; }
+        public DbSet<UserTokenCommon> UserTokens { get; set; }
+        public DbSet<UserRoleCommon> UserRoles { get; set; }
+        public DbSet<UserCommon> Users { get; set; }
     }
 
     /// <summary>A peer answering the first sync request with the given page and every later one with 500; other requests pass.</summary>

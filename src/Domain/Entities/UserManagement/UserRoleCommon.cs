@@ -39,7 +39,7 @@ namespace FenlaLin.Domain.Entities.UserManagement
         /// prefix of an incoming key is dropped and SeqNo is always taken from the low eight
         /// digits. A SeqNo of 100000000 or more would spill into the prefix digits.
         /// </summary>
-        [Required, DatabaseGenerated(DatabaseGeneratedOption.None)]
+        [Required, DatabaseGenerated(DatabaseGeneratedOption.Computed)]
         public long ObjectKey { get { return (long)EntityKey * 100000000 + SeqNo; } set { SeqNo = (int)(value % 100000000); } }
         /// <summary>
         /// Display form of the same pair, for example 10766-00000042; not stored.

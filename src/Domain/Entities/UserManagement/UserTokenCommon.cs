@@ -24,7 +24,7 @@ namespace FenlaLin.Domain.Entities.UserManagement
         /// Same packing as the role record: EntityKey 10766 with SeqNo 7 gives 1076600000007;
         /// assigning a key keeps only its low eight digits as SeqNo.
         /// </summary>
-        [Required, DatabaseGenerated(DatabaseGeneratedOption.None)]
+        [Required, DatabaseGenerated(DatabaseGeneratedOption.Computed)]
         public long ObjectKey { get { return (long)EntityKey * 100000000 + SeqNo; } set { SeqNo = (int)(value % 100000000); } }
         /// <summary>
         /// Formatted from the same pair, for example 10766-00000007; not stored.
