@@ -207,6 +207,7 @@ public class AppGuardAndSyncTests(ProgramFixture program)
     public async Task Sync_returns_the_deleted_ids_since_the_clients_delete_time()
     {
         var (key, deleted) = await SeedSyncInformationAsync(program.Services, MigrationType.Export, 0);
+        var (_, otherEntity) = await SeedSyncInformationAsync(program.Services, MigrationType.Export, 0);
         var client = program.CreateClient();
         var request = new SyncRequestModel { EntityConsentKey = key, FetchDeleteRecords = true, LastDeleteTransactionTime = Utc(2025, 1, 1), Take = 100 };
 
@@ -214,6 +215,7 @@ public class AppGuardAndSyncTests(ProgramFixture program)
         Assert.True(since.HasDeletedRecords);
         Assert.Contains(deleted[1], since.DeleteRecords.EntityData);
         Assert.DoesNotContain(deleted[0], since.DeleteRecords.EntityData);
+        Assert.DoesNotContain(otherEntity[1], since.DeleteRecords.EntityData); // a delete of another entity's profile
         Assert.Equal(DeleteWatermark, since.ServerLastDeleteTransactionTime);
 
         request.LastDeleteTransactionTime = DeleteWatermark;

@@ -133,6 +133,7 @@ public class SyncDataController(
 						]);
 					}
 				}
+				filterColumns.Add(new FilterColumn { Name = "SyncInformationDetailId", Type = "System.Guid", Value = syncInformationDetail.Id.ToString(), JoiningOperator = LogicalOperator.And, Operator = RelationalOperator.EqualTo });
 				Expression<Func<SyncDeleteInformation, bool>> predicate = IFilterBuilder.GetPredicate<SyncDeleteInformation>(filterColumns);
 				var records = _dbContext.SyncDeleteInformation!.Where(predicate).Skip(model.Skip).Take(model.Take).ToList();
 				if (records == null || records.Count == 0)
