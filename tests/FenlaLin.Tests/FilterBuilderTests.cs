@@ -1,6 +1,8 @@
 using System.Linq.Expressions;
 using System.Reflection;
+using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
+using FenlaLin.Api.Extensions;
 using FenlaLin.Business.DataAccess;
 using FenlaLin.Business.Services.Interfaces;
 using FenlaLin.Common.Enums;
@@ -90,6 +92,17 @@ public class FilterBuilderTests(ProgramFixture program)
         var row = select.Compile()(Rows[2]);
 
         Assert.Equal(("cab", 3, Guid.Empty, (int?)null), (row.Name, row.Count, row.Id, row.Rank));
+    }
+
+    [Fact]
+    public void GetFilterValue_reads_the_value_compared_to_the_named_column_of_the_odata_filter()
+    {
+        var request = new DefaultHttpContext().Request;
+        request.QueryString = new QueryString("?$filter=" + Uri.EscapeDataString("Name eq 'bob' and Count eq 3"));
+
+        Assert.Equal("bob", request.GetFilterValue("Name"));
+        Assert.Equal("3", request.GetFilterValue("Count"));
+        Assert.Null(request.GetFilterValue("Rank"));
     }
 
     [Fact]

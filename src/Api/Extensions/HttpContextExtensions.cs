@@ -11,6 +11,7 @@ using System.Dynamic;
 using System.Linq;
 using System.Net.Http;
 using System.Security.Claims;
+using System.Text.RegularExpressions;
 
 using FenlaLin.Common.Extensions;
 using FenlaLin.Domain.Entities.Common;
@@ -99,9 +100,10 @@ public static class HttpContextExtensions
                                         string columnName)
     {
         if (request.Query.TryGetValue("$filter", out StringValues values)
-            && !string.IsNullOrWhiteSpace(values))
+            && !string.IsNullOrWhiteSpace(values) && columnName != null)
         {
-            return values;
+            var match = Regex.Match(values.ToString(), $@"\b{Regex.Escape(columnName)}\s+\w+\s+(?:'(?<value>(?:[^']|'')*)'|(?<value>[^\s)]+))");
+            return match.Success ? match.Groups["value"].Value.Replace("''", "'") : null;
         }
 
         return null;
