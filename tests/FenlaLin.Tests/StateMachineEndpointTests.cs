@@ -3,6 +3,8 @@ using System.Net.Http.Json;
 using MassTransit;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
+using FenlaLin.Api.Middleware;
+using FenlaLin.Api.Services.Controller;
 using FenlaLin.Business.DataAccess;
 using FenlaLin.Common.Extensions;
 using FenlaLin.Component.Contracts;
@@ -10,9 +12,11 @@ using FenlaLin.Component.Models;
 using FenlaLin.Component.Services;
 using FenlaLin.Component.StateMachines;
 using FenlaLin.Domain.Contracts;
+using FenlaLin.Domain.Entities.Ai;
 using FenlaLin.Domain.Entities.Common.MobilityDb;
 using FenlaLin.Domain.Entities.FieldDataManagement;
 using FenlaLin.Domain.Entities.JobManagement;
+using FenlaLin.Domain.Entities.StockManagement;
 using FenlaLin.Domain.Enums;
 using FenlaLin.Domain.Models;
 using FenlaLin.Domain.Models.ModelCollection;
@@ -209,5 +213,18 @@ public class StateMachineEndpointTests(ProgramFixture program)
         var model = new SubModel<Guid> { Id = NewId.NextGuid(), ExecutionType = ModelExecutionType.PostToEndpoint, ModelData = "{}", ModelAPI = other.Urls.First() + "/Posted" };
 
         Assert.Equal(HttpStatusCode.BadRequest, (await _client.PostAsJsonAsync("/api/ObjectData/gm", model)).StatusCode);
+    }
+
+    [Fact]
+    public async Task A_requisite_post_without_an_activity_is_refused_as_missing_a_required_field()
+    {
+        using var scope = program.Services.CreateScope();
+        var service = ActivatorUtilities.CreateInstance<EntityActionService<AiPrompt, Guid>>(scope.ServiceProvider);
+        var model = new StockConditionCommonModel { Id = NewId.NextGuid(), IsRequisite = true, CorrelationId = NewId.NextGuid(), EventId = NewId.NextGuid() };
+
+        var (reply, _) = await service.HandlePostAsync<StockConditionCommonModel, AiPromptShortDto>(model, new ModelConfiguration());
+
+        Assert.False(reply.IsSuccessfullyCompleted);
+        Assert.Equal("ActivityId and EventId are required fields", reply.Message);
     }
 }

@@ -232,6 +232,13 @@ namespace FenlaLin.Api.Services.Controller
                             throw new Exception(Message.Message);
                         }
 
+                        if (aid == null || eid == null)
+                        {
+                            Message.IsSuccessfullyCompleted = false;
+                            Message.Message = "ActivityId and EventId are required fields";
+                            throw new Exception(Message.Message);
+                        }
+
                         var statemClient = _http.CreateClient("statem");
 
                         var apiCommand = $"ActivityVariable?$filter=" +
