@@ -137,6 +137,12 @@ public abstract class EntityBaseController<TKey, TEntity, TCommonEntity, TPostMo
                     Message.Message = "CorrelationId is required field";
                     throw new Exception(Message.Message);
                 }
+                if (aid == null || eid == null)
+                {
+                    Message.IsSuccessfullyCompleted = false;
+                    Message.Message = "ActivityId and EventId are required fields";
+                    throw new Exception(Message.Message);
+                }
                 var client = Http.CreateClient("statem");
                 var query = $"ActivityVariable?$filter={filter}&$expand={nodeExpand}";
                 var values = await client.GetFromJsonAsync<List<ActivityVariableCommonDto>>(query);

@@ -100,7 +100,7 @@ public static class HttpContextExtensions
                                         string columnName)
     {
         if (request.Query.TryGetValue("$filter", out StringValues values)
-            && !string.IsNullOrWhiteSpace(values) && columnName != null)
+            && !string.IsNullOrWhiteSpace(values))
         {
             var match = Regex.Match(values.ToString(), $@"\b{Regex.Escape(columnName)}\s+\w+\s+(?:'(?<value>(?:[^']|'')*)'|(?<value>[^\s)]+))");
             return match.Success ? match.Groups["value"].Value.Replace("''", "'") : null;
