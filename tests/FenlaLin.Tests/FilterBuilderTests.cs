@@ -1,3 +1,4 @@
+using System.Data;
 using System.Linq.Expressions;
 using System.Reflection;
 using Microsoft.AspNetCore.Http;
@@ -188,5 +189,19 @@ public class FilterBuilderTests(ProgramFixture program)
         {
             await sql.ExecuteAsync("delete from \"AppSettings\" where \"Type\" = @Type", new { Type = marker });
         }
+    }
+
+    [Fact]
+    public async Task The_connection_of_a_committed_raw_sql_transaction_is_closed_with_its_scope()
+    {
+        IDbConnection connection;
+        using (var scope = program.Services.CreateScope())
+        {
+            using var transaction = await scope.ServiceProvider.GetRequiredService<IRawSqlService>().BeginTransactionAsync();
+            connection = transaction.Connection;
+            transaction.Commit();
+        }
+
+        Assert.Equal(ConnectionState.Closed, connection.State);
     }
 }

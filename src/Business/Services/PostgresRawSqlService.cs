@@ -11,9 +11,10 @@ using FenlaLin.Common.Extensions;
 
 namespace FenlaLin.Business.Services;
 
-public class PostgresRawSqlService : IRawSqlService
+public class PostgresRawSqlService : IRawSqlService, IDisposable
 {
     private readonly string _connectionString;
+    private readonly List<NpgsqlConnection> _transactionConnections = new();
 
     static PostgresRawSqlService()
     {
@@ -290,12 +291,17 @@ public class PostgresRawSqlService : IRawSqlService
     public async Task<IDbTransaction> BeginTransactionAsync()
     {
         // The connection is not disposed here; it stays open as the returned transaction's
-        // Connection and is reached through that by the methods taking a transaction.
+        // Connection and is reached through that by the methods taking a transaction. It is closed
+        // when the service is disposed with its scope, as committing or disposing the transaction
+        // leaves it open.
         var connection = CreateConnection();
         connection.Open();
+        _transactionConnections.Add(connection);
         
         return await connection.BeginTransactionAsync();
     }
+
+    public void Dispose() => _transactionConnections.ForEach(c => c.Dispose());
 
     /// <summary>
     /// Executes a raw SQL command and returns the number of affected rows.
