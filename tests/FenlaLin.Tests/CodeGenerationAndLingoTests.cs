@@ -30,7 +30,7 @@ public class CodeGenerationTests(ProgramFixture program)
     private readonly string _output = Directory.CreateTempSubdirectory("codegen").FullName;
 
     /// <summary>The program's pipeline, given its steps in any order, over an Invoice entity and one template.</summary>
-    private Task<GenerationResult> GenerateAsync(string templateId, bool overwrite = false, ICodeModel model = null, string backupDirectory = null) =>
+    private Task<GenerationResult> GenerateAsync(string templateId, bool overwrite = false, ICodeModel model = null, string backupDirectory = null, Dictionary<string, object> globals = null) =>
         program.Services.GetRequiredService<IGenerationPipeline>()
             .AddStep<FileWritingStep>().AddStep<CodeGenerationStep>().AddStep<TemplateResolutionStep>()
             .AddStep<InputValidationStep>().AddStep<ModelValidationStep>()
@@ -44,6 +44,7 @@ public class CodeGenerationTests(ProgramFixture program)
                     EntityDetails = [new EntityDetailCodeGenerationModel { Name = "Total", DataType = "decimal", FieldSummary = "Amount due" }],
                 }.ToCodeModel(),
                 TemplateBindings = [new TemplateBinding { TemplateId = templateId, OutputPath = "Entities" }],
+                GlobalVariables = globals ?? [],
                 Options = { OutputDirectory = _output, OverwriteExisting = overwrite, BackupDirectory = backupDirectory },
             });
 
@@ -76,6 +77,16 @@ public class CodeGenerationTests(ProgramFixture program)
 
         Assert.True((await GenerateAsync(EntityTemplate, overwrite: true)).Success);
         Assert.Single(Directory.GetFiles(Path.Combine(_output, "Entities", "Backups"), "Invoice.cs.bak", SearchOption.AllDirectories));
+    }
+
+    [Fact]
+    public async Task A_global_variable_named_like_a_reserved_one_fails_the_run()
+    {
+        var result = await GenerateAsync(EntityTemplate, globals: new() { ["model"] = "other" });
+
+        Assert.False(result.Success);
+        Assert.EndsWith("Key: model", result.Errors.Last());
+        Assert.False(Directory.Exists(Path.Combine(_output, "Entities")));
     }
 
     [Fact]

@@ -29,9 +29,9 @@ public class CodeGenerationStep : IGenerationStep
 
         foreach (var resolvedTemplate in context.ResolvedTemplates)
         {
-            var templateModel = CreateTemplateModel(context.Request.Model, resolvedTemplate.Binding.Variables, context.Request.GlobalVariables, resolvedTemplate.Binding);
             try
             {
+                var templateModel = CreateTemplateModel(context.Request.Model, resolvedTemplate.Binding.Variables, context.Request.GlobalVariables, resolvedTemplate.Binding);
                 if (!await _templateEngine.ValidateTemplateAsync(resolvedTemplate.Template.Content))
                 {
                     // Capture the validation error
