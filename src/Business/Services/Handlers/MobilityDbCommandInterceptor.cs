@@ -52,63 +52,68 @@ public class MobilityDbCommandInterceptor : DbCommandInterceptor
         if (command is not NpgsqlCommand npgsqlCommand)
             return;
 
-        // Check if the command is an INSERT command
-        if (command.CommandText.StartsWith("INSERT INTO", StringComparison.OrdinalIgnoreCase))
+        // Check if the command holds an INSERT statement
+        if (command.CommandText.Contains("INSERT INTO", StringComparison.OrdinalIgnoreCase))
         {
             try
             {
-                // Extract table name from SQL text.
-                // Example SQL: INSERT INTO "AdvertisementInteractions" (...) VALUES (...)
-                var match = Regex.Match(command.CommandText, @"INSERT INTO ""([^""]+)""");
-
-                if (!match.Success)
-                    return;
-
-                string tableName = match.Groups[1].Value;
-
-                // Find the CLR type for this table using the EF Core model
-                var entityType = dbContext.Model.GetEntityTypes()
-                    .FirstOrDefault(e => e.GetTableName() == tableName)?.ClrType;
-
-                if (entityType == null)
-                    return;
-
-                this._logger.Information("Intercepting INSERT for " + tableName);
-
-                // Extract column list from SQL using regex.
-                // This group should capture column names in order as they appear in your generated SQL.
-                var colMatch = Regex.Match(command.CommandText, @"INSERT INTO\s+""[^""]+""\s*\((.*?)\)\s*VALUES", RegexOptions.IgnoreCase);
-
-                if (!colMatch.Success)
-                    return;
-
-                // Column names are split on commas and stripped of quotes to match entity property
-                // names; the position in this list is also used to find the parameter.
-                string[] columns = colMatch.Groups[1].Value
-                    .Split(',')
-                    .Select(c => c.Trim().Trim('"'))
-                    .ToArray();
-
-                // For each column, check if the corresponding entity property is a MobilityDB property.
-                for (int i = 0; i < columns.Length; i++)
+                // A save of several new entities sends one statement per row in the same command,
+                // separated by ';', each with its own table, columns and parameters.
+                foreach (string statement in command.CommandText.Split(';'))
                 {
-                    string columnName = columns[i];
+                    // Extract table name from SQL text.
+                    // Example SQL: INSERT INTO "AdvertisementInteractions" (...) VALUES (...)
+                    var match = Regex.Match(statement, @"INSERT INTO ""([^""]+)""");
 
-                    if (TMobilityDbHelper.IsMobilityDbProperty(entityType, columnName))
+                    if (!match.Success)
+                        continue;
+
+                    string tableName = match.Groups[1].Value;
+
+                    // Find the CLR type for this table using the EF Core model
+                    var entityType = dbContext.Model.GetEntityTypes()
+                        .FirstOrDefault(e => e.GetTableName() == tableName)?.ClrType;
+
+                    if (entityType == null)
+                        continue;
+
+                    this._logger.Information("Intercepting INSERT for " + tableName);
+
+                    // Extract column list from SQL using regex.
+                    // This group should capture column names in order as they appear in your generated SQL.
+                    var colMatch = Regex.Match(statement, @"INSERT INTO\s+""[^""]+""\s*\((.*?)\)\s*VALUES\s*\((.*?)\)", RegexOptions.IgnoreCase);
+
+                    if (!colMatch.Success)
+                        continue;
+
+                    // Column names are split on commas and stripped of quotes to match entity property
+                    // names; the position in this list is also used to find the parameter.
+                    string[] columns = colMatch.Groups[1].Value
+                        .Split(',')
+                        .Select(c => c.Trim().Trim('"'))
+                        .ToArray();
+                    string[] values = colMatch.Groups[2].Value.Split(',').Select(v => v.Trim()).ToArray();
+
+                    // For each column, check if the corresponding entity property is a MobilityDB property.
+                    for (int i = 0; i < columns.Length; i++)
                     {
-                        // Assume Npgsql adds parameters in the same order as the columns, with names @p0, @p1, @p2, …
-                        string paramName = $"@p{i}";
-                        // Column i is paired with parameter @p{i}, e.g. the third column with @p2;
-                        // if the command was built with other parameter names nothing is found and
-                        // the value is sent unchanged.
-                        var param = command.Parameters.Cast<NpgsqlParameter>()
-                            .FirstOrDefault(p => p.ParameterName == paramName);
+                        string columnName = columns[i];
 
-                        if (param != null)
+                        if (TMobilityDbHelper.IsMobilityDbProperty(entityType, columnName))
                         {
-                            this._logger.Information($"Updating parameter {paramName} (column {columnName}) to use ::tfloat casting.");
+                            // Column i is paired with the i-th entry of the statement's VALUES list, e.g. the
+                            // third column of the second row with @p5; an entry that is no parameter is
+                            // found by no name and the value is sent unchanged.
+                            string paramName = values[i];
+                            var param = command.Parameters.Cast<NpgsqlParameter>()
+                                .FirstOrDefault(p => p.ParameterName == paramName);
 
-                            ProcessTFloatParameter(command, param, TMobilityDbHelper.GetMobilityDbType(entityType, columnName));
+                            if (param != null)
+                            {
+                                this._logger.Information($"Updating parameter {paramName} (column {columnName}) to use ::tfloat casting.");
+
+                                ProcessTFloatParameter(command, param, TMobilityDbHelper.GetMobilityDbType(entityType, columnName));
+                            }
                         }
                     }
                 }
