@@ -35,7 +35,7 @@ namespace FenlaLin.Domain.Entities.EmployeeManagement
         public SubCategoryCoreShortDto SubCategory { get; set; }
         public EmployerCommonShortDto Employer { get; set; }
         public DepartmentCommonShortDto Department { get; set; }
-        public DesignationShortDto Designation { get; set; }
+        public DesignationCommonShortDto Designation { get; set; }
         public LabourForceCommonShortDto LabourForce { get; set; }
         public ContactCommonShortDto Contact { get; set; }
         public PrivacyPolicyCommonShortDto PrivacyPolicy { get; set; }

@@ -302,10 +302,7 @@ public class EmployeeCommonDto : EmployeeCommonBase
 
     public CompanyManagement::DepartmentCommonShortDto Department { get; set; }
 
-    /// <summary>
-    /// Typed as an empty class, so a designation reached through an employee carries no fields.
-    /// </summary>
-    public DesignationShortDto Designation { get; set; }
+    public DesignationCommonShortDto Designation { get; set; }
 
     public UserManagement::PrivacyPolicyCommonShortDto PrivacyPolicy { get; set; }
 

@@ -226,7 +226,7 @@ namespace FenlaLin.Domain.Entities.EmployeeManagement
         public SubCategoryCoreShortDto SubCategory { get; set; }
         public EmployerCommonShortDto Employer { get; set; }
         public DepartmentCommonShortDto Department { get; set; }
-        public DesignationShortDto Designation { get; set; }
+        public DesignationCommonShortDto Designation { get; set; }
         /// <summary>
         /// Uses the short application shape, which has no related objects. This stops serialization
         /// from recursing back into the application's own links.

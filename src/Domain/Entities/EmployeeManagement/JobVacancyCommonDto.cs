@@ -19,7 +19,7 @@ namespace FenlaLin.Domain.Entities.EmployeeManagement
         public SubCategoryCoreShortDto? SubcategoryType { get; set; }
         public SubCategoryCoreShortDto? SubCategory { get; set; }
         public DepartmentCommonShortDto? Department { get; set; }
-        public DesignationShortDto? Designation { get; set; }
+        public DesignationCommonShortDto? Designation { get; set; }
         public ContactCommonShortDto? Contact { get; set; }
         public PrivacyPolicyCommonShortDto? PrivacyPolicy { get; set; }
         public ConsentCommonShortDto? ProposerConsent { get; set; }
