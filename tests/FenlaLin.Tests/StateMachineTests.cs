@@ -69,6 +69,32 @@ public class StateMachineTests(ProgramFixture program)
         Assert.False(saga.JobStates[second.Id].IsActive);
     }
 
+    private static Node Activity(string name, DateTime earlyStart, DateTime lateStart) =>
+        new(new ActivityCommonDto { Id = NewId.NextGuid(), Name = name }) { Id = NewId.NextGuid(), EarlyStart = earlyStart, LateStart = lateStart };
+
+    [Fact]
+    public async Task A_timer_keeps_a_completed_activity_complete_and_activates_its_children()
+    {
+        var now = DateTime.Now;
+        var (root, parent, child) = (new Node { Id = NewId.NextGuid(), IsRootNode = true }, Activity("parent", now.AddHours(-3), now.AddHours(-1)), Activity("child", now.AddHours(-3), now.AddHours(-1)));
+        parent.Children.Add(child);
+        root.Children.Add(parent);
+        root.ConvertNodeEntityToJson();
+        var id = NewId.NextGuid();
+        await Request<IInitializeEvent, ActivityInquiryResponse>(new { Root = root, CorrelationId = id, State = StateCode.Pending });
+        var saga = await Saga<CustomState>(id, StateCode.Pending);
+        // The parent's work is done (the stored saga node is marked Complete); then one of its timers fires.
+        saga.JobStates[parent.Id].StateCode = StateCode.Complete;
+
+        await program.Services.GetRequiredService<IBus>().Publish<IScheduleTriggered>(new { CorrelationId = id, ActivityId = parent.Id, Id = NewId.NextGuid() });
+        for (var i = 0; i < 50 && saga.JobStates[parent.Id].ScheduleTriggerCount == 0; i++, await Task.Delay(100))
+            saga = await Saga<CustomState>(id);
+
+        Assert.Equal(StateCode.Complete, saga.JobStates[parent.Id].StateCode);
+        // The child's late start (local time, as all saga dates) passed an hour ago.
+        Assert.Equal((true, StateCode.Critical), (saga.JobStates[child.Id].IsActive, saga.JobStates[child.Id].StateCode));
+    }
+
     [Fact]
     public async Task Job_state_machine_enters_the_requested_state_stores_the_job_and_follows_guarded_state_updates()
     {

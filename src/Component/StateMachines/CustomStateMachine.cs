@@ -267,8 +267,8 @@ public class CustomStateMachine : StateMachineBase<CustomState>
                 var child = saga.JobStates[childid];
                 UpdateActivityState(child, now);
                 // A child becomes active only once its parent reports Complete.
-                // UpdateActivityState never sets Complete, so this depends on the parent's state
-                // having been set elsewhere.
+                // UpdateActivityState never sets Complete but keeps it, so this depends on the
+                // parent's state having been set elsewhere.
                 child.IsActive = activity.StateCode == StateCode.Complete;
             }
         }
@@ -304,10 +304,14 @@ public class CustomStateMachine : StateMachineBase<CustomState>
 
     /// <summary>
     /// This only moves the node between LateStart and Critical. It never sets EarlyStart or
-    /// NextInline, so a timer firing can only escalate a node.
+    /// NextInline, so a timer firing can only escalate a node; a Complete node stays Complete.
     /// </summary>
     private static void UpdateActivityState(SagaNode activity, DateTime now)
     {
+        if (activity.StateCode == StateCode.Complete)
+        {
+            return;
+        }
         if (activity.HasFloat)
         {
             // LateStart is still in the future, so the float has not been used up yet. Once it is
