@@ -229,7 +229,7 @@ public class CustomStateMachine : StateMachineBase<CustomState>
         // The indexer throws KeyNotFoundException if the message names an activity that is not in
         // JobStates, and the same holds for every dependency and child id.
         var activity = saga.JobStates[msg.ActivityId];
-        var now = DateTime.UtcNow;
+        var now = DateTime.Now;
 
         activity.ScheduleTriggerCount++;
         bool pending;
