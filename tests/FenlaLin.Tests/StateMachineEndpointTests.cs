@@ -132,7 +132,9 @@ public class StateMachineEndpointTests(ProgramFixture program)
     [Fact]
     public async Task Gm_generic_state_machine_starts_a_live_instance_from_the_routing_slip_and_stores_its_jobs()
     {
-        var (eventId, _) = await SeedEvent();
+        var (eventId, itineraryId) = await SeedEvent();
+        // A deleted slip of a sub-event (ParentEventId) adds no activities.
+        await program.SeedAsync("RoutingSlipDetail", new { ParentEventId = eventId, ItineraryId = itineraryId, Deleted = true });
         var correlationId = NewId.NextGuid();
         var model = new SubModel<Guid>
         {

@@ -339,7 +339,7 @@ public class CustomStateMachine : StateMachineBase<CustomState>
     {
         var client = ctx.GetService<IHttpClientFactory>().CreateClient("statem");
         var eventId = id;
-        return await client.GetFromJsonAsync<List<RoutingSlipDetailCommonDto>>($"RoutingSlipDetail?$filter=Deleted ne true and EventId eq {eventId} or ParentEventId eq {eventId}&$expand=Itinerary($expand=ItineraryActivities($expand=Activity))");
+        return await client.GetFromJsonAsync<List<RoutingSlipDetailCommonDto>>($"RoutingSlipDetail?$filter=Deleted ne true and (EventId eq {eventId} or ParentEventId eq {eventId})&$expand=Itinerary($expand=ItineraryActivities($expand=Activity))");
     }
 
     /// <summary>
