@@ -1,5 +1,6 @@
 using MassTransit;
 using MassTransit.Testing;
+using Quartz;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using FenlaLin.Business.DataAccess;
@@ -93,6 +94,24 @@ public class StateMachineTests(ProgramFixture program)
         Assert.Equal(StateCode.Complete, saga.JobStates[parent.Id].StateCode);
         // The child's late start (local time, as all saga dates) passed an hour ago.
         Assert.Equal((true, StateCode.Critical), (saga.JobStates[child.Id].IsActive, saga.JobStates[child.Id].StateCode));
+    }
+
+    [Fact]
+    public async Task A_reminder_of_an_activity_in_late_start_is_scheduled_before_its_late_start()
+    {
+        var now = DateTime.Now;
+        var root = new Node { Id = NewId.NextGuid(), IsRootNode = true };
+        var late = Activity("late", now.AddHours(-1), now.AddHours(2));
+        late.QuartzEarlyTimeRemainder = TimeSpan.FromMinutes(30);
+        root.Children.Add(late);
+        root.ConvertNodeEntityToJson();
+
+        var reply = await Request<IInitializeEvent, ActivityInquiryResponse>(new { Root = root, CorrelationId = NewId.NextGuid(), State = StateCode.Pending, ScheduleJobs = true });
+
+        var node = reply.Activities.Single();
+        var scheduler = await program.Services.GetRequiredService<ISchedulerFactory>().GetScheduler();
+        var reminder = await scheduler.GetTrigger(new TriggerKey($"{node.TemplateId}_Remainder_EarlyStart", "Activities_Trigger"));
+        Assert.Equal(late.LateStart.AddMinutes(-30), reminder?.StartTimeUtc.LocalDateTime ?? default, TimeSpan.FromSeconds(1));
     }
 
     [Fact]

@@ -657,10 +657,10 @@ public class CustomStateMachine : StateMachineBase<CustomState>
         if (activity.QuartzEarlyTimeRemainder != null && ((activity.StateCode == StateCode.EarlyStart && activity.EarlyStart - activity.QuartzEarlyTimeRemainder > _now)
             || (activity.StateCode == StateCode.LateStart && _now < (activity.LateStart - activity.QuartzEarlyTimeRemainder))))
         {
-            // The start time is always EarlyStart minus the remainder, even when the condition
-            // passed through the LateStart branch.
+            // The start time is the remainder before EarlyStart, or before LateStart when the
+            // condition passed through the LateStart branch.
             trigger = TriggerBuilder.Create()
-                .StartAt(activity.EarlyStart - (TimeSpan)activity.QuartzEarlyTimeRemainder)
+                .StartAt((activity.StateCode == StateCode.LateStart ? activity.LateStart : activity.EarlyStart) - (TimeSpan)activity.QuartzEarlyTimeRemainder)
                 .WithIdentity($"{activity.TemplateId}_Remainder_{nameof(StateCode.EarlyStart)}", "Activities_Trigger")
                 .UsingJobData(BaseJob.JobData, ApiExtensions.Serialize(activity, ReferenceLoopHandling.Ignore, true))
                 .Build();
