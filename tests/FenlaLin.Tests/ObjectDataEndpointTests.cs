@@ -187,6 +187,8 @@ public class ObjectDataEndpointTests(ProgramFixture program)
 
         Assert.True((await Row(tx)).IsLock);
         Assert.True((await Eventually(() => ActionRow(action), a => a.IsApproved == true)).IsApproved);
+        // Without a ContractApiKey no contract is picked and the awaited model is null.
+        Assert.Null(await program.Services.GetRequiredService<IContractService>().GetModelAsync<object>(new Dictionary<string, object>()));
     }
 
     [Fact]

@@ -401,10 +401,10 @@ namespace FenlaLin.Api.Services
             item ??= new T();
 
             // Without a ContractApiKey entry there is no way to pick a contract, so the method
-            // hands back a null result instead of a Task.
+            // hands back a Task with a null result.
             if (!model.TryGetValue("ContractApiKey", out var value))
             {
-                return null;
+                return Task.FromResult<T>(null);
             }
 
             // A missing key or one that fails to convert makes this[contractKey] return null. The
