@@ -10,6 +10,7 @@ using FenlaLin.Common.Enums;
 using FenlaLin.Common.Services;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.CategoryManagement;
+using FenlaLin.Domain.Entities.Common;
 
 namespace FenlaLin.Tests;
 
@@ -183,6 +184,7 @@ public class FilterBuilderTests(ProgramFixture program)
                 filter.ToDynamicParameters(new Dictionary<string, object> { ["Value"] = text })));
             Assert.Equal(2L, await sql.AggregateAsync<long>("count", "Key", "AppSettings", new { Type = marker }));
             Assert.Equal(1L, await sql.AggregateAsync<long>("count", "Key", "AppSettings", new { Key = marker + "2", Descriptions = text }));
+            Assert.Equal(2L, await sql.AggregateAsync<AppSetting, long>("count", s => s.Key, "AppSettings", new { Type = marker }));
             await Assert.ThrowsAsync<ArgumentException>(() => sql.AggregateAsync<long>("count(*) from \"AppSettings\"; --", "Key", "AppSettings"));
         }
         finally

@@ -243,12 +243,12 @@ public class PostgresRawSqlService : IRawSqlService, IDisposable
     /// <summary>
     /// Executes an aggregate function (e.g., COUNT, SUM, AVG) on a specified property using an Expression.
     /// </summary>
-    public async Task<T> AggregateAsync<T>(string functionName, Expression<Func<T, object>> propertySelector, string tableName, object filter = null)
+    public async Task<TResult> AggregateAsync<T, TResult>(string functionName, Expression<Func<T, object>> propertySelector, string tableName, object filter = null)
     {
         // Only a member access such as x => x.Amount is accepted, with any boxing conversion
         // unwrapped; a selector whose body is a method call fails this cast with InvalidCastException.
         string propertyName = ((MemberExpression)(propertySelector.Body is UnaryExpression unary ? unary.Operand : propertySelector.Body)).Member.Name;
-        return await AggregateAsync<T>(functionName, propertyName, tableName, filter);
+        return await AggregateAsync<TResult>(functionName, propertyName, tableName, filter);
     }
 
     #endregion

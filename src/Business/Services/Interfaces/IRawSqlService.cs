@@ -59,9 +59,9 @@ namespace FenlaLin.Business.Services.Interfaces
         Task<T> AggregateAsync<T>(string functionName, string propertyName, string tableName, object filter = null);
 
         /// <summary>
-        /// The property name is taken from the selector expression instead of a string.
+        /// The property name is taken from the selector expression on T instead of a string; the result is converted to TResult.
         /// </summary>
-        Task<T> AggregateAsync<T>(string functionName, Expression<Func<T, object>> propertySelector, string tableName, object filter = null);
+        Task<TResult> AggregateAsync<T, TResult>(string functionName, Expression<Func<T, object>> propertySelector, string tableName, object filter = null);
 
         Task<int> ExecuteAsync(string query, object parameters = null);
 
