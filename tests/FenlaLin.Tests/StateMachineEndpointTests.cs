@@ -73,6 +73,9 @@ public class StateMachineEndpointTests(ProgramFixture program)
     public async Task Critical_path_endpoints_build_the_tree_from_the_state_management_service_in_service_days()
     {
         var (eventId, itineraryId) = await SeedEvent();
+        // Deleted rows naming the event or itinerary stay out of every tree.
+        await program.SeedAsync("FutureBuilder", new { EventId = eventId, Deleted = true });
+        await program.SeedAsync("RoutingSlipDetail", new { EventId = eventId, ItineraryId = itineraryId, Deleted = true });
 
         var activities = await GetTree("cp_activity", $"itineraryId={itineraryId}");
         Assert.Equal(["A", "B", "C", "D"], activities.Children.Select(c => c.Name).Order());
@@ -90,6 +93,7 @@ public class StateMachineEndpointTests(ProgramFixture program)
         Assert.Equal(TimeSpan.FromDays(4), Child(slip, "I2").EarlyStartDuration);
 
         var events = await GetTree("cp_event", $"eventId={eventId}&startDuration=00:00:00");
+        Assert.Equal(["E", "E2"], events.Children.Select(c => c.Name).Order());
         Assert.Equal(TimeSpan.FromDays(1), Child(events, "E2").EarlyStartDuration);
         Assert.Contains("ActivityCommonShortDto", Child(events, "E2").EntityType);
     }

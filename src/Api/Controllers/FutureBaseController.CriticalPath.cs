@@ -169,7 +169,7 @@ namespace FenlaLin.Api.Controllers
             #region Future
 
 
-            var fUrl = $"FutureBuilder?$filter=Deleted ne true and ParentEventId eq {eventId} or EventId eq {eventId} &$expand=Event($expand=Activity)";
+            var fUrl = $"FutureBuilder?$filter=Deleted ne true and (ParentEventId eq {eventId} or EventId eq {eventId}) &$expand=Event($expand=Activity)";
             var rsd = await client.GetFromJsonAsync<List<FutureBuilderCommonDto>>(fUrl);
             _ = rsd.Select(s => new Node(s)).ToList();
             ChainDag eventDag = new()
@@ -264,7 +264,7 @@ namespace FenlaLin.Api.Controllers
             var client = Http.CreateClient("statem");
 
             #region Routing Slip Detail
-            var dUrl = $"RoutingSlipDetail?$filter=Deleted ne true and ParentEventId eq {eventId} or EventId eq {eventId} &$expand=Itinerary($expand=ItineraryActivities($expand=Activity), Activity)";
+            var dUrl = $"RoutingSlipDetail?$filter=Deleted ne true and (ParentEventId eq {eventId} or EventId eq {eventId}) &$expand=Itinerary($expand=ItineraryActivities($expand=Activity), Activity)";
             var rsd = await client.GetFromJsonAsync<List<RoutingSlipDetailCommonDto>>(dUrl);
 
             _ = rsd.Select(s => new Node(s)).ToList();
@@ -406,7 +406,7 @@ namespace FenlaLin.Api.Controllers
             var client = Http.CreateClient("statem");
 
             #region Routing Slip Detail
-            var dUrl = $"RoutingSlipDetail?$filter=Deleted ne true and ParentItineraryId eq {itineraryId} or ItineraryId eq {itineraryId} &$expand=Itinerary($expand=ItineraryActivities($expand=Activity), Activity)";
+            var dUrl = $"RoutingSlipDetail?$filter=Deleted ne true and (ParentItineraryId eq {itineraryId} or ItineraryId eq {itineraryId}) &$expand=Itinerary($expand=ItineraryActivities($expand=Activity), Activity)";
             var rsd = await client.GetFromJsonAsync<List<RoutingSlipDetailCommonDto>>(dUrl);
 
             _ = rsd.Select(s => new Node(s)).ToList();
