@@ -275,8 +275,8 @@ namespace FenlaLin.Component.Services
             IsRange = _expressionType == null ? true : _expressionType.ConvertToBoolean();
         }
         /// <summary>
-        /// A time with '-' is a shift; a list with ',' fills Times; a single time without either is
-        /// ignored and the shift stays at midnight to midnight.
+        /// A time with '-' is a shift; a list with ',' or a single time fills Times, and the shift
+        /// stays at midnight to midnight, as it does for '*'.
         /// </summary>
         private void GetTime()
         {
@@ -299,6 +299,8 @@ namespace FenlaLin.Component.Services
                         Times.Add(ParseTime(time));
                     }
                 }
+                else if (!_time.Contains('*'))
+                    Times.Add(ParseTime(_time));
             }
         }
 
