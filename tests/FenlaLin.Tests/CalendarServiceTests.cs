@@ -29,4 +29,10 @@ public class CalendarServiceTests
         Assert.Equal("8:0", Expand("08:00 1-5 * * MonthlySlot *").Times);
         Assert.Equal("", Expand("* 1-5 * * MonthlySlot *").Times);
     }
+
+    [Fact]
+    public void A_star_for_the_weekdays_means_every_day_as_it_does_in_the_other_segments()
+    {
+        Assert.Equal("Monday,Tuesday,Wednesday,Thursday,Friday,Saturday,Sunday", Expand("08:00-17:00 * * * MonthlySlot *").Days);
+    }
 }

@@ -240,8 +240,8 @@ namespace FenlaLin.Component.Services
         /// </summary>
         private void GetWeekDays()
         {
-            if (string.IsNullOrEmpty(_dow))
-                return;
+            if (string.IsNullOrEmpty(_dow) || _dow.Contains('*'))
+                return; // all days
             if (_dow.Contains('-'))
             {
                 DayOfWeeks.Clear();
