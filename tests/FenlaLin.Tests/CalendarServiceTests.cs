@@ -28,6 +28,9 @@ public class CalendarServiceTests
         Assert.Equal("8:0,12:30", Expand("08:00,12:30 1-5 * * MonthlySlot *").Times);
         Assert.Equal("8:0", Expand("08:00 1-5 * * MonthlySlot *").Times);
         Assert.Equal("", Expand("* 1-5 * * MonthlySlot *").Times);
+        // Month names are read in a list as in a range.
+        Assert.Equal("3,6", Expand("08:00-17:00 1-5 * Mar,Jun MonthlySlot *").Months);
+        Assert.Equal("3,4,5,6", Expand("08:00-17:00 1-5 * Mar-Jun MonthlySlot *").Months);
     }
 
     [Fact]

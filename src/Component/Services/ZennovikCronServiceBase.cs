@@ -221,7 +221,7 @@ namespace FenlaLin.Component.Services
                     }
                     else
                     {
-                        var m = month.ConvertToInt();
+                        var m = month.ConvertToMonth();
                         if (m.IsValidMonth())
                         {
                             if (firstPart)
