@@ -7,6 +7,7 @@ using FenlaLin.Api.Extensions;
 using FenlaLin.Business.DataAccess;
 using FenlaLin.Business.Services.Interfaces;
 using FenlaLin.Common.Enums;
+using FenlaLin.Common.Extensions;
 using FenlaLin.Common.Services;
 using FenlaLin.Domain.Contracts;
 using FenlaLin.Domain.Entities.CategoryManagement;
@@ -37,7 +38,10 @@ public class FilterBuilderTests(ProgramFixture program)
     ];
 
     private static string Match(bool startWithTrue, params FilterColumn[] columns) =>
-        string.Join(",", Rows.AsQueryable().Where(IFilterBuilder.GetPredicate<Row>([.. columns], startWithTrue)).Select(r => r.Name));
+        Names(IFilterBuilder.GetPredicate<Row>([.. columns], startWithTrue));
+
+    private static string Names(Expression<Func<Row, bool>> predicate) =>
+        string.Join(",", Rows.AsQueryable().Where(predicate).Select(r => r.Name));
 
     [Theory]
     [InlineData(RelationalOperator.EqualTo, "Name", "System.String", "bob", "bob")]
@@ -66,6 +70,18 @@ public class FilterBuilderTests(ProgramFixture program)
             var error = Assert.Throws<TargetInvocationException>(() => Match(true, new FilterColumn("Count", "1", "System.Int32", op)));
             Assert.IsType<NotImplementedException>(error.InnerException);
         }
+    }
+
+    [Fact]
+    public void The_strict_comparisons_of_the_predicate_builder_leave_out_the_boundary_value()
+    {
+        Assert.Equal("cab", Names(PredicateBuilder.StartPredicate<Row>("Count", 2, RelationalOperator.GreaterThan)));
+        Assert.Equal("ann", Names(PredicateBuilder.StartPredicate<Row>("Count", 2, RelationalOperator.LessThan)));
+        Assert.Equal("cab", Names(PredicateBuilder.True<Row>().And("Count", 2, RelationalOperator.GreaterThan)));
+        Assert.Equal("ann", Names(PredicateBuilder.True<Row>().And("Count", 2, RelationalOperator.LessThan)));
+        Assert.Equal("cab", Names(PredicateBuilder.False<Row>().Or("Count", 2, RelationalOperator.GreaterThan)));
+        Assert.Equal("ann", Names(PredicateBuilder.False<Row>().Or("Count", 2, RelationalOperator.LessThan)));
+        Assert.Equal("cab", Names(PredicateBuilder.True<Row>().AndGreaterThan(r => r.Count, 2)));
     }
 
     [Fact]
