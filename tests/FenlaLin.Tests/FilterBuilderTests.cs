@@ -28,13 +28,14 @@ public class FilterBuilderTests(ProgramFixture program)
         public string Name { get; set; }
         public int Count { get; set; }
         public int? Rank { get; set; }
+        public Guid? ParentId { get; set; }
     }
 
     private static readonly Row[] Rows =
     [
         new() { Id = Guid.NewGuid(), Name = "ann", Count = 1, Rank = 1 },
         new() { Id = Guid.NewGuid(), Name = "bob", Count = 2 },
-        new() { Id = Guid.NewGuid(), Name = "cab", Count = 3, Rank = 3 },
+        new() { Id = Guid.NewGuid(), Name = "cab", Count = 3, Rank = 3, ParentId = Guid.Empty },
     ];
 
     private static string Match(bool startWithTrue, params FilterColumn[] columns) =>
@@ -82,6 +83,15 @@ public class FilterBuilderTests(ProgramFixture program)
         Assert.Equal("cab", Names(PredicateBuilder.False<Row>().Or("Count", 2, RelationalOperator.GreaterThan)));
         Assert.Equal("ann", Names(PredicateBuilder.False<Row>().Or("Count", 2, RelationalOperator.LessThan)));
         Assert.Equal("cab", Names(PredicateBuilder.True<Row>().AndGreaterThan(r => r.Count, 2)));
+    }
+
+    [Fact]
+    public void A_search_parses_the_text_value_to_the_member_type()
+    {
+        Assert.Equal("cab", Names(PredicateBuilder.True<Row>().Search(SearchOperator.And,
+            new FilterParameter { PropertyName = "Rank", PropertyValue = "3", SearchType = SearchMethod.Equal })));
+        Assert.Equal("cab", Names(PredicateBuilder.True<Row>().Search(SearchOperator.And,
+            new FilterParameter { PropertyName = "ParentId", PropertyValue = Guid.Empty.ToString(), SearchType = SearchMethod.Equal })));
     }
 
     [Fact]

@@ -624,11 +624,10 @@ namespace FenlaLin.Common.Extensions
         {
             var x = predicate.Parameters.Single();
             var member = Expression.Property(x, filter.PropertyName);
-            // For nullable members, Parse is looked up on the underlying type. It must be the only
-            // public static Parse taking one parameter, or SingleOrDefault throws.
+            // For nullable members, Parse(string) is looked up on the underlying type.
             if (member.Type.IsGenericType && member.Type.GetGenericTypeDefinition() == typeof(Nullable<>))
             {
-                var method = Nullable.GetUnderlyingType(member.Type).GetMethods(BindingFlags.Public | BindingFlags.Static).Where(m => m.Name == "Parse" && m.GetParameters().Count() == 1).SingleOrDefault();
+                var method = Nullable.GetUnderlyingType(member.Type).GetMethod("Parse", new Type[] { typeof(string) });
                 return Expression.Lambda<Func<T, bool>>(
                     Expression.Equal(
                         member,
