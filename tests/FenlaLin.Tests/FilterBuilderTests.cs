@@ -66,6 +66,10 @@ public class FilterBuilderTests(ProgramFixture program)
         {
             JsonType = typeof(List<int>).AssemblyQualifiedName,
         }));
+        Assert.Equal("ann,cab", Match(false, new FilterColumn("Name", "[\"ann\",\"cab\"]", "Json", RelationalOperator.In, LogicalOperator.Or)
+        {
+            JsonType = typeof(List<string>).AssemblyQualifiedName,
+        }));
         foreach (var op in new[] { RelationalOperator.GreaterThan, RelationalOperator.LessThan, RelationalOperator.Any })
         {
             var error = Assert.Throws<TargetInvocationException>(() => Match(true, new FilterColumn("Count", "1", "System.Int32", op)));

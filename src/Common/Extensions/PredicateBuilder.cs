@@ -1130,7 +1130,6 @@ namespace FenlaLin.Common.Extensions
         }
 
         public static Expression<Func<T, bool>> OrIn<T, TValue>(this Expression<Func<T, bool>> predicate, string propertyName, IList<TValue> values)
-        where TValue : struct
         {
             return Expression.Lambda<Func<T, bool>>(Expression.Or(predicate.Body, predicate.In(propertyName, values).Body), predicate.Parameters.Single());
         }
